@@ -1,0 +1,13 @@
+namespace Intel.Mobile.WiMAXCU.BizTier
+{
+    // This enumeration tells us the current state of the IPAddress
+    public enum IPAddressStateEnum
+    {
+        /// <summary>
+        /// This state is neither valid nor invalid yet.
+        /// </summary>
+        Acquiring,
+        Valid,
+        Invalid
+    }
+}
