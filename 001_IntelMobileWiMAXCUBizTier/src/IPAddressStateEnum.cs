@@ -1,4 +1,4 @@
-namespace Intel.Mobile.WiMAXCU.BizTier
+namespace Intel.Mobile.WiMAXCU.Common
 {
     // This enumeration tells us the current state of the IPAddress
     public enum IPAddressStateEnum

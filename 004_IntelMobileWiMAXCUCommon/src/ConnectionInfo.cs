@@ -27,7 +27,7 @@ namespace Intel.Mobile.WiMAXCU.Common
         /// </summary>
         public ConnectionInfo()
         {
-            _connectionStatus = CONNECTION_STATUS.DISCONNECTED;
+            _connectionStatus = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
         }
 
         #region ValidDataFlags
@@ -75,7 +75,7 @@ namespace Intel.Mobile.WiMAXCU.Common
         }
         #endregion
 
-        private CONNECTION_STATUS _connectionStatus = CONNECTION_STATUS.DISCONNECTED;
+        private CONNECTION_STATUS _connectionStatus = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
         public CONNECTION_STATUS Status
         {
             get

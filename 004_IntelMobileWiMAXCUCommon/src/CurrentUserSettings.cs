@@ -26,6 +26,15 @@ namespace Intel.Mobile.WiMAXCU.Common
         private const string REGISTRY_SHOWAPDOFUMOSIMULATOR_VALUE = "ShowOperatorSimulator";
         private const string REGISTRY_CURRENTCULTURE_VALUE = "CurrentCulture";
         private const string REGISTRY_CURRENTUICULTURE_VALUE = "CurrentUICulture";
+        private const string REGISTRY_SHOWDISCONNECTEDBECAUSEOFWIFIPOPUP_VALUE = "ShowDisconnectedBecauseOfWiFiPopup";
+        private const string REGISTRY_SHOWTURNINGRADIOONWILLBREAKCONNECTIONPOPUP_VALUE = "ShowTurningRadioOnWillBreakConnectionPopup";
+        private const string REGISTRY_ROBUSTCONNECTENABLED_VALUE = "RobustConnectEnabled";
+        private const string REGISTRY_ROBUSTCONNECTMAXATTEMPTS_VALUE = "RobustConnectMaxAttempts";
+        private const string REGISTRY_ROBUSTCONNECTMAXSECONDS_VALUE = "RobustConnectMaxSeconds";
+        private const string REGISTRY_TRACEPROVIDER_VALUE = "TraceProvider";
+        private const string REGISTRY_TRACELEVEL_VALUE = "TraceLevel";
+        private const string REGISTRY_LOGFILENAME_VALUE = "LogFilename";
+        private const string REGISTRY_SDKEVENTSLOGFILENAME_VALUE = "SDKEventsLogFilename";
 
         // remove
         public static void RemoveWiMAXSettings()
@@ -345,6 +354,80 @@ namespace Intel.Mobile.WiMAXCU.Common
                 return null; // default
 
             return Convert.ToString(hkWiMAXKey.GetValue(REGISTRY_CURRENTUICULTURE_VALUE));
+        }
+
+        // values read and written through the helpers below, with the same defaults rules as above
+        private static object GetValue(string valueName)
+        {
+            RegistryKey hkWiMAXKey = Registry.CurrentUser.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            return hkWiMAXKey == null ? null : hkWiMAXKey.GetValue(valueName);
+        }
+
+        private static void SetValue(string valueName, bool value)
+        {
+            RegistryKey hkWiMAXKey = Registry.CurrentUser.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+            hkWiMAXKey.SetValue(valueName, value ? 1 : 0, RegistryValueKind.DWord);
+        }
+
+        public static bool GetShowDisconnectedBecauseOfWiFiPopup()
+        {
+            object value = GetValue(REGISTRY_SHOWDISCONNECTEDBECAUSEOFWIFIPOPUP_VALUE);
+            return value == null ? true : Convert.ToBoolean(value);
+        }
+
+        public static void SetShowDisconnectedBecauseOfWiFiPopup(bool show)
+        {
+            SetValue(REGISTRY_SHOWDISCONNECTEDBECAUSEOFWIFIPOPUP_VALUE, show);
+        }
+
+        public static bool GetShowTurningRadioOnWillBreakConnectionPopup()
+        {
+            object value = GetValue(REGISTRY_SHOWTURNINGRADIOONWILLBREAKCONNECTIONPOPUP_VALUE);
+            return value == null ? true : Convert.ToBoolean(value);
+        }
+
+        public static void SetShowTurningRadioOnWillBreakConnectionPopup(bool show)
+        {
+            SetValue(REGISTRY_SHOWTURNINGRADIOONWILLBREAKCONNECTIONPOPUP_VALUE, show);
+        }
+
+        public static bool GetRobustConnectEnabled(bool defaultValue)
+        {
+            object value = GetValue(REGISTRY_ROBUSTCONNECTENABLED_VALUE);
+            return value == null ? defaultValue : Convert.ToBoolean(value);
+        }
+
+        public static int GetRobustConnectMaxAttemptsSetting(int defaultValue)
+        {
+            object value = GetValue(REGISTRY_ROBUSTCONNECTMAXATTEMPTS_VALUE);
+            return value == null ? defaultValue : Convert.ToInt32(value);
+        }
+
+        public static int GetRobustConnectMaxSecondsSetting(int defaultValue)
+        {
+            object value = GetValue(REGISTRY_ROBUSTCONNECTMAXSECONDS_VALUE);
+            return value == null ? defaultValue : Convert.ToInt32(value);
+        }
+
+        // trace settings: null or 0 when unset
+        public static string GetTraceProviderSetting()
+        {
+            return (string)GetValue(REGISTRY_TRACEPROVIDER_VALUE);
+        }
+
+        public static int GetTraceLevelSetting()
+        {
+            return Convert.ToInt32(GetValue(REGISTRY_TRACELEVEL_VALUE));
+        }
+
+        public static string GetLogFilenameSetting()
+        {
+            return (string)GetValue(REGISTRY_LOGFILENAME_VALUE);
+        }
+
+        public static string GetSDKEventsLogFilenameSetting()
+        {
+            return (string)GetValue(REGISTRY_SDKEVENTSLOGFILENAME_VALUE);
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Intel.Mobile.WiMAXCU.Common
     /// By default, Logging uses the Trace functions defined in the .Net Framework.
     /// If the user settings select the CU Logging the Logging class will use a log file as the trace destination.
     /// </summary>
-    public static class Logging
+    internal static class Logging
     {
         // Constants
         private const string REGISTRY_LOGFILENAME = @"WiMAXCU_Events.log";

@@ -23,12 +23,18 @@ namespace Intel.Mobile.WiMAXCU.Common
             get { return _subDetails; }
         }
         
+        public List<NDIDetail> Details
+        {
+            get { return _details; }
+        }
+
         public List<NDIAvailNetworkListboxColumn> AvailNetworkListboxColumns
         {
             get { return _availNetworkListboxColumns; }
         }
 
         private List<NDISubDetail> _subDetails = new List<NDISubDetail>();
+        private List<NDIDetail> _details = new List<NDIDetail>();
         private List<NDIAvailNetworkListboxColumn> _availNetworkListboxColumns = new List<NDIAvailNetworkListboxColumn>();
         
         public Bitmap LargeTopologyIcon

@@ -111,6 +111,76 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         #endregion
 
+        private bool _activated;
+        public bool Activated
+        {
+            get { return _activated; }
+            set { _activated = value; }
+        }
+
+        private UInt32 _profileId;
+        public UInt32 ProfileId
+        {
+            get { return _profileId; }
+            set { _profileId = value; }
+        }
+
+        private SIGNAL_QUALITY _signalQuality;
+        public SIGNAL_QUALITY SignalQuality
+        {
+            get { return _signalQuality; }
+            set { _signalQuality = value; }
+        }
+
+        private double _power;
+        public double Power
+        {
+            get { return _power; }
+            set { _power = value; }
+        }
+
+        private UInt32 _frequency;
+        public UInt32 Frequency
+        {
+            get { return _frequency; }
+            set { _frequency = value; }
+        }
+
+        private UInt32 _numSecondsConnected;
+        public UInt32 NumSecondsConnected
+        {
+            get { return _numSecondsConnected; }
+            set { _numSecondsConnected = value; }
+        }
+
+        private UInt64 _bytesSent;
+        public UInt64 BytesSent
+        {
+            get { return _bytesSent; }
+            set { _bytesSent = value; }
+        }
+
+        private UInt64 _bytesReceived;
+        public UInt64 BytesReceived
+        {
+            get { return _bytesReceived; }
+            set { _bytesReceived = value; }
+        }
+
+        private UInt64 _packetsSent;
+        public UInt64 PacketsSent
+        {
+            get { return _packetsSent; }
+            set { _packetsSent = value; }
+        }
+
+        private UInt64 _packetsReceived;
+        public UInt64 PacketsReceived
+        {
+            get { return _packetsReceived; }
+            set { _packetsReceived = value; }
+        }
+
         private String _customerSupportURL;
         public String CustomerSupportURL
         {
