@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Intel.Mobile.WiMAXCU.SDKInterop;
+using Intel.Mobile.WiMAXCU.ServicePublisher;
 using Intel.Mobile.WiMAXCU.Common;
 
 namespace Intel.Mobile.WiMAXCU.BizTier
@@ -59,12 +60,32 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         public int RefreshData()
         {
             // Nothing is refreshed here. It always returns success.
-            int result = (int)WIMAX_API_RC.WIMAX_API_RC_SUCCESS;
+            int result = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
 
             return result;
         }
 
         #region SDK Interop Methods
+
+        /// <summary>
+        /// Gets the provisioned (activated) profiles. The list is always replaced first, so
+        /// callers get an empty list, never null, on failure.
+        /// </summary>
+        public int GetProfileList(ref List<WIMAX_API_PROFILE_INFO> profileList)
+        {
+            profileList = new List<WIMAX_API_PROFILE_INFO>();
+
+            return _wimaxSP.GetProfileList(ref profileList);
+        }
+
+        /// <summary>
+        /// Removes the provisioning of a profile; the networks are refreshed by the
+        /// OnProfileDeprovisioned event.
+        /// </summary>
+        public int DeprovisionProfile(WIMAX_API_PROFILE_INFO profile)
+        {
+            return _wimaxSP.DeprovisionProfile(profile.profileId);
+        }
 
         /// <summary>
         /// Gets the available subscription portal URL for the provided contact type
@@ -82,7 +103,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
                 // A result is used only if exactly one contact entry comes back. An SDK failure, a
                 // null list, no entries or several entries all give null.
-                if ((result == (int)WIMAX_API_RC.WIMAX_API_RC_SUCCESS)
+                if ((result == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
                     && (contactInfoList != null)
                     && (contactInfoList.Count == 1))
                 {
@@ -112,11 +133,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // returned as an int.
             if (userApprovedAction == true)
             {
-                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_ACTION);
+                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_ACCEPTED);
             }
             else
             {
-                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_ABORT);
+                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_DENIED);
             }
         }
 
@@ -127,7 +148,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         {
             int result = (int)_wimaxSP.StopPackageUpdate();
 
-            if (result == (int)WIMAX_API_RC.WIMAX_API_RC_SUCCESS)
+            if (result == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
             {
                 // The state becomes stopping only after the SDK accepts the stop request. On
                 // failure, the download state is left as it was.

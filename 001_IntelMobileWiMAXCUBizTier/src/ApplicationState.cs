@@ -328,49 +328,49 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 // Always unblock all state
                 if (_blockedForConnect)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Connect.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Connect.");
                 }
                 _blockedForConnect = false;
 
                 if (_blockedForStopConnect)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Stop Connect.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Stop Connect.");
                 }
                 _blockedForStopConnect = false;
 
                 if (_blockedForDisconnect)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Disconnect.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Disconnect.");
                 }
                 _blockedForDisconnect = false;
 
                 if (_blockedForRadioSwitch)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Radio Switch.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Radio Switch.");
                 }
                 _blockedForRadioSwitch = false;
 
                 if (_blockedForBackgroundScan)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Background Scan.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Background Scan.");
                 }
                 _blockedForBackgroundScan = false;
 
                 if (_blockedForManualWideScan)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Manual Wide Scan.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Manual Wide Scan.");
                 }
                 _blockedForManualWideScan = false;
 
                 if (_blockedForManualPreferredScan)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Manual Preferred Scan.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Manual Preferred Scan.");
                 }
                 _blockedForManualPreferredScan = false;
 
                 if (_blockedForStopScan)
                 {
-                    Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Stop Scan.");
+                    Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Stop Scan.");
                 }
                 _blockedForStopScan = false;
 
@@ -387,7 +387,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In Idle mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Connect.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Connect.");
                                 _blockedForConnect = true;
                                 if (null != _wmxNetworkBeingConnected)
                                 {
@@ -405,7 +405,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In connecting mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Stop Connect.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Stop Connect.");
                                 _blockedForStopConnect = true;
                             }
                             break;
@@ -415,7 +415,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count > 0) // In connected mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Disconnect.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Disconnect.");
                                 _blockedForDisconnect = true;
                                 if (null != _wmxNetworkBeingDisconnected)
                                 {
@@ -425,7 +425,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             break;
                         case ApplicationStateConsts.BlockForRadioSwitch:
                             // Always block the UI while executing the radio on/off command, it should finish before event is received
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Radio Switch.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Radio Switch.");
                             // Radio switch has no radio or connection check, so it can be blocked
                             // while the radio is off. This is what lets a radio-on command lock
                             // the UI.
@@ -442,7 +442,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In Idle mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Background Scan.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Background Scan.");
                                 _blockedForBackgroundScan = true;
                             }
                             break;
@@ -450,7 +450,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In Idle mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Manual Wide Scan.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Manual Wide Scan.");
                                 _blockedForManualWideScan = true;
                             }
                             break;
@@ -458,7 +458,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In Idle mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Manual Preferred Scan.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Manual Preferred Scan.");
                                 _blockedForManualPreferredScan = true;
                             }
                             break;
@@ -468,7 +468,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             if (AdapterHandler.TheAdapter.RadioIsOn() &&
                                 NetworkHandler.ConnectedNetworks.Count == 0) // In scan mode
                             {
-                                Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "BLOCKING Stop Scan.");
+                                Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "BLOCKING Stop Scan.");
                                 _blockedForStopScan = true;
                             }
                             break;
@@ -525,7 +525,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     case ApplicationStateConsts.BlockForConnect:
                         if (_blockedForConnect)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Connect.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Connect.");
                         }
                         _blockedForConnect = false;
                         _wmxNetworkBeingConnected = null;
@@ -533,14 +533,14 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     case ApplicationStateConsts.BlockForStopConnect:
                         if (_blockedForStopConnect)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Stop Connect.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Stop Connect.");
                         }
                         _blockedForStopConnect = false;
                         break;
                     case ApplicationStateConsts.BlockForDisconnect:
                         if (_blockedForDisconnect)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Disconnect.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Disconnect.");
                         }
                         _blockedForDisconnect = false;
                         _wmxNetworkBeingDisconnected = null;
@@ -548,7 +548,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     case ApplicationStateConsts.BlockForRadioSwitch:
                         if (_blockedForRadioSwitch)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Radio Switch.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Radio Switch.");
                         }
                         _blockedForRadioSwitch = false;
                         _radioOperation = RadioOperationEnum.Unknown;
@@ -556,28 +556,28 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     case ApplicationStateConsts.BlockForBackgroundScan:
                         if (_blockedForBackgroundScan)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Background Scan.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Background Scan.");
                         }
                         _blockedForBackgroundScan = false;
                         break;
                     case ApplicationStateConsts.BlockForManualWideScan:
                         if (_blockedForManualWideScan)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Manual Wide Scan.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Manual Wide Scan.");
                         }
                         _blockedForManualWideScan = false;
                         break;
                     case ApplicationStateConsts.BlockForManualPreferredScan:
                         if (_blockedForManualPreferredScan)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Manual Preferred Scan.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Manual Preferred Scan.");
                         }
                         _blockedForManualPreferredScan = false;
                         break;
                     case ApplicationStateConsts.BlockForStopScan:
                         if (_blockedForStopScan)
                         {
-                            Logging.LogEvent(TraceModule.UIWORKER, TraceLevel.Info, GetType(), "UNBLOCKING Stop Scan.");
+                            Logging.LogEvent(TraceModule.Dashboard, TraceLevel.Info, GetType(), "UNBLOCKING Stop Scan.");
                         }
                         _blockedForStopScan = false;
                         break;

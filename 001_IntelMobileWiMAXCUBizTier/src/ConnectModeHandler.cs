@@ -112,7 +112,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                                                                                                                                         // because it could have auto-connected in the background before the CU's launch code executes 
                                                                                                                                         // (Connection Manager may be up and dragging it's feet - it is quite common).
 
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Enabling auto connect mode inside of ConnectModeHandler::RefreshData because there is a connected network.");
                 
                 // This also writes Automatic into the user's saved settings through
@@ -129,7 +129,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 {
                     // This is a very rare thing that happens, only if the user has said "Allow users to change this" in the 'connect mode' ICU but the registry setting
                     // for connect mode hasn't been change on their machine from the default (to automatic or manual).
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, this,
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this,
                         "Disabling auto connect mode because no ConnectMode registry setting exists for the current user.");
 
                     // Has no effect if the mode is already Manual, because SetConnectMode returns
@@ -142,12 +142,12 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     // call below.
                     if (_connectMode != (ConnectModeEnum)connectMode && connectMode == (int)ConnectModeEnum.Automatic)
                     {
-                        Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, this,
+                        Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this,
                             "Enabling auto connect mode inside of ConnectModeHandler::RefreshData - path 2.");
                     }
                     else if (_connectMode != (ConnectModeEnum)connectMode && connectMode == (int)ConnectModeEnum.Manual)
                     {
-                        Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, this,
+                        Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this,
                             "Disabling auto connect mode inside of ConnectModeHandler::RefreshData.");
                     }
 
@@ -193,7 +193,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// Always returns 0, including when the request is ignored, so callers cannot tell whether
         /// the mode changed.
         /// </summary>
-        private static int SetConnectMode(ConnectModeEnum newConnectMode)
+        public static int SetConnectMode(ConnectModeEnum newConnectMode)
         {
             // Returning early also skips the settings write and the timer re-evaluation.
             if (_connectMode == newConnectMode) // Don't do anything if we are already in that state.
@@ -247,7 +247,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             catch (Exception ex)
             {
 
-                Logging.LogEvent(TraceModule.ModuleBizLogic, System.Diagnostics.TraceLevel.Warning, typeof(WiFiHandler), Logging.GetMessageForException(ex));
+                Logging.LogEvent(TraceModule.BizTier, System.Diagnostics.TraceLevel.Warning, typeof(WiFiHandler), Logging.GetMessageForException(ex));
             }
 
             return null;
@@ -277,7 +277,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 // called every time, and calling it on an idle timer does no harm.
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the connection mode is manual.");
                 }
 
@@ -290,7 +290,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because WiMAX is not ready.");
                 }
 
@@ -303,7 +303,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the Intel CU is not in control.");
                 }
 
@@ -316,7 +316,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the RF is off.");
                 }
                 StopTimer();
@@ -330,7 +330,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because there is already a connected network.");
                 }
 
@@ -344,7 +344,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because there are no available networks.");
                 }
 
@@ -359,7 +359,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the preferred network is not in the scan list.");
                 }
 
@@ -368,11 +368,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 return;
             }
 
-            if (ScanModeHandler.ScanMode == ScanModeEnum.Manual) // If Background Scanning is off, don't auto connect either (because we don't have fresh scan info!)
+            if (ScanModeHandler.ScanMode == ScanModeEnum.BackgroundScanningDisabled) // If Background Scanning is off, don't auto connect either (because we don't have fresh scan info!)
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because background scanning is disabled.");
                 }
 
@@ -387,7 +387,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 // will run the timer because we will want to scan automatically on network disconnect anyway.
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the CU is blocked for a state transition.");
                 }
 
@@ -400,7 +400,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (_autoConnectTimerStarted)
                 {
-                    Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Stopping the auto connect timer because the user session is not active.");
                 }
 
@@ -414,7 +414,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // tick might never fire.
             if (!_autoConnectTimerStarted)
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Starting the auto connect timer.");
                 StartTimer(); // restart the timer; all of the conditions for running it have been satisfied.
             }
@@ -445,35 +445,35 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             if (_connectMode == ConnectModeEnum.Manual) // May be manual if the user turned it off after we turned the timer on.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because the connection mode is manual.");
                 return;
             }
 
-            if (ScanModeHandler.ScanMode == ScanModeEnum.Manual) // May be manual if the user turned it off after we turned the timer on.
+            if (ScanModeHandler.ScanMode == ScanModeEnum.BackgroundScanningDisabled) // May be manual if the user turned it off after we turned the timer on.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because background scanning is disabled.");
                 return;
             }
 
             if (!MediaHandler.TheMedia.WiMAXIsReady) // May not be ready if the media went unavailable after we turned the timer on (e.g., may be in "TLS" discovery).
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because WiMAX is not ready.");
                 return;
             }
 
             if (!MediaHandler.IntelCUIsInControl) // we may be in "TLS" discovery and clearly don't want to mess things up at this time (like trying to auto-connect).
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because the Intel CU is not in control.");
                 return;
             }
 
             if (!AdapterHandler.TheAdapter.RadioIsOn()) // we may have turned the RF off after the timer had been started.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because the the RF is off.");
                 return;
             }
@@ -482,14 +482,14 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // which stops repeated Connect calls.
             if (NetworkHandler.ConnectedNetworks.Count > 0) // may have auto connected already and we obviously don't want to reconnect or end up in a bad state.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because there is already a connected network.");
                 return;
             }
 
             if (NetworkHandler.AvailableNetworks.Count == 0) // the scan list may have suddenly changed after we started the timer and turned connect mode on (due to scanning switched on background).
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because there are no available networks.");
                 return;
             }
@@ -497,14 +497,14 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             if (ApplicationState.Singleton.BlockedForAny && !ApplicationState.Singleton.BlockedForScan) // we may have unblocked one state of blocking while we were waiting for this timer to fire
             {                                                                                             // and if we are still blocked (except for Scan) don't do an auto connect.
 
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because the CU is blocked for a state transition.");
                 return;
             }
 
             if (!ConnectModeHandler.UserSessionIsActive) // Don't auto connect if the user session is not active.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                     "Not going to auto connect because the user session is not active");
                 return;
             }
@@ -520,7 +520,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 // want it to undo everythiing we are trying to do for the auto-connect.
                 ApplicationState.Singleton.WmxNetworkBeingConnected = nwRef;
 
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "About to initiate an auto connect to the preferred WiMAX network.");
 
                 // The connect is started on the timer thread. The result comes back through the
@@ -530,7 +530,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             else  // normal course of action if the preferred network is not in range right now.
             {
-                Logging.LogEvent(TraceModule.ModuleBizLogic, TraceLevel.Info, typeof(ConnectModeHandler),
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, typeof(ConnectModeHandler),
                         "Not going to auto connect because the preferred network is not in the scan list.");
             }
 

@@ -83,7 +83,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
         public int InitializeStack()
         {
-            int retVal = _wimaxSP.InitializeStack(true);
+            int retVal = _wimaxSP.InitializeStack();
             if (retVal == 0)
             {
                 WiMAXNetwork wmxNetwork = new WiMAXNetwork();
@@ -94,11 +94,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 {
                     if (MiscUtilities.IsValidIPAddress(wmxNetwork.Connection.IPv4Address))
                     {
-                        ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Acquired;
+                        ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Valid;
                     }
                     else
                     {
-                        ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.NotYetAcquiredOrCouldNotBeAcquired;
+                        ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Invalid;
                     }
                 }
                 retVal = RefreshData();
@@ -112,9 +112,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             int tmpRetVal = 0;
             
             // update media
-            if (_media.WiMAXIsReady != _wimaxSP.WiMAXIsReady)
+            if (_media.WiMAXIsReady != _wimaxSP.IsSDKReady)
             {
-                _media.WiMAXIsReady = _wimaxSP.WiMAXIsReady;
+                _media.WiMAXIsReady = _wimaxSP.IsSDKReady;
                 object[] eventArgs = new object[0];
                 Eventing.GenerateUIEvent("WiMAXUI.OnMediaStatusChanged", this, eventArgs);
             }
@@ -125,9 +125,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             
             // update IntelCU control state
-            if (_bIntelCUIsInControl != _wimaxSP.IntelCUIsInControl)
+            if (_bIntelCUIsInControl != _wimaxSP.IsPrimaryCU)
             {
-                _bIntelCUIsInControl = _wimaxSP.IntelCUIsInControl;
+                _bIntelCUIsInControl = _wimaxSP.IsPrimaryCU;
                 object[] eventArgs = new object[0];
                 Eventing.GenerateUIEvent("WiMAXUI.OnIntelCUControlChanged", this, eventArgs);
             }

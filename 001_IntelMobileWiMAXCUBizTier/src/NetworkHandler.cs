@@ -138,7 +138,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             catch (Exception ex)
             {
-                Logging.LogEvent(TraceModule.SDKInterop, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
             }
 
             return null;
@@ -158,7 +158,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 lock (_syncRoot)
                 {
-                    if (_wimaxSP.WiMAXIsReady == true)
+                    if (_wimaxSP.IsSDKReady == true)
                     {
                         if (AdapterHandler.TheAdapter.RadioIsOn() == true)
                         {
@@ -211,13 +211,21 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             catch (Exception ex)
             {
-                Logging.LogEvent(TraceModule.SDKInterop, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
                 // On any exception this waits 250 ms and calls itself again with no retry limit,
                 // so a fault that keeps recurring keeps recursing.
                 System.Threading.Thread.Sleep(250);
                 RefreshData(forceRefresh);
             }
             return retVal;
+        }
+
+        /// <summary>
+        /// Refreshes the lists only if they changed, as the service events do.
+        /// </summary>
+        public int RefreshData()
+        {
+            return RefreshData(false);
         }
 
         /// <summary>
@@ -241,7 +249,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     newNDI.WmxNetwork = newNetwork;
                     FillNetworkDisplayItem(newNDI);
 
-                    if (newNetwork.Connection != null && newNetwork.Connection.Status == CONNECTION_STATUS.Connected)
+                    if (newNetwork.Connection != null && newNetwork.Connection.Status == CONNECTION_STATUS.CONNECTION_STATUS_CONNECTED)
                     {
                         _connectedNetworksList.Add(newNDI);
                         _availableNetworksList.Add(newNDI);
@@ -347,7 +355,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             catch (Exception ex)
             {
-                Logging.LogEvent(TraceModule.SDKInterop, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
             }
         }
 
@@ -456,6 +464,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // Recorded before the call so connection events arriving during the connect can be
             // matched to this network.
             ApplicationState.Singleton.WmxNetworkBeingConnected = wmxNetwork;
+            RobustConnect.ConnectStarted(wmxNetwork);
             retVal = _wimaxSP.Connect(wmxNetwork);
 
             if (retVal != 0)
@@ -498,7 +507,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 return retVal;
             }
 
-            Logging.LogEvent(TraceModule.SDKInterop, TraceLevel.Info, this, "Disabling auto connect mode because the user manually disconnected from the network.");
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, this, "Disabling auto connect mode because the user manually disconnected from the network.");
             // A manual disconnect switches connect mode to manual so auto connect does not
             // immediately reconnect.
             ConnectModeHandler.ConnectMode = ConnectModeEnum.Manual;
@@ -527,20 +536,20 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 if (ConnectedNetworks.Count == 1 && APDOHandler.ProvisioningInProgress == true)
                     return retVal;
 
-                WIMAX_API_DEVICE_STATUS devStatus = WIMAX_API_DEVICE_STATUS.UnInitialized;
+                WIMAX_API_DEVICE_STATUS devStatus = WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_UnInitialized;
                 bool bChanged = false;
                 retVal = _wimaxSP.CheckForNetworkPropertyChanges(ref devStatus, ref bChanged);
                 if (bChanged == true)
                 {
                     switch (devStatus)
                     {
-                        case WIMAX_API_DEVICE_STATUS.Ready:
-                        case WIMAX_API_DEVICE_STATUS.Scanning:
-                        case WIMAX_API_DEVICE_STATUS.Connecting:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Ready:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Scanning:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting:
                             if (MediaHandler.TheMedia.WiMAXIsReady == false) SPEventsHandler.Singleton.RefreshMedia();
                             // The radio is on and either nothing is connected or a connect is in
                             // progress, which matches the reported status.
-                            if (AdapterHandler.TheAdapter.RadioIsOn() == true && (ConnectedNetworks.Count == 0 || devStatus == WIMAX_API_DEVICE_STATUS.Connecting))
+                            if (AdapterHandler.TheAdapter.RadioIsOn() == true && (ConnectedNetworks.Count == 0 || devStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting))
                             {
                                 // no anticipated network config changes
                             }
@@ -551,9 +560,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                                 SPEventsHandler.Singleton.RefreshNetworks();
                             }
                             break;
-                        case WIMAX_API_DEVICE_STATUS.RF_OFF_HW_SW:
-                        case WIMAX_API_DEVICE_STATUS.RF_OFF_HW:
-                        case WIMAX_API_DEVICE_STATUS.RF_OFF_SW:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW:
                             if (MediaHandler.TheMedia.WiMAXIsReady == false) SPEventsHandler.Singleton.RefreshMedia();
                             if (AdapterHandler.TheAdapter.RadioIsOn() == true)
                             {
@@ -563,7 +572,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             break;
                         // A data connection with no connected network cached here means the lists
                         // are stale.
-                        case WIMAX_API_DEVICE_STATUS.Data_Connected:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Data_Connected:
                             if (MediaHandler.TheMedia.WiMAXIsReady == false) SPEventsHandler.Singleton.RefreshMedia();
                             if (AdapterHandler.TheAdapter.RadioIsOn() == true && ConnectedNetworks.Count != 0)
                             {
@@ -578,7 +587,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             break;
                         // An uninitialized device while the media is still marked ready means the
                         // media state has to be refreshed.
-                        case WIMAX_API_DEVICE_STATUS.UnInitialized:
+                        case WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_UnInitialized:
                             if (MediaHandler.TheMedia.WiMAXIsReady == true)
                             {
                                 SPEventsHandler.Singleton.RefreshMedia();

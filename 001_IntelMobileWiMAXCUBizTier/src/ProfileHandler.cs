@@ -119,7 +119,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     // back on, which may also restore automatic connection.
                     if (ScanModeHandler.ScanMode == ScanModeEnum.BackgroundScanningDisabled)
                     {
-                        Logging.LogEvent(TraceModule.BIZ, TraceLevel.Info, this, "Enabling background scanning because the preferred profile was changed.");
+                        Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this, "Enabling background scanning because the preferred profile was changed.");
                         ScanModeHandler.ScanMode = ScanModeEnum.BackgroundScanningEnabled;
                     }
 
@@ -129,7 +129,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 {
                     // Failures in the follow-up work are only logged; the result still reflects
                     // the successful set.
-                    Logging.LogEvent(TraceModule.BIZ, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
+                    Logging.LogEvent(TraceModule.BizTier, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
                 }
 
                 // Raised even when RefreshData already raised it or threw, so the UI is always
@@ -163,7 +163,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
             catch (Exception ex)
             {
-                Logging.LogEvent(TraceModule.BIZ, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
             }
 
             return false;

@@ -95,7 +95,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 return false;
             }
             // In automatic mode no retry is made, even when robust connect is enabled.
-            if (MiscHandler.ConnectMode == ConnectModeEnum.Automatic)
+            if (ConnectModeHandler.ConnectMode == ConnectModeEnum.Automatic)
             {
                 Logging.LogEvent(TraceModule.BizTier, TraceLevel.Warning, typeof(NetworkHandler),
                     "& RobustConnect - Inside TryAnotherConnect().  Skipping robust connect logic because connection mode is auto.");
@@ -184,7 +184,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             }
         }
 
-        // This function gets called from AdapterHandler when scan completes.
+        // This function gets called from SPEventsHandler.OnScanComplete when scan completes.
         // There are two purposes:
         // - Unblock UI thread if it is blocked
         // - Fire the next robust connect
@@ -270,7 +270,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             int retCode = 0;
 
             // Manual scan mode uses a wide scan, and any other mode uses a preferred scan.
-            if (MiscHandler.ScanMode == ScanModeEnum.Manual)
+            if (ScanModeHandler.ScanMode == ScanModeEnum.BackgroundScanningDisabled)
             {
                 Logging.LogEvent(TraceModule.BizTier, TraceLevel.Warning, typeof(NetworkHandler),
                     "& RobustConnect - Inside WaitForScanToComplete().  Initiating a wide scan.");

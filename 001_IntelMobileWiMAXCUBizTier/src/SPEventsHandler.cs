@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using Intel.Mobile.WiMAXCU.Common;
 using Intel.Mobile.WiMAXCU.SDKInterop;
+using Intel.Mobile.WiMAXCU.ServicePublisher;
 
 namespace Intel.Mobile.WiMAXCU.BizTier
 {
@@ -15,6 +16,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// </summary>
         private static SPEventsHandler _instance = null;
         private static object _classLock;
+
+        // The trace module this class logs under.
+        private static readonly TraceModule Module = TraceModule.BizTier;
 
         //true when a connect starts while a network is already connected (fast reconnect scenario)
         private bool _fastReconnect;   
@@ -125,7 +129,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
                     WIMAX_API_NW_EVENT eventToSend = default(WIMAX_API_NW_EVENT);
                     int ret = NetworkHandler.Singleton.GetNetworkEvent(ref eventToSend);
-                    if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && eventToSend == WIMAX_API_NW_EVENT.WIMAX_API_NW_EVENT_USER_REJECT)
+                    if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && eventToSend == WIMAX_API_NW_EVENT.WIMAX_API_NW_EVENT_REJECTED)
                     {
                         // A rejected network would be retried endlessly in automatic mode, so auto
                         // connect is turned off first.
@@ -151,8 +155,8 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     // query failed.
                     WIMAX_API_SECURITY_COMPOUND secCompound = default(WIMAX_API_SECURITY_COMPOUND);
                     ret = NetworkHandler.Singleton.GetSecurityStatus(ref secCompound);
-                    if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS 
-                        && secCompound.realmStatus == WIMAX_API_REALM_VERIFICATION_STATUS.WIMAX_API_REALM_VERIFICATION_STATUS_USER_REJECTED)
+                    if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success 
+                        && secCompound.realmStatus == WIMAX_API_REALM_VERIFICATION_STATUS.REALM_MISMATCH)
                     {
                         if (ConnectModeHandler.ConnectMode == ConnectModeEnum.Automatic)
                         {
@@ -173,8 +177,14 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                         return;
                     }
 
-                    // Every connect failure that is not a rejection reaches this point, so the
-                    // connect block is always released, even when the error is later suppressed.
+                    // A robust connect retry keeps the connect block; its failure comes back here.
+                    if (RobustConnect.TryAnotherConnect())
+                    {
+                        return;
+                    }
+
+                    // Every other connect failure that is not a rejection reaches this point, so
+                    // the connect block is released, even when the error is later suppressed.
                     ApplicationState.Singleton.UnblockAfterErrorOccurs(ApplicationStateConsts.BlockForConnect);
 
                     WIMAX_API_DEVICE_STATUS deviceStatus = default(WIMAX_API_DEVICE_STATUS);
@@ -185,7 +195,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     // shows.
                     if (deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Ready
                         || deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Data_Connected
-                        || deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Data_Connecting)
+                        || deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting)
                     {
                         //We're already "connected", so don't send the error to the UI
                         return;
@@ -212,9 +222,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 case OperationThatFailed.Scan:
                     // Starts as preferred, so if GetScanMode fails the comparison below still
                     // requires a successful return before anything changes.
-                    WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+                    WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
                     ret = _wimaxSP.GetScanMode(ref scanMode);
-                    if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED)
+                    if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED)
                     {
                         Logging.LogEvent(
                             Module, 
@@ -224,7 +234,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                         );
                         // A failed preferred scan falls back to background scanning so networks
                         // can still be found.
-                        _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                        _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
                     }
 
                     // Both manual scan blocks are cleared because the failure does not say which
@@ -258,9 +268,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// </summary>
         private void OnConnectComplete(object sender, object[] eventArgs)
         {
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED)
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED)
             {
                 Logging.LogEvent(
                     Module, 
@@ -268,7 +278,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     this, 
                     "Enabling background scanning because a successful connection occurred."
                 );
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
 
             if (ConnectModeHandler.ConnectMode == ConnectModeEnum.Manual)
@@ -357,7 +367,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             WIMAX_API_NW_EVENT nwEvent = default(WIMAX_API_NW_EVENT);
             int ret = NetworkHandler.Singleton.GetNetworkEvent(ref nwEvent);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && nwEvent == WIMAX_API_NW_EVENT.WIMAX_API_NW_EVENT_USER_REJECT)
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && nwEvent == WIMAX_API_NW_EVENT.WIMAX_API_NW_EVENT_REJECTED)
             {
                 if (ConnectModeHandler.ConnectMode == ConnectModeEnum.Automatic)
                 {
@@ -490,9 +500,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             //DW793774 WiMAX Radio Switch doesn't take or stops taking effect
             //the OnRadioOff event was causing background scanning to be disabled for mobile devices.  Background scanning should not be automatically disabled in eitehr CU, unless the scan operation actually fails
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED)
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED)
             {
                 Logging.LogEvent(
                     Module, 
@@ -500,7 +510,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     this, 
                     "Enabling background scanning because the RF was turned off."
                 );
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
 
             RefreshAdapters();
@@ -599,12 +609,12 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             ApplicationState.Singleton.UnblockScan();
 
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
             // Background scanning is turned on only when a preferred scan found nothing. A
             // preferred scan that found networks leaves the mode unchanged.
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS
-                && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success
+                && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED
                 && NetworkHandler.AvailableNetworks.Count == 0)
             {
                 Logging.LogEvent(
@@ -614,10 +624,13 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     "Enabling background scanning because the scan completed and no networks were found."
                 );
 
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
 
             ApplicationState.Singleton.Unblock(ApplicationStateConsts.BlockForDisconnect);
+
+            // A robust connect waiting for this scan makes its next attempt.
+            RobustConnect.ProcessScanCompleted();
         }
         
         /// <summary>
@@ -672,10 +685,10 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             ApplicationState.Singleton.Unblock(ApplicationStateConsts.BlockForManualWideScan);
             ApplicationState.Singleton.Unblock(ApplicationStateConsts.BlockForStopScan);
 
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS
-                && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success
+                && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED
                 && NetworkHandler.AvailableNetworks.Count == 0)
             {
                 Logging.LogEvent(
@@ -684,7 +697,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     this,
                     "Enabling background scanning because the scan was stopped before any networks were found."
                 );
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
         }
 
@@ -707,10 +720,10 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
             }
 
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS
-                && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED)
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success
+                && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED)
             {
                 Logging.LogEvent(
                     Module,
@@ -718,7 +731,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     this,
                     "Enabling background scanning because WiMAX is now ready."
                 );
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
 
             // ScanModeHandler is read as it stands. It is not refreshed after the SetScanMode call
@@ -762,10 +775,10 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
             }
 
-            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED;
+            WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
-            if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS
-                && scanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_PREFERRED)
+            if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success
+                && scanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED)
             {
                 Logging.LogEvent(
                     Module,
@@ -773,15 +786,15 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     this,
                     "Enabling background scanning because the Intel CU has gained control."
                 );
-                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_BACKGROUND);
+                _wimaxSP.SetScanMode(WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED);
             }
 
             WIMAX_API_DEVICE_STATUS deviceStatus = default(WIMAX_API_DEVICE_STATUS);
             WIMAX_API_CONNECTION_PROGRESS_INFO connectionProgressInfo = default(WIMAX_API_CONNECTION_PROGRESS_INFO);
             _wimaxSP.GetDeviceStatus(ref deviceStatus, ref connectionProgressInfo);
-            // While roaming, the connect block is held so that no new connect starts during the
-            // roam.
-            if (deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Roaming)
+            // While roaming (the device reports no roaming status of its own, a roam shows as
+            // connecting), the connect block is held so that no new connect starts during the roam.
+            if (deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting)
             {
                 //DW795412 WiMAX needs to handle roaming drops, no reconnect
                 ApplicationState.Singleton.Block(ApplicationStateConsts.BlockForConnect);
@@ -826,9 +839,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
                 // Re-arms the one-time connect error report used by OnAsyncError.
                 _connectErrorSentToUI = false;
-                // Unknown makes OnIPAddressIsInvalid ignore invalid address events until a valid
+                // Acquiring makes OnIPAddressIsInvalid ignore invalid address events until a valid
                 // address or an acquire result is seen.
-                ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Unknown;
+                ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Acquiring;
 
                 if (NetworkHandler.ConnectedNetworks.Count > 0)
                 {
@@ -849,7 +862,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 WiMAXNetwork connectingNetwork = new WiMAXNetwork();
                 int ret = _wimaxSP.GetConnectingNetwork(ref connectingNetwork);
-                if (ret == (int)WIMAX_API_RET.WIMAX_API_RET_SUCCESS && connectingNetwork != null)
+                if (ret == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success && connectingNetwork != null)
                 {
                     ApplicationState.Singleton.WmxNetworkBeingConnected = connectingNetwork;
                     object[] eventArgs2 = { ApplicationState.Singleton.WmxNetworkBeingConnected };
@@ -920,13 +933,13 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         }
 
         /// <summary>
-        /// An invalid address seen during connect setup, while the state is still Unknown, is not
+        /// An invalid address seen during connect setup, while the state is still Acquiring, is not
         /// treated as a failure.
         /// </summary>
         private void OnIPAddressIsInvalid(object sender, object[] eventArgs)
         {
             if (NetworkHandler.ConnectedNetworks.Count > 0
-                && ApplicationState.Singleton.IPAddressState != IPAddressStateEnum.Unknown)
+                && ApplicationState.Singleton.IPAddressState != IPAddressStateEnum.Acquiring)
             {
                 ApplicationState.Singleton.IPAddressState = IPAddressStateEnum.Invalid;
             }

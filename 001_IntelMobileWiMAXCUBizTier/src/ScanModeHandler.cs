@@ -45,9 +45,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             ScanModeEnum currScanMode = _scanMode;
 
             int error = 0;
-            WIMAX_API_SCAN_MODE myScanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_AUTO;
+            WIMAX_API_SCAN_MODE myScanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             error = _wimaxSP.GetScanMode(ref myScanMode);
-            if (myScanMode == WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_MANUAL)
+            if (myScanMode == WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_DISABLED)
             {
                 _scanMode = ScanModeEnum.BackgroundScanningDisabled;
             }
@@ -65,7 +65,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             return error;
         }
 
-        private int SetScanMode(ScanModeEnum newScanMode)
+        public int SetScanMode(ScanModeEnum newScanMode)
         {
             // Requesting the current mode does nothing and returns 0 without touching the service
             // or connect mode.
@@ -77,11 +77,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             WIMAX_API_SCAN_MODE myScanMode;
             if (newScanMode == ScanModeEnum.BackgroundScanningEnabled)
             {
-                myScanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_AUTO;
+                myScanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             }
             else
             {
-                myScanMode = WIMAX_API_SCAN_MODE.WIMAX_API_SCAN_MODE_MANUAL;
+                myScanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_DISABLED;
             }
 
             int error = _wimaxSP.SetScanMode(myScanMode);
@@ -105,7 +105,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         {
             if ((_scanMode == ScanModeEnum.BackgroundScanningDisabled) && (ConnectModeHandler.ConnectMode == ConnectModeEnum.Automatic))
             {
-                Logging.LogEvent(TraceModule.BIZ, TraceLevel.Info, this, "Disabling auto connect mode because background scanning has been disabled.");
+                Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this, "Disabling auto connect mode because background scanning has been disabled.");
                 ConnectModeHandler.ConnectMode = ConnectModeEnum.Manual;
                 _connectModeSwitched = true;
             }
@@ -118,7 +118,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     _connectModeSwitched = false;
                     if ((_scanMode == ScanModeEnum.BackgroundScanningEnabled) && (ConnectModeHandler.ConnectMode == ConnectModeEnum.Manual))
                     {
-                        Logging.LogEvent(TraceModule.BIZ, TraceLevel.Info, this, "Enabling auto connect mode because background scanning has been enabled.");
+                        Logging.LogEvent(TraceModule.BizTier, TraceLevel.Info, this, "Enabling auto connect mode because background scanning has been enabled.");
                         ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
                     }
                 }

@@ -220,12 +220,12 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
         public string GetConnectedBalloonText(WiMAXNetwork wmxNetwork, bool bLongStyle)
         {
             // this assumes GetConnectedBalloonText is called after IP address is acquired
-            IPAddressStateEnum ipState = IPAddressStateEnum.ACQUIRING;
+            IPAddressStateEnum ipState = IPAddressStateEnum.Acquiring;
             // ipState is taken from the address before the status is forced. An invalid address
-            // therefore gives ACQUIRING, and the IP text shows the acquiring string.
+            // therefore gives Acquiring, and the IP text shows the acquiring string.
             if (MiscUtilities.IsValidIPAddress(wmxNetwork.Connection.IPv4Address))
             {
-                ipState = IPAddressStateEnum.ACQUIRED;
+                ipState = IPAddressStateEnum.Valid;
             }
             NetworkDisplayItem ndiConnected = new NetworkDisplayItem();
             ndiConnected.WmxNetwork = wmxNetwork;
@@ -264,7 +264,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             ndiDisconnected.WmxNetwork.Connection.Status = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
             // With the address cleared and the state timed out, the IP text resolves to the
             // no-connectivity string. Only the network name reaches the returned message.
-            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.ACQUISITION_TIMED_OUT);
+            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.Invalid);
 
             // the basestation disconnected the user without a reason.
             // inform the user and have the device attempt to reconnect or another network
@@ -286,7 +286,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             // Same order as the plain disconnect text: set the status first, then fill, which
             // clears the address.
             ndiDisconnected.WmxNetwork.Connection.Status = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
-            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.ACQUISITION_TIMED_OUT);
+            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.Invalid);
 
             // the basestation disconnected the user because of realm mismatch.
             // inform the user and have the device attempt to reconnect or another network
@@ -307,7 +307,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             // Same order as the plain disconnect text: set the status first, then fill, which
             // clears the address.
             ndiDisconnected.WmxNetwork.Connection.Status = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
-            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.ACQUISITION_TIMED_OUT);
+            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.Invalid);
 
             // the basestation disconnected the user because of NW rejection.
             // inform the user and have the device attempt to reconnect or another network
@@ -328,7 +328,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             // Same order as the plain disconnect text: set the status first, then fill, which
             // clears the address.
             ndiDisconnected.WmxNetwork.Connection.Status = CONNECTION_STATUS.CONNECTION_STATUS_DISCONNECTED;
-            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.ACQUISITION_TIMED_OUT);
+            FillNetworkDisplayItem(ref ndiDisconnected, IPAddressStateEnum.Invalid);
 
             // the basestation disconnected the user because of NW rejection.
             // inform the user and have the device attempt to reconnect or another network
@@ -410,7 +410,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             catch(Exception exc)
             {
                 // Log this event, as it should not be occurring.
-                Logging.LogEvent(TraceModule.ModuleDisplay, System.Diagnostics.TraceLevel.Warning, this, Logging.GetMessageForException(exc));
+                Logging.LogEvent(TraceModule.Dashboard, System.Diagnostics.TraceLevel.Warning, this, Logging.GetMessageForException(exc));
                 // Catch any problems with conversion and return the REGEX expression that was parsed out.
                 if (string.IsNullOrEmpty(col[0].Value))
                 {
@@ -501,7 +501,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             subDetail.BodyTextLine1 = GetIPAddressDisplayText(ndi.WmxNetwork.Connection.IPv4Address, ipAddressState);
             // Only a timed-out state turns the IP text red; acquiring and acquired keep the
             // default color.
-            if (ipAddressState == IPAddressStateEnum.ACQUISITION_TIMED_OUT)
+            if (ipAddressState == IPAddressStateEnum.Invalid)
             {
                 subDetail.BodyLine1ForeColor = Color.Red;
             }
@@ -907,20 +907,20 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
                 // A valid address is shown as is, whatever the state.
                 return ipAddress;
             }
-            else if (ipAddressState == IPAddressStateEnum.ACQUIRING)
+            else if (ipAddressState == IPAddressStateEnum.Acquiring)
             {
                 return _strAcquiring;
             }
-            else if (ipAddressState == IPAddressStateEnum.ACQUISITION_TIMED_OUT)
+            else if (ipAddressState == IPAddressStateEnum.Invalid)
             {
                 if( (string.IsNullOrEmpty(ipAddress)) || (ipAddress == "0.0.0.0"))
                 {
                     return _strNoConnectivity; 
                 }
             }
-            // For ACQUIRED or other states, an invalid address is returned unchanged, which can be
+            // For Valid or other states, an invalid address is returned unchanged, which can be
             // null.
-            if (ipAddressState == IPAddressStateEnum.ACQUISITION_TIMED_OUT)
+            if (ipAddressState == IPAddressStateEnum.Invalid)
             {
                 return _strLimitedConnectivity;
             }

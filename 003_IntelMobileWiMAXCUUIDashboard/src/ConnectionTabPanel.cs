@@ -115,7 +115,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 new CustomRadioButtonGroup.SelectionChangedDelegate(OnConnectionModeChanged);
 
             // Set the radio buttons.
-            if (BizTier.MiscHandler.ConnectMode == BizTier.ConnectModeEnum.Automatic)
+            if (BizTier.ConnectModeHandler.ConnectMode == BizTier.ConnectModeEnum.Automatic)
             {
                 // The SelectionChanged handler is detached here, so setting the index from the
                 // stored mode never reaches UserMadeChange and is not seen as an edit.
@@ -161,7 +161,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             int error = 0;
             // This message only informs the user. The Manual mode is still written after the user
             // clicks Ok.
-            if (BizTier.MiscHandler.ScanMode == BizTier.ScanModeEnum.AlwaysOn 
+            if (BizTier.ScanModeHandler.ScanMode == BizTier.ScanModeEnum.BackgroundScanningEnabled 
                 && ConnectionTabPanel_ConnectionModeRadioBtnGrp.SelectedIndex == (int)RadioBtnEnum.Manual)
             {
                 CustomMessageBox box = new CustomMessageBox(PreferencesDlgStringHelper.GetString("Notification_ConnectModeSetWillBeSetToManual"),
@@ -174,11 +174,11 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             {
                 // SetConnectMode returns 0 on success; any other value is an error code passed to
                 // the error dialog below.
-                error = BizTier.MiscHandler.Singleton.SetConnectMode(BizTier.ConnectModeEnum.Automatic);
+                error = BizTier.ConnectModeHandler.SetConnectMode(BizTier.ConnectModeEnum.Automatic);
             }
             else
             {
-                error = BizTier.MiscHandler.Singleton.SetConnectMode(BizTier.ConnectModeEnum.Manual);
+                error = BizTier.ConnectModeHandler.SetConnectMode(BizTier.ConnectModeEnum.Manual);
             }
 
             // On failure the method returns false before any dashboard refresh, so the other views
@@ -208,12 +208,12 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         public bool ChangesMade()
         {
             // Only a real switch between Manual and Automatic counts as a change.
-            if (BizTier.MiscHandler.ConnectMode == BizTier.ConnectModeEnum.Manual 
+            if (BizTier.ConnectModeHandler.ConnectMode == BizTier.ConnectModeEnum.Manual 
                 && ConnectionTabPanel_ConnectionModeRadioBtnGrp.SelectedIndex == (int)RadioBtnEnum.Automatic)
             {
                 return true;
             }
-            else if (BizTier.MiscHandler.ConnectMode == BizTier.ConnectModeEnum.Automatic 
+            else if (BizTier.ConnectModeHandler.ConnectMode == BizTier.ConnectModeEnum.Automatic 
                 && ConnectionTabPanel_ConnectionModeRadioBtnGrp.SelectedIndex == (int)RadioBtnEnum.Manual)
             {                
                 return true;

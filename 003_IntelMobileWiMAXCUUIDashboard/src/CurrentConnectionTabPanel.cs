@@ -3,7 +3,6 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Intel.Mobile.WiMAXCU.Common;
-using Intel.Mobile.WiMAXCU.Common.Debugging;
 using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.UI.CustomControls;
 using Intel.Mobile.WiMAXCU.UI.DisplayWiMAX;

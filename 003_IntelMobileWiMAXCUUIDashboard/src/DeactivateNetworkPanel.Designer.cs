@@ -64,7 +64,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // DeactivateNetworkPanel_DeactivateBtn
             //
             this.DeactivateNetworkPanel_DeactivateBtn.BackColor = System.Drawing.Color.White;
-            this.DeactivateNetworkPanel_DeactivateBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.Green;
+            this.DeactivateNetworkPanel_DeactivateBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.GreenGrey;
             this.DeactivateNetworkPanel_DeactivateBtn.BtnDoubleEndCaps = false;
             this.DeactivateNetworkPanel_DeactivateBtn.BtnEnabled = true;
             resources.ApplyResources(this.DeactivateNetworkPanel_DeactivateBtn, "DeactivateNetworkPanel_DeactivateBtn");

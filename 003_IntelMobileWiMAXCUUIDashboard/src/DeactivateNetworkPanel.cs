@@ -78,7 +78,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                     // On failure the error is shown, but the refresh below still runs so the list
                     // shows the profiles as they are now.
                     int iResult = APDOHandler.Singleton.DeprovisionProfile(selectedProfile);
-                    if (iResult != (int) WIMAX_API_RET.API_RC_SUCCESS)
+                    if (iResult != (int) ServicePublisher.ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
                     {
                         ErrorHelper.ShowErrorDialog(this, 
                                                     ErrorStringsHelper.GetString("General_DeactivateProfileFailed"),
@@ -94,7 +94,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                     // the removal. When the last profile is gone in automatic mode, the mode falls
                     // back to manual.
                     if ((DeactivateNetworkPanel_ActivatedNetworksListBox.Items.Count == 0) && 
-                        (MiscHandler.ConnectMode == ConnectModeEnum.Automatic))
+                        (ConnectModeHandler.ConnectMode == ConnectModeEnum.Automatic))
                     {
                         DisableAutoConnectMode();
                     }
@@ -131,7 +131,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         /// </summary>
         private void DisableAutoConnectMode()
         {
-            MiscHandler.Singleton.SetConnectMode(ConnectModeEnum.Manual);
+            ConnectModeHandler.SetConnectMode(ConnectModeEnum.Manual);
             PreferencesPanel.PersistScanAndConnectMode();
             AppFramework.Dashboard.TheConnectionPanel.UpdateUI();
             AppFramework.Dashboard.TheNetworkListPanel.UpdateUI(false);
@@ -178,7 +178,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
             List<WIMAX_API_PROFILE_INFO> activeProfileList = null;
             int iResult = (int) APDOHandler.Singleton.GetProfileList(ref activeProfileList);
-            if (iResult != (int) WIMAX_API_RET.API_RC_SUCCESS)
+            if (iResult != (int) ServicePublisher.ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
             {
                 ErrorHelper.ShowErrorDialog(this, 
                                             ErrorStringsHelper.GetString("General_GetProfileListFailed"),

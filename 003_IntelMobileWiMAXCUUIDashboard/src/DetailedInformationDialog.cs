@@ -46,7 +46,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             resources.ApplyResources(this, "$this");
             this.ForeColor = System.Drawing.Color.Black;
-            this.FormType = Intel.Mobile.WiMAXCU.UI.CustomControls.FormTypeEnum.Static;
+            this.FormType = Intel.Mobile.WiMAXCU.UI.CustomControls.FormTypeEnum.Dialog;
             this.KeyPreview = true;
             this.Name = "DetailedInformationDialog";
             this.ShowInTaskbar = false;

@@ -269,7 +269,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // DetailedInformationPanel_ClosePushBtn
             // 
             this.DetailedInformationPanel_ClosePushBtn.BackColor = System.Drawing.Color.White;
-            this.DetailedInformationPanel_ClosePushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.Blue;
+            this.DetailedInformationPanel_ClosePushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.BlueGrey;
             this.DetailedInformationPanel_ClosePushBtn.BtnDoubleEndCaps = false;
             this.DetailedInformationPanel_ClosePushBtn.BtnEnabled = true;
             resources.ApplyResources(this.DetailedInformationPanel_ClosePushBtn, "DetailedInformationPanel_ClosePushBtn");

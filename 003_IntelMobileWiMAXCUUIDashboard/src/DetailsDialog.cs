@@ -47,7 +47,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.ForeColor = System.Drawing.Color.Black;
-            this.FormType = CustomControls.FormTypeEnum.NonSaveableDlg;
+            this.FormType = CustomControls.FormTypeEnum.Dialog;
             this.KeyPreview = true;
             this.MaximizeBox = false;
             this.MinimizeBox = false;

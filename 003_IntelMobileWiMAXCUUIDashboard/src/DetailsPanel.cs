@@ -93,13 +93,13 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             //
             this.DetailsPanel_CloseBtnBox.Controls.Add(this.DetailsPanel_CloseBtn);
             resources.ApplyResources(this.DetailsPanel_CloseBtnBox, "DetailsPanel_CloseBtnBox");
-            this.DetailsPanel_CloseBtnBox.HorizontalJustification = HorizontalJustificationEnum.RIGHT;
+            this.DetailsPanel_CloseBtnBox.HorizontalJustification = HorizontalJustificationEnum.Right;
             this.DetailsPanel_CloseBtnBox.Name = "DetailsPanel_CloseBtnBox";
             //
             // DetailsPanel_CloseBtn
             //
             this.DetailsPanel_CloseBtn.BackColor = System.Drawing.Color.White;
-            this.DetailsPanel_CloseBtn.BtnColor = PushButtonColorEnum.STANDARD_COLOR;
+            this.DetailsPanel_CloseBtn.BtnColor = PushButtonColorEnum.BlueGrey;
             this.DetailsPanel_CloseBtn.BtnDoubleEndCaps = false;
             this.DetailsPanel_CloseBtn.BtnEnabled = true;
             resources.ApplyResources(this.DetailsPanel_CloseBtn, "DetailsPanel_CloseBtn");
@@ -371,9 +371,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                             null,     // no icon
                             _displayFontBold,
                             _displayFont,
-                            out width,
-                            out tmpWidth,
-                            out tmpHeight);
+                            ref width,
+                            ref tmpWidth,
+                            ref tmpHeight);
                     }
 
                     // Stored widths include 10 pixels of padding, and later items are compared
@@ -405,9 +405,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                                                            ndiddt.Icon,
                                                            _displayFontBold,
                                                            _displayFont,
-                                                           out width,
-                                                           out tmpWidth,
-                                                           out tmpHeight);
+                                                           ref width,
+                                                           ref tmpWidth,
+                                                           ref tmpHeight);
                     }
 
                     if (width > longestLabelWidth)
@@ -445,9 +445,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                                                                image,
                                                                _displayFontBold,
                                                                _displayFont,
-                                                               out width,
-                                                               out tmpWidth,
-                                                               out tmpHeight);
+                                                               ref width,
+                                                               ref tmpWidth,
+                                                               ref tmpHeight);
                         }
                         if (tmpWidth > longestValueWidth)
                         {

@@ -49,7 +49,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // DeviceResetTabPanel_ResetPushBtn
             //
             this.DeviceResetTabPanel_ResetPushBtn.BackColor = System.Drawing.Color.White;
-            this.DeviceResetTabPanel_ResetPushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.Green;
+            this.DeviceResetTabPanel_ResetPushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.GreenGrey;
             this.DeviceResetTabPanel_ResetPushBtn.BtnDoubleEndCaps = false;
             this.DeviceResetTabPanel_ResetPushBtn.BtnEnabled = true;
             resources.ApplyResources(this.DeviceResetTabPanel_ResetPushBtn, "DeviceResetTabPanel_ResetPushBtn");

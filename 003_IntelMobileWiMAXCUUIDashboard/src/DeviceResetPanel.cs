@@ -78,7 +78,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 Block();
 
                 // Starts as success; the worker overwrites it with the return code of the reset.
-                m_iResult = (int) WIMAX_API_RET.API_RC_SUCCESS;
+                m_iResult = (int) ServicePublisher.ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
 
                 // Reset WiMAX device on work item thread
                 ThreadPool.QueueUserWorkItem(DoAsyncResetWiMAXDevice);
@@ -147,7 +147,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         {
             Unblock();
 
-            if (m_iResult != (int) WIMAX_API_RET.API_RC_SUCCESS)
+            if (m_iResult != (int) ServicePublisher.ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
             {
                 ErrorHelper.ShowErrorDialog(this, 
                                             ErrorStringsHelper.GetString("General_ResetWiMAXDeviceFailed"),

@@ -4,13 +4,10 @@ using System.Drawing;
 using System.Windows;
 
 using AppFramework;
-using AppFramework.DisplayCard;
 
 using Intel.Mobile.WiMAXCU.Common;
-using Intel.Mobile.WiMAXCU.BizTier.Commands;
 using Intel.Mobile.WiMAXCU.SDKInterop;
 using Intel.Mobile.WiMAXCU.UI.CustomControls;
-using Intel.Mobile.WiMAXCU.UI.DisplayWiMAX.Dashboard;
 
 namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 {
@@ -244,7 +241,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 return true;
             }
 
-            if (CurrentUserSettings.GetShowSubscribeForServiceAndFirewallWarningPopup() != GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked)
+            if (CurrentUserSettings.GetShowSubscribeForServiceAndFirewallPopup() != GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked)
             {
                 return true;
             }
@@ -308,7 +305,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             GeneralTabPanel_ShowSystemTrayIconChkBox.Checked = CurrentUserSettings.GetShowTrayIconSetting();
             GeneralTabPanel_ShowDisconnectedNotificationChkBox.Checked = CurrentUserSettings.GetShowDisconnectedBecauseOfWiFiPopup();
             GeneralTabPanel_ShowDisconnectWarningsChkBox.Checked = CurrentUserSettings.GetShowTurningRadioOnWillBreakConnectionPopup();
-            GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked = CurrentUserSettings.GetShowSubscribeForServiceAndFirewallWarningPopup();
+            GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked = CurrentUserSettings.GetShowSubscribeForServiceAndFirewallPopup();
             GeneralTabPanel_ShowComputerIsEnabledForWiMAXNotificationChkBox.Checked = CurrentUserSettings.GetShowComputerIsEnabledForWiMAXPopup();
             GeneralTabPanel_ShowTasktrayNotificationsChkBox.Checked = CurrentUserSettings.GetShowTaskTrayNotifications();
         }
@@ -329,9 +326,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 }
             }
 
-            if (CurrentUserSettings.GetShowSubscribeForServiceAndFirewallWarningPopup() != GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked)
+            if (CurrentUserSettings.GetShowSubscribeForServiceAndFirewallPopup() != GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked)
             {
-                CurrentUserSettings.SetShowSubscribeForServiceAndFirewallWarningPopup(GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked);
+                CurrentUserSettings.SetShowSubscribeForServiceAndFirewallPopup(GeneralTabPanel_ShowFirewallConfigurationWarningChkBox.Checked);
             }
 
             if (CurrentUserSettings.GetShowDisconnectedBecauseOfWiFiPopup() != GeneralTabPanel_ShowDisconnectedNotificationChkBox.Checked)

@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Intel.Mobile.WiMAXCU.UI.HelperServices;
 using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.Common;
 using Intel.Mobile.WiMAXCU.UI.DisplayWiMAX;

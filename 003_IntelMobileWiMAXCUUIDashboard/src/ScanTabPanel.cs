@@ -33,18 +33,15 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         {
             // No callbacks via UI Selection
             ScanTabPanel_ScanModeRadioBtnGrp.SelectionChanged -= new CustomControls.CustomRadioButtonGroup.SelectionChangedDelegate(OnScanModeRadioBtnGrpChanged);
-            if (BizTier.MiscHandler.ScanMode == BizTier.ScanModeEnum.Preferred)
+            // The device has one background search mode, which Preferred and Wide both stand
+            // for; it shows as Preferred.
+            if (BizTier.ScanModeHandler.ScanMode == BizTier.ScanModeEnum.BackgroundScanningEnabled)
             {
                 ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex = 0;
             }
-            else if (BizTier.MiscHandler.ScanMode == BizTier.ScanModeEnum.Wide)
+            else // BizTier.ScanModeHandler.ScanMode == BizTier.ScanModeEnum.BackgroundScanningDisabled
             {
-                ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex = 1;
-            }
-            else // BizTier.MiscHandler.ScanMode == BizTier.ScanModeEnum.Manual
-            {
-                // Any mode other than Preferred or Wide selects index 2. Indexes 0, 1 and 2 must
-                // match the label order set in CustomInitializeComponents.
+                // Indexes 0, 1 and 2 must match the label order set in CustomInitializeComponents.
                 ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex = 2;
             }
             ScanTabPanel_ScanModeRadioBtnGrp.SelectionChanged += new CustomControls.CustomRadioButtonGroup.SelectionChangedDelegate(OnScanModeRadioBtnGrpChanged);
@@ -72,15 +69,15 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // Save changes
             if (ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex == 0)
             {
-                errorCode = BizTier.MiscHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.Preferred);
+                errorCode = BizTier.ScanModeHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.BackgroundScanningEnabled);
             }
             else if (ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex == 1)
             {
-                errorCode = BizTier.MiscHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.Wide);
+                errorCode = BizTier.ScanModeHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.BackgroundScanningEnabled);
             }
             else // ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex = 2
             {
-                errorCode = BizTier.MiscHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.Manual);
+                errorCode = BizTier.ScanModeHandler.Singleton.SetScanMode(BizTier.ScanModeEnum.BackgroundScanningDisabled);
             }
             if (errorCode != 0)
             {
@@ -100,17 +97,15 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         }
 
         /// <summary>
-        /// Returns false when the stored mode is none of the three values.
+        /// Preferred and Wide both mean background searching, so only a switch to or from
+        /// Manual is a change.
         /// </summary>
         public bool ChangesMade()
         {
-            if (BizTier.ScanModeEnum.Preferred == BizTier.MiscHandler.ScanMode && 
-                ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex != 0)
+            if (BizTier.ScanModeEnum.BackgroundScanningEnabled == BizTier.ScanModeHandler.ScanMode && 
+                ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex == 2)
                 return true;
-            if (BizTier.ScanModeEnum.Wide == BizTier.MiscHandler.ScanMode && 
-                ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex != 1)
-                return true;
-            if (BizTier.ScanModeEnum.Manual == BizTier.MiscHandler.ScanMode && 
+            if (BizTier.ScanModeEnum.BackgroundScanningDisabled == BizTier.ScanModeHandler.ScanMode && 
                 ScanTabPanel_ScanModeRadioBtnGrp.SelectedIndex != 2)
                 return true;
             return false;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Threading;
 using Intel.Mobile.WiMAXCU.UI;
 using Intel.Mobile.WiMAXCU.UI.CustomControls;
-using Intel.Mobile.WiMAXCU.UI.UIDisplayWiMAX;
+using Intel.Mobile.WiMAXCU.UI.DisplayWiMAX;
 using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.Common;
 
@@ -499,7 +499,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn
             // 
             this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BackColor = System.Drawing.Color.White;
-            this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.PushButtonColor_A;
+            this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BtnColor = Intel.Mobile.WiMAXCU.UI.CustomControls.PushButtonColorEnum.BlueGrey;
             this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BtnDoubleEndCaps = false;
             this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BtnEnabled = true;
             resources.ApplyResources(this.TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn, "TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn");

@@ -151,7 +151,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 return false;
 
             // compare only the connected network pending that it has not changed.
-            if (_connectedWmxNetwork.NSPId == newWmxNetwork.NSPId)
+            if (_connectedWmxNetwork != null && _connectedWmxNetwork.NSPId == newWmxNetwork.NSPId)
             {
                 // check for property changes
                 if (_connectedWmxNetwork.Connection.IPv4Address != newWmxNetwork.Connection.IPv4Address

@@ -15,6 +15,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         private bool m_bDeviceOpened;
         private bool m_bSubscribedForCallbacks;
         private WiMAXNetwork m_connectedWmxNetwork;
+        private WiMAXNetwork m_connectingWmxNetwork;
+        private bool m_bConnectRequested;
+        private WIMAX_API_ERR_INDI_MAJOR m_lastMajorErrorCode;
+        private WIMAX_API_ERR_INDI_MINOR m_lastMinorErrorCode;
         private Exception m_lastException;
         private bool m_bDisposed;
 
@@ -28,11 +32,12 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         private IndDisconnectToNetwork m_networkDisconnectedCB;
         private IndDeviceInsertRemove m_deviceInsertedRemovedCB;
         private IndDeviceStatusUpdate m_deviceStatusChangedCB;
-        private IndNetworkSearchWideScan m_networkSearchWideScanCB;
-        private IndNetworkSearchPreferredScan m_networkSearchPreferredScanCB;
+        private IndNetworkSearchWideScanEx m_networkSearchWideScanCB;
+        private IndNetworkSearchEx m_networkSearchPreferredScanCB;
         private IndCoexistenceModeUpdate m_coexistenceModeUpdateCB;
         private IndPackageUpdate m_packageUpdateCB;
         private IndProvisioningOperation m_provisioningOperationCB;
+        private IndErrorReportEx m_errorReportCB;
 
         [DllImport("User32.dll", EntryPoint = "RegisterWindowMessage", CharSet = CharSet.Auto)]
         private static extern int RegisterWindowMessage(string lpString);
@@ -49,6 +54,23 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// IsPrimaryCU
         /// </summary>
         public bool IsPrimaryCU { get { return m_bIsPrimaryCU; } }
+
+        private static WiMAXSP m_instance = new WiMAXSP();
+
+        /// <summary>
+        /// Singleton: the one publisher that the business tier shares
+        /// </summary>
+        public static WiMAXSP Singleton { get { return m_instance; } }
+
+        /// <summary>
+        /// LastMajorErrorCode: the major code of the last error the SDK reported
+        /// </summary>
+        public WIMAX_API_ERR_INDI_MAJOR LastMajorErrorCode { get { return m_lastMajorErrorCode; } }
+
+        /// <summary>
+        /// LastMinorErrorCode: the minor code of the last error the SDK reported
+        /// </summary>
+        public WIMAX_API_ERR_INDI_MINOR LastMinorErrorCode { get { return m_lastMinorErrorCode; } }
 
         /// <summary>
         /// Constructor
@@ -96,7 +118,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             m_radioStateChangedCB = new IndControlPowerManagement(OnRadioStateChangedCB);
             // The subscriptions run in a fixed order and stop at the first failure. Later
             // delegates are then never created and the failing status is returned.
-            // UnsubscribeToCallbacks still unsubscribes all nine, including ones that were never
+            // UnsubscribeToCallbacks still unsubscribes all ten, including ones that were never
             // set up.
             WIMAX_API_RET status = wmxSDK_Callbacks.SubscribeControlPowerManagement(ref m_deviceId,
                                                                                     m_radioStateChangedCB);
@@ -123,15 +145,15 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
 
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == status)
             {
-                m_networkSearchWideScanCB = new IndNetworkSearchWideScan(OnNetworkSearchWideScanCB);
-                status = wmxSDK_Callbacks.SubscribeNetworkSearchWideScan(ref m_deviceId,
+                m_networkSearchWideScanCB = new IndNetworkSearchWideScanEx(OnNetworkSearchWideScanCB);
+                status = wmxSDK_Callbacks.SubscribeNetworkSearchWideScanEx(ref m_deviceId,
                                                                          m_networkSearchWideScanCB);
             }
 
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == status)
             {
-                m_networkSearchPreferredScanCB = new IndNetworkSearchPreferredScan(OnNetworkSearchPreferredScanCB);
-                status = wmxSDK_Callbacks.SubscribeNetworkSearchPreferredScan(ref m_deviceId,
+                m_networkSearchPreferredScanCB = new IndNetworkSearchEx(OnNetworkSearchPreferredScanCB);
+                status = wmxSDK_Callbacks.SubscribeNetworkSearchEx(ref m_deviceId,
                                                                               m_networkSearchPreferredScanCB);
             }
 
@@ -156,6 +178,13 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                                                          m_provisioningOperationCB);
             }
 
+            if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == status)
+            {
+                m_errorReportCB = new IndErrorReportEx(OnErrorReportCB);
+                status = wmxSDK_Callbacks.SubscribeIndErrorReportEx(ref m_deviceId,
+                                                                    m_errorReportCB);
+            }
+
             return status;
         }
 
@@ -176,10 +205,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             wmxSDK_Callbacks.UnsubscribeDeviceStatusChange(ref m_deviceId);
 
             // unsubscribe to network search wide scan callback
-            wmxSDK_Callbacks.UnsubscribeNetworkSearchWideScan(ref m_deviceId);
+            wmxSDK_Callbacks.UnsubscribeNetworkSearchWideScanEx(ref m_deviceId);
 
             // unsubscribe to network search preferred wide scan callback
-            wmxSDK_Callbacks.UnsubscribeNetworkSearchPreferredScan(ref m_deviceId);
+            wmxSDK_Callbacks.UnsubscribeNetworkSearchEx(ref m_deviceId);
 
             // unsubscribe to coexistence mode update callback
             wmxSDK_Callbacks.UnsubscribeCoexistenceModeUpdate(ref m_deviceId);
@@ -189,6 +218,9 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
 
             // unsubscribe to provisioning operation callback
             wmxSDK_Callbacks.UnsubscribeProvisioningOperation(ref m_deviceId);
+
+            // unsubscribe to error report callback
+            wmxSDK_Callbacks.UnsubscribeIndErrorReportEx(ref m_deviceId);
         }
 
         /// <summary>
@@ -202,7 +234,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             {
                 LogSDKEventToFile(">>>>> Inside OnRadioStateChangedCB - The radio was turned on.");
                 // radio was turned on
-                SendEvent("WiMAXSP.OnRadioOn");
+                SendEvent("WiMAXSP.OnRadioOnComplete");
             }
         }
 
@@ -215,10 +247,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                          WIMAX_API_NETWORK_CONNECTION_RESP networkConnectionResponse)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkConnectedCB - The network was connected.");
-            if (WIMAX_API_NETWORK_CONNECTION_RESP.WIMAX_API_NETWORK_CONNECTION_FAILURE == networkConnectionResponse)
+            if (WIMAX_API_NETWORK_CONNECTION_RESP.WIMAX_API_CONNECTION_FAILURE == networkConnectionResponse)
             {
-                int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAIL);
-                SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Connect);
+                int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAILED);
+                SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Connect);
             }
             else
             {
@@ -239,10 +271,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                             WIMAX_API_NETWORK_CONNECTION_RESP networkDisconnectResponse)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkDisconnectedCB - The network was disconnected.");
-            if (WIMAX_API_NETWORK_CONNECTION_RESP.WIMAX_API_NETWORK_CONNECTION_FAILURE == networkDisconnectResponse)
+            if (WIMAX_API_NETWORK_CONNECTION_RESP.WIMAX_API_CONNECTION_FAILURE == networkDisconnectResponse)
             {
-                int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAIL);
-                SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Disconnect);
+                int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAILED);
+                SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Disconnect);
             }
             else
             {
@@ -255,10 +287,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
 
         /// <summary>
         /// This field is static, so it is shared by every instance of the class. It starts as
-        /// SwRfOff so that the first Scanning or Connecting status always counts as a change and
+        /// RF_OFF_SW so that the first Scanning or Connecting status always counts as a change and
         /// raises its start event.
         /// </summary>
-        static WIMAX_API_DEVICE_STATUS m_previousDeviceStatus = WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_SwRfOff;
+        static WIMAX_API_DEVICE_STATUS m_previousDeviceStatus = WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW;
 
         /// <summary>
         /// OnDeviceStatusChangedCB
@@ -280,12 +312,12 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             {
                 LogSDKEventToFile("" + ">>>>> Inside OnDeviceStatusChangedCB - The device is ready.");
             }
-            else if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_HwRfOff == deviceStatus) ||
-                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_GpsuMode == deviceStatus))
+            else if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW == deviceStatus) ||
+                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus))
             {
                 LogSDKEventToFile("" + ">>>>> Inside OnDeviceStatusChangedCB - The hardware radio is off.");
             }
-            else if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_SwRfOff == deviceStatus)
+            else if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW == deviceStatus)
             {
                 LogSDKEventToFile("" + ">>>>> Inside OnDeviceStatusChangedCB - The software radio is off.");
             }
@@ -297,25 +329,25 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             {
                 LogSDKEventToFile("" + ">>>>> Inside OnDeviceStatusChangedCB - UnInitialized.");
             }
-            else if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_DataConnected == deviceStatus)
+            else if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Data_Connected == deviceStatus)
             {
                 LogSDKEventToFile("" + ">>>>> Inside OnDeviceStatusChangedCB - DataConnected.");
             }
 
             // Any non-None reason is turned into an error event, even when the status itself looks
             // normal. Reasons that map to 0 (None and GeneralError) raise nothing.
-            if (WIMAX_API_STATUS_REASON.WIMAX_API_REASON_None != statusReason)
+            if (WIMAX_API_STATUS_REASON.WIMAX_API_STATUS_REASON_Normal != statusReason)
             {
                 int ErrorCode = LookupConnectErrorCode(statusReason);
                 if (0 != ErrorCode)
                 {
-                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Connect);
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Connect);
                 }
             }
 
             if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Scanning == deviceStatus)
             {
-                // OnScanStart fires only on entry to Scanning, not on repeated Scanning updates.
+                // OnPreferredScanStart fires only on entry to Scanning, not on repeated Scanning updates.
                 // It fires only in AUTO or MANUAL connection mode. In any other mode, or when the
                 // mode query fails and leaves the value 0, no event is raised.
                 if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Scanning != m_previousDeviceStatus)
@@ -325,10 +357,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     // thread.
                     WIMAX_API_CONNECTION_MODE connectionMode = 0;
                     GetConnectionMode(ref connectionMode);
-                    if (WIMAX_API_CONNECTION_MODE.WIMAX_API_CONNECTION_AUTO == connectionMode ||
-                        WIMAX_API_CONNECTION_MODE.WIMAX_API_CONNECTION_MANUAL == connectionMode)
+                    if (WIMAX_API_CONNECTION_MODE.WIMAX_API_CONNECTION_AUTO_SCAN_AUTO_CONNECT == connectionMode ||
+                        WIMAX_API_CONNECTION_MODE.WIMAX_API_CONNECTION_MANUAL_SCAN_MANUAL_CONNECT == connectionMode)
                     {
-                        SendEvent("WiMAXSP.OnScanStart");
+                        SendEvent("WiMAXSP.OnPreferredScanStart");
                     }
                 }
             }
@@ -336,7 +368,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             {
                 if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting != m_previousDeviceStatus)
                 {
-                    SendEvent("WiMAXSP.OnConnectStart");
+                    // The argument tells whether this connect was asked for through Connect or
+                    // Activate; GetConnectingNetwork then names the network.
+                    SendEvent("WiMAXSP.OnConnectStart", m_bConnectRequested);
+                    m_bConnectRequested = false;
                 }
             }
             else if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Ready == deviceStatus)
@@ -345,15 +380,15 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 // as a failed connect with the generic failure code.
                 if (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting == m_previousDeviceStatus)
                 {
-                    int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAIL);
-                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Connect);
+                    int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAILED);
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Connect);
                 }
             }
-            else if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_SwRfOff == deviceStatus) ||
-                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_HwRfOff == deviceStatus) ||
-                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_GpsuMode == deviceStatus))
+            else if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW == deviceStatus) ||
+                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW == deviceStatus) ||
+                     (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus))
             {
-                SendEvent("WiMAXSP.OnRadioOff");
+                SendEvent("WiMAXSP.OnRadioOffComplete");
             }
 
             // This must be the last step. Every test above compares the new status with the
@@ -369,8 +404,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// <param name="nspInfoInternalArray"></param>
         /// <param name="nspInfoInternalCount"></param>
         public void OnNetworkSearchWideScanCB(ref WIMAX_API_DEVICE_ID deviceId,
-                                              [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)]
-                                                    WIMAX_API_NSP_INFO_INTERNAL[] nspInfoInternalArray,
+                                              IntPtr nspInfoInternalArray,
                                                     uint nspInfoInternalCount)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkSearchWideScanCB - " + nspInfoInternalCount + " NSPs found.");
@@ -390,8 +424,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// <param name="nspInfoInternalCount"></param>
         /// <param name="searchProgress"></param>
         public void OnNetworkSearchPreferredScanCB(ref WIMAX_API_DEVICE_ID deviceId,
-                                                   [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)]
-                                                        WIMAX_API_NSP_INFO_INTERNAL[] nspInfoInternalArray,
+                                                   IntPtr nspInfoInternalArray,
                                                         uint nspInfoInternalCount, uint searchProgress)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkSearchPreferredScanCB - " + nspInfoInternalCount + " NSPs found.");
@@ -420,22 +453,22 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 // Primary status is lost if either the handle's privilege is now secondary or the
                 // mode is shared. It is regained if either the privilege is primary or the mode is
                 // full. Each event fires only on an actual change of m_bIsPrimaryCU.
-                if ((WIMAX_API_PRIVILEGE.WIMAX_API_SECONDARY == deviceId.privilege) ||
-                    (WIMAX_API_COEXISTENCE_MODE.WIMAX_API_SHARED_MODE == coexMode))
+                if ((WIMAX_API_PRIVILEGE.WIMAX_API_PRIVILEGE_READ_ONLY == deviceId.privilege) ||
+                    (WIMAX_API_COEXISTENCE_MODE.MODE_CM == coexMode))
                 {
                     m_bIsPrimaryCU = false;
-                    SendEvent("WiMAXSP.OnPrimaryCUprivilegeLost");
+                    SendEvent("WiMAXSP.OnIntelCUIsNotInControl");
                 }
             }
             else
             {
                 // Application does not have the Primary_CU privilege and
                 // it gained it
-                if ((WIMAX_API_PRIVILEGE.WIMAX_API_PRIMARY == deviceId.privilege) ||
-                    (WIMAX_API_COEXISTENCE_MODE.WIMAX_API_FULL_MODE == coexMode))
+                if ((WIMAX_API_PRIVILEGE.WIMAX_API_PRIVILEGE_READ_WRITE == deviceId.privilege) ||
+                    (WIMAX_API_COEXISTENCE_MODE.MODE_XOR == coexMode))
                 {
                     m_bIsPrimaryCU = true;
-                    SendEvent("WiMAXSP.OnPrimaryCUPrivilegeGained");
+                    SendEvent("WiMAXSP.OnIntelCUIsInControl");
                 }
             }
         }
@@ -472,7 +505,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     // AddAdapterToAdaptersCache first removes any existing entry, so the cache
                     // still holds one adapter.
                     AddAdapterToAdaptersCache();
-                    SendEvent("WiMAXSP.OnSDKReady");
+                    SendEvent("WiMAXSP.OnWiMAXIsReady");
                 }
             }
             // device was removed
@@ -481,7 +514,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 m_bIsSDKReady = false;
                 m_bDeviceOpened = false;
 
-                SendEvent("WiMAXSP.OnSDKNotReady");
+                SendEvent("WiMAXSP.OnWiMAXIsNotReady");
                 AdaptersCache.RemoveAdapter();
                 // Only the device is closed. The API handle and the callback subscriptions stay
                 // open so that a later reinsert can reuse them.
@@ -592,13 +625,64 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     SendEvent("WiMAXSP.OnAPDOProvisioningOperation", APDOEventType.APDOEventType_NONE);
                     break;
 
-                case WIMAX_API_PROV_OPERATION.WIMAX_API_PROV_OPERATION_CONTACT:
+                case WIMAX_API_PROV_OPERATION.WIMAX_API_PROV_OPERATION_CFG_UPDATE_TRIGGER_CONTACT:
                     SendEvent("WiMAXSP.OnAPDOProvisioningOperation", APDOEventType.APDOEventType_CONTACT, contactType);
                     break;
 
                 default:
                     break;
             }
+        }
+
+        /// <summary>
+        /// OnErrorReportCB
+        /// </summary>
+        /// <param name="pDeviceId"></param>
+        /// <param name="isPipeReady"></param>
+        /// <param name="hostErrInd"></param>
+        public void OnErrorReportCB(ref WIMAX_API_DEVICE_ID pDeviceId, bool isPipeReady,
+                                    WIMAX_API_ERROR_REPORT_EX hostErrInd)
+        {
+            LogSDKEventToFile(">>>>> Inside OnErrorReportCB - major " + hostErrInd.hostErrIndiMajor + ", minor " + hostErrInd.hostErrIndiMinor + ".");
+            m_lastMajorErrorCode = hostErrInd.hostErrIndiMajor;
+            m_lastMinorErrorCode = hostErrInd.hostErrIndiMinor;
+        }
+
+        /// <summary>
+        /// ApdoFumoSimulatorTriggerProvisioning - acts as if the SDK reported the operation
+        /// </summary>
+        /// <param name="provisioningOperation"></param>
+        public void ApdoFumoSimulatorTriggerProvisioning(WIMAX_API_PROV_OPERATION provisioningOperation)
+        {
+            OnProvisioningOperationCB(ref m_deviceId, provisioningOperation, 0);
+        }
+
+        /// <summary>
+        /// ApdoFumoSimulatorTriggerPackageUpdate - acts as if the SDK reported the package update
+        /// </summary>
+        /// <param name="packageUpdate"></param>
+        public void ApdoFumoSimulatorTriggerPackageUpdate(WIMAX_API_PACK_UPDATE packageUpdate)
+        {
+            OnPackageUpdateCB(ref m_deviceId, packageUpdate);
+        }
+
+        /// <summary>
+        /// ApdoFumoSimulatorTriggerPackageDownloadProgress - a package download at the given percent
+        /// </summary>
+        /// <param name="percentComplete"></param>
+        public void ApdoFumoSimulatorTriggerPackageDownloadProgress(uint percentComplete)
+        {
+            SendEvent("WiMAXSP.OnAPDOPackageUpdate", APDOEventType.APDOEventType_DOWNLOADING, percentComplete);
+        }
+
+        /// <summary>
+        /// ApdoFumoSimulatorTriggerHostErrorIndication - acts as if the SDK reported the error
+        /// </summary>
+        /// <param name="isPipeReady"></param>
+        /// <param name="hostErrInd"></param>
+        public void ApdoFumoSimulatorTriggerHostErrorIndication(bool isPipeReady, WIMAX_API_ERROR_REPORT_EX hostErrInd)
+        {
+            OnErrorReportCB(ref m_deviceId, isPipeReady, hostErrInd);
         }
 
         /// <summary>
@@ -631,7 +715,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     m_deviceId = new WIMAX_API_DEVICE_ID();
 
                     // open the WiMAX API handle
-                    m_deviceId.privilege = WIMAX_API_PRIVILEGE.WIMAX_API_PRIMARY;
+                    m_deviceId.privilege = WIMAX_API_PRIVILEGE.WIMAX_API_PRIVILEGE_READ_WRITE;
                     // The first attempt asks for primary privilege. If that fails, the handle is
                     // closed and reopened as secondary, and m_bIsPrimaryCU is cleared before the
                     // retry whatever the retry's result.
@@ -641,7 +725,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                         m_bIsPrimaryCU = false;
                         wmxSDK_Functions.WiMaxAPIClose(ref m_deviceId);
 
-                        m_deviceId.privilege = WIMAX_API_PRIVILEGE.WIMAX_API_SECONDARY;
+                        m_deviceId.privilege = WIMAX_API_PRIVILEGE.WIMAX_API_PRIVILEGE_READ_ONLY;
                         result = wmxSDK_Functions.WiMaxAPIOpen(ref m_deviceId);
                     }
 
@@ -662,7 +746,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                         }
                     }
                     // Success is returned even when both opens, the subscription or OpenDevice
-                    // failed. Callers learn readiness only through IsSDKReady and the OnSDKReady
+                    // failed. Callers learn readiness only through IsSDKReady and the OnWiMAXIsReady
                     // event, not from this value.
                     return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
                 }
@@ -743,7 +827,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     // always see the start before any result or error from the worker thread.
                     int m_scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
                     PostMessage((IntPtr)0xffff, m_scanStartMessage, 0, 0);
-                    SendEvent("WiMAXSP.OnScanStart");
+                    SendEvent("WiMAXSP.OnWideScanStart");
                     // The SDK command runs on a pool thread, so this method returns at once. Its
                     // Success result means only that the work item was queued.
                     System.Threading.ThreadPool.QueueUserWorkItem(
@@ -775,7 +859,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     //Post a message informing that a scan is starting
                     int m_scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
                     PostMessage((IntPtr)0xffff, m_scanStartMessage, 0, 0);
-                    SendEvent("WiMAXSP.OnScanStart");
+                    SendEvent("WiMAXSP.OnPreferredScanStart");
                     System.Threading.ThreadPool.QueueUserWorkItem(
                         new System.Threading.WaitCallback(this.DoAsyncStartScan), false);
                 }
@@ -820,20 +904,120 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 if (0 != ErrorCode)
                 {
                     int m_scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE"); PostMessage((IntPtr)0xffff, m_scanCompleteMessage, 0, 0);
-                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Scan);
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Scan);
                 }
+            }
+        }
+
+        /// <summary>
+        /// StopScan
+        /// </summary>
+        /// <returns>int</returns>
+        public int StopScan()
+        {
+            LogSDKEventToFile("Inside StopScan");
+
+            try
+            {
+                lock (this)
+                {
+                    SendEvent("WiMAXSP.OnStopScanStart");
+                    System.Threading.ThreadPool.QueueUserWorkItem(
+                        new System.Threading.WaitCallback(this.DoAsyncStopScan));
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// DoAsyncStopScan
+        /// </summary>
+        /// <param name="obj"></param>
+        private void DoAsyncStopScan(object obj)
+        {
+            LogSDKEventToFile("Inside DoAsyncStopScan");
+
+            WIMAX_API_RET status = wmxSDK_Functions.CmdStopSearch(ref m_deviceId);
+            if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != status)
+            {
+                int ErrorCode = LookupErrorCode(status);
+                if (0 != ErrorCode)
+                {
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.StopScan);
+                }
+            }
+            else
+            {
+                SendEvent("WiMAXSP.OnStopScanComplete");
+            }
+        }
+
+        /// <summary>
+        /// StopConnect - a connect under way is stopped by disconnecting
+        /// </summary>
+        /// <returns>int</returns>
+        public int StopConnect()
+        {
+            LogSDKEventToFile("Inside StopConnect");
+
+            try
+            {
+                lock (this)
+                {
+                    SendEvent("WiMAXSP.OnStopConnectStart");
+                    System.Threading.ThreadPool.QueueUserWorkItem(
+                        new System.Threading.WaitCallback(this.DoAsyncStopConnect));
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// DoAsyncStopConnect
+        /// </summary>
+        /// <param name="obj"></param>
+        private void DoAsyncStopConnect(object obj)
+        {
+            LogSDKEventToFile("Inside DoAsyncStopConnect");
+
+            WIMAX_API_RET status = wmxSDK_Functions.CmdDisconnectFromNetwork(ref m_deviceId);
+            if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != status)
+            {
+                int ErrorCode = LookupErrorCode(status);
+                if (0 != ErrorCode)
+                {
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.StopConnect);
+                }
+            }
+            else
+            {
+                SendEvent("WiMAXSP.OnStopConnectComplete");
             }
         }
 
         /// <summary>
         /// GetRadioState
         /// </summary>
-        /// <param name="bRadioState"></param>
+        /// <param name="bSwRadioState"></param>
+        /// <param name="bHwRadioState"></param>
         /// <returns>int</returns>
-        public int GetRadioState(ref bool bRadioState)
+        public int GetRadioState(ref bool bSwRadioState, ref bool bHwRadioState)
         {
             LogSDKEventToFile("Inside GetRadioState");
-            bRadioState = false;
+            bSwRadioState = false;
+            bHwRadioState = false;
 
             try
             {
@@ -847,18 +1031,13 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                                                             ref connectionInfo);
                     if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == result)
                     {
-                        // SwRfOff, HwRfOff and GpsuMode count as radio off. Every other status,
-                        // including UnInitialized, counts as on.
-                        if ( ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_SwRfOff == deviceStatus) ||
-                              (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_HwRfOff == deviceStatus)) ||
-                              (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_GpsuMode == deviceStatus))
-                        {
-                            bRadioState = false;
-                        }
-                        else
-                        {
-                            bRadioState = true;
-                        }
+                        // RF_OFF_SW and RF_OFF_HW_SW count as software radio off, RF_OFF_HW and
+                        // RF_OFF_HW_SW as hardware radio off. Every other status, including
+                        // UnInitialized, counts as on.
+                        bSwRadioState = !((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW == deviceStatus) ||
+                                          (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus));
+                        bHwRadioState = !((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW == deviceStatus) ||
+                                          (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus));
                     }
                     else
                     {
@@ -888,6 +1067,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             {
                 lock (this)
                 {
+                    SendEvent(bRadioState ? "WiMAXSP.OnRadioOnStart" : "WiMAXSP.OnRadioOffStart");
                     System.Threading.ThreadPool.QueueUserWorkItem(
                         new System.Threading.WaitCallback(this.DoAsyncSetRadioState),
                         bRadioState);
@@ -1007,15 +1187,18 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             // connects by NSP name with profile id 0. Exactly one of the two carries a value.
             if (theNetwork.Activated) profileId = theNetwork.ProfileId;
             else theNSPname = theNetwork.NSPName;
+            m_connectingWmxNetwork = theNetwork;
+            m_bConnectRequested = true;
             LogSDKEventToFile("" + "Connect parameters: nspName~" + theNSPname + "~profileId~" + profileId.ToString() + "~");
             WIMAX_API_RET status = wmxSDK_Functions.CmdConnectToNetwork(ref m_deviceId, theNSPname, profileId, null);
            
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != status)
             {
+                m_bConnectRequested = false;
                 int ErrorCode = LookupErrorCode(status);
                 if (0 != ErrorCode)
                 {
-                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Connect);
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Connect);
                 }
             }
         }
@@ -1062,7 +1245,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 int ErrorCode = LookupErrorCode(status);
                 if (0 != ErrorCode)
                 {
-                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_Disconnect);
+                    SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Disconnect);
                 }
             }
         }
@@ -1091,14 +1274,14 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 {
                     if (0 != ErrorCode)
                     {
-                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_SetRadioStateOn);
+                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.RadioOn);
                     }
                 }
                 else
                 {
                     if (0 != ErrorCode)
                     {
-                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_SetRadioStateOff);
+                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.RadioOff);
                     }
                 }
             }
@@ -1170,6 +1353,19 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 m_lastException = theException;
                 return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
             }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetConnectingNetwork - the network last passed to Connect or Activate
+        /// </summary>
+        /// <param name="connectingWmxNetwork"></param>
+        /// <returns>int</returns>
+        public int GetConnectingNetwork(ref WiMAXNetwork connectingWmxNetwork)
+        {
+            LogSDKEventToFile("Inside GetConnectingNetwork");
+            connectingWmxNetwork = m_connectingWmxNetwork;
 
             return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
         }
@@ -1300,6 +1496,325 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         }
 
         /// <summary>
+        /// GetScanMode
+        /// </summary>
+        /// <param name="scanMode"></param>
+        /// <returns>int</returns>
+        public int GetScanMode(ref WIMAX_API_SCAN_MODE scanMode)
+        {
+            LogSDKEventToFile("Inside GetScanMode");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetSearchMode(ref m_deviceId,
+                                                                          ref scanMode);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// SetScanMode
+        /// </summary>
+        /// <param name="scanMode"></param>
+        /// <returns>int</returns>
+        public int SetScanMode(WIMAX_API_SCAN_MODE scanMode)
+        {
+            LogSDKEventToFile("Inside SetScanMode");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.SetSearchMode(ref m_deviceId,
+                                                                          scanMode);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetDeviceStatus
+        /// </summary>
+        /// <param name="deviceStatus"></param>
+        /// <param name="connectionProgressInfo"></param>
+        /// <returns>int</returns>
+        public int GetDeviceStatus(ref WIMAX_API_DEVICE_STATUS deviceStatus,
+                                   ref WIMAX_API_CONNECTION_PROGRESS_INFO connectionProgressInfo)
+        {
+            LogSDKEventToFile("Inside GetDeviceStatus");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetDeviceStatus(ref m_deviceId,
+                                                                            ref deviceStatus,
+                                                                            ref connectionProgressInfo);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetConnectionTime
+        /// </summary>
+        /// <param name="numSecondsConnected"></param>
+        /// <returns>int</returns>
+        public int GetConnectionTime(ref int numSecondsConnected)
+        {
+            LogSDKEventToFile("Inside GetConnectionTime");
+
+            try
+            {
+                lock (this)
+                {
+                    double numSeconds = 0;
+                    WIMAX_API_RET result = wmxSDK_Functions.GetConnectionTime(ref m_deviceId,
+                                                                              ref numSeconds);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+
+                    numSecondsConnected = Convert.ToInt32(numSeconds);
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetNetworkEvent
+        /// </summary>
+        /// <param name="networkEvent"></param>
+        /// <returns>int</returns>
+        public int GetNetworkEvent(ref WIMAX_API_NW_EVENT networkEvent)
+        {
+            LogSDKEventToFile("Inside GetNetworkEvent");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetNetworkEvent(ref m_deviceId,
+                                                                            ref networkEvent);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetSecurityStatus
+        /// </summary>
+        /// <param name="securityStatus"></param>
+        /// <returns>int</returns>
+        public int GetSecurityStatus(ref WIMAX_API_SECURITY_COMPOUND securityStatus)
+        {
+            LogSDKEventToFile("Inside GetSecurityStatus");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetSecurityStatus(ref m_deviceId,
+                                                                              ref securityStatus);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetCustomerSupportInfoForNetwork
+        /// </summary>
+        /// <param name="nspName"></param>
+        /// <param name="contactInfoList"></param>
+        /// <returns>int</returns>
+        public int GetCustomerSupportInfoForNetwork(string nspName, ref List<WIMAX_API_CONTACT_INFO> contactInfoList)
+        {
+            LogSDKEventToFile("Inside GetCustomerSupportInfoForNetwork");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetContactInformation(ref m_deviceId, nspName,
+                                                                                  ref contactInfoList);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetSubscriptionPortalInfoForNetwork
+        /// </summary>
+        /// <param name="nspName"></param>
+        /// <param name="contactType"></param>
+        /// <param name="contactInfoList"></param>
+        /// <returns>int</returns>
+        public int GetSubscriptionPortalInfoForNetwork(string nspName, ushort contactType,
+                                                       ref List<WIMAX_API_CONTACT_INFO> contactInfoList)
+        {
+            LogSDKEventToFile("Inside GetSubscriptionPortalInfoForNetwork");
+
+            try
+            {
+                lock (this)
+                {
+                    List<WIMAX_API_CONTACT_INFO> allContactInfo = null;
+                    WIMAX_API_RET result = wmxSDK_Functions.GetContactInformation(ref m_deviceId, nspName,
+                                                                                  ref allContactInfo);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+
+                    // Only the entries of the asked contact type are handed out.
+                    contactInfoList = new List<WIMAX_API_CONTACT_INFO>();
+                    foreach (WIMAX_API_CONTACT_INFO contactInfo in allContactInfo)
+                    {
+                        if (contactInfo.contactType == contactType)
+                            contactInfoList.Add(contactInfo);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// GetPreferredProfiles
+        /// </summary>
+        /// <param name="profileList"></param>
+        /// <returns>int</returns>
+        public int GetPreferredProfiles(ref List<WIMAX_API_PROFILE_INFO> profileList)
+        {
+            LogSDKEventToFile("Inside GetPreferredProfiles");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.GetPreferredProfiles(ref m_deviceId,
+                                                                                 ref profileList);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
+        /// SetPreferredProfiles
+        /// </summary>
+        /// <param name="profileList"></param>
+        /// <returns>int</returns>
+        public int SetPreferredProfiles(List<WIMAX_API_PROFILE_INFO> profileList)
+        {
+            LogSDKEventToFile("Inside SetPreferredProfiles");
+
+            try
+            {
+                lock (this)
+                {
+                    WIMAX_API_RET result = wmxSDK_Functions.SetPreferredProfiles(ref m_deviceId,
+                                                                                 profileList);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+                }
+            }
+            catch (Exception theException)
+            {
+                m_lastException = theException;
+                return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_UnexpectedError;
+            }
+
+            return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
+        }
+
+        /// <summary>
         /// ResetToFactorySettings
         /// </summary>
         /// <returns>int</returns>
@@ -1397,7 +1912,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 lock (this)
                 {
                     WIMAX_API_RET result = wmxSDK_Functions.GetSelectProfileList(ref m_deviceId,
-                                                                                 ref profileList);
+                                                                                 ref profileList, true);
                     if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
                     {
                         return LookupErrorCode(result);
@@ -1472,14 +1987,14 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     ErrorCode = LookupErrorCode(result);
                     if (0 != ErrorCode)
                     {
-                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OperationThatFailed_OpenSubscriptionPortal);
+                        SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.OpenSubscriptionPortal);
                         return;
                     }
                 }
                 foreach (WIMAX_API_CONTACT_INFO contactInfo in contactInfoList)
                 {
                     if (contactInfo.contactType == contactType)
-                        portalURL = contactInfo.portalURL;
+                        portalURL = contactInfo.URI;
                 }
             }
         }
@@ -1545,14 +2060,41 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             return (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
         }
 
-        public int CheckForSignalQualityChanges()
+        /// <summary>
+        /// StopPackageUpdate - an ongoing package download is stopped by delaying the update
+        /// </summary>
+        /// <returns>int</returns>
+        public int StopPackageUpdate()
         {
+            LogSDKEventToFile("Inside StopPackageUpdate");
+            return SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_DELAY);
+        }
+
+        /// <summary>
+        /// CheckForNetworkPropertyChanges - reads the device status and raises an event for each
+        /// kind of network whose properties changed; bChanged tells whether any did
+        /// </summary>
+        /// <param name="deviceStatus"></param>
+        /// <param name="bChanged"></param>
+        /// <returns>int</returns>
+        public int CheckForNetworkPropertyChanges(ref WIMAX_API_DEVICE_STATUS deviceStatus, ref bool bChanged)
+        {
+            bChanged = false;
             try
             {
                 lock (this)
                 {
-                    List<WIMAX_API_NSP_INFO> availableNSPs = new List<WIMAX_API_NSP_INFO>();
-                    WIMAX_API_RET result = wmxSDK_Functions.GetNetworkList(ref m_deviceId, ref availableNSPs);
+                    WIMAX_API_CONNECTION_PROGRESS_INFO connectionInfo = WIMAX_API_CONNECTION_PROGRESS_INFO.WIMAX_API_STATUS_Unknown;
+                    WIMAX_API_RET result = wmxSDK_Functions.GetDeviceStatus(ref m_deviceId,
+                                                                            ref deviceStatus,
+                                                                            ref connectionInfo);
+                    if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
+                    {
+                        return LookupErrorCode(result);
+                    }
+
+                    List<WIMAX_API_NSP_INFO_EX> availableNSPs = new List<WIMAX_API_NSP_INFO_EX>();
+                    result = wmxSDK_Functions.GetNetworkListEx(ref m_deviceId, ref availableNSPs);
                     if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != result)
                     {
                         return LookupErrorCode(result);
@@ -1560,7 +2102,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
 
                     List<WiMAXNetwork> wmxAvailableNetworks = new List<WiMAXNetwork>();
                     WiMAXNetwork wmxNetwork;
-                    foreach (WIMAX_API_NSP_INFO ntwk in availableNSPs)
+                    foreach (WIMAX_API_NSP_INFO_EX ntwk in availableNSPs)
                     {
                         wmxNetwork = new WiMAXNetwork();
                         result = this.FillAvailableNetworkObject(ntwk, ref wmxNetwork);
@@ -1600,10 +2142,12 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     // Update the cached networks
                     if (NetworksCache.CheckForPropertyChangesToConnectedNetwork(wmxConnectedNetwork))
                     {
+                        bChanged = true;
                         SendEvent("WiMAXSP.OnConnectedNetworkPropertyChanged");
                     }
                     if (NetworksCache.CheckForPropertyChangesToAvailableNetworks(wmxAvailableNetworks))
                     {
+                        bChanged = true;
                         SendEvent("WiMAXSP.OnAvailableNetworkPropertyChanged");
                     }
                 }
@@ -1652,18 +2196,18 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     m_bDeviceOpened = true;
 
                     // try to gain the Primary_CU privileges
-                    if (WIMAX_API_PRIVILEGE.WIMAX_API_PRIMARY == m_deviceId.privilege)
+                    if (WIMAX_API_PRIVILEGE.WIMAX_API_PRIVILEGE_READ_WRITE == m_deviceId.privilege)
                     {
                         status = wmxSDK_Functions.SetCoexistenceMode(ref m_deviceId,
-                                                                     WIMAX_API_COEXISTENCE_MODE.WIMAX_API_FULL_MODE);
+                                                                     WIMAX_API_COEXISTENCE_MODE.MODE_XOR);
                     }
 
-                    WIMAX_API_COEXISTENCE_MODE coexMode = WIMAX_API_COEXISTENCE_MODE.WIMAX_API_FULL_MODE;
+                    WIMAX_API_COEXISTENCE_MODE coexMode = WIMAX_API_COEXISTENCE_MODE.MODE_XOR;
                     status = wmxSDK_Functions.GetCoexistenceMode(ref m_deviceId, ref coexMode);
                     // A failed query is treated like shared mode and drops primary status. The
                     // status of this query then carries on into the subscription branch.
                     if ((WIMAX_API_RET.WIMAX_API_RET_SUCCESS != status) ||
-                        (WIMAX_API_COEXISTENCE_MODE.WIMAX_API_SHARED_MODE == coexMode))
+                        (WIMAX_API_COEXISTENCE_MODE.MODE_CM == coexMode))
                     {
                         m_bIsPrimaryCU = false;
                     }
@@ -1716,9 +2260,9 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                                                     ref connectionInfo);
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == result)
             {
-                // GpsuMode counts as both hardware and software radio off.
-                if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_HwRfOff == deviceStatus) ||
-                    (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_GpsuMode == deviceStatus))
+                // RF_OFF_HW_SW counts as both hardware and software radio off.
+                if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW == deviceStatus) ||
+                    (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus))
                 {
                     theAdapter.HardwareRadioOn = false;
                 }
@@ -1727,8 +2271,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     theAdapter.HardwareRadioOn = true;
                 }
 
-                if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_SwRfOff == deviceStatus) ||
-                    (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_GpsuMode == deviceStatus))
+                if ((WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_SW == deviceStatus) ||
+                    (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus))
                 {
                     theAdapter.SoftwareRadioOn = false;
                 }
@@ -1747,33 +2291,33 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         private SIGNAL_QUALITY MapCINRToEnum(uint cinr)
         {
             LogSDKEventToFile("Inside MapCINRToEnum");
-            SIGNAL_QUALITY signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_NONE;
+            SIGNAL_QUALITY signalQuality = SIGNAL_QUALITY.None;
             // The CINR is bucketed in steps of 13: 52 and above gives 5, 39 to 51 gives 4, 26 to
             // 38 gives 3, 13 to 25 gives 2, 1 to 12 gives 1, and 0 gives NONE. For example, a CINR
             // of 40 maps to SIGNAL_QUALITY_4.
             if (cinr >= 52)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_5;
+                signalQuality = SIGNAL_QUALITY.Excellent;
             }
             else if (cinr >= 39)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_4;
+                signalQuality = SIGNAL_QUALITY.VeryGood;
             }
             else if (cinr >= 26)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_3;
+                signalQuality = SIGNAL_QUALITY.Good;
             }
             else if (cinr >= 13)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_2;
+                signalQuality = SIGNAL_QUALITY.Fair;
             }
             else if (cinr >= 1)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_1;
+                signalQuality = SIGNAL_QUALITY.Poor;
             }
             else
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_NONE;
+                signalQuality = SIGNAL_QUALITY.None;
             }
 
             return signalQuality;
@@ -1787,32 +2331,32 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         private SIGNAL_QUALITY MapRSSIValueToEnum(double rssi)
         {
             LogSDKEventToFile("Inside MapRSSIValueToEnum");
-            SIGNAL_QUALITY signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_NONE;
+            SIGNAL_QUALITY signalQuality = SIGNAL_QUALITY.None;
             // The top bucket uses >= while the lower ones use strict >. So 131 gives 5, 100 gives
             // 4, 99 gives 3, 67 gives 3, 35 gives 2, 2 gives 1, and 1 or below gives NONE.
             if (rssi >= 131)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_5;
+                signalQuality = SIGNAL_QUALITY.Excellent;
             }
             else if (rssi > 99)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_4;
+                signalQuality = SIGNAL_QUALITY.VeryGood;
             }
             else if (rssi > 66)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_3;
+                signalQuality = SIGNAL_QUALITY.Good;
             }
             else if (rssi > 34)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_2;
+                signalQuality = SIGNAL_QUALITY.Fair;
             }
             else if (rssi > 1)
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_1;
+                signalQuality = SIGNAL_QUALITY.Poor;
             }
             else
             {
-                signalQuality = SIGNAL_QUALITY.SIGNAL_QUALITY_NONE;
+                signalQuality = SIGNAL_QUALITY.None;
             }
 
             return signalQuality;
@@ -1844,13 +2388,13 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             NetworksCache.AddConnectedNetwork(connectedWmxNetwork);
 
             // Get the availble networks second
-            List<WIMAX_API_NSP_INFO> availableNSPs = new List<WIMAX_API_NSP_INFO>();
-            result = wmxSDK_Functions.GetNetworkList(ref m_deviceId, ref availableNSPs);
+            List<WIMAX_API_NSP_INFO_EX> availableNSPs = new List<WIMAX_API_NSP_INFO_EX>();
+            result = wmxSDK_Functions.GetNetworkListEx(ref m_deviceId, ref availableNSPs);
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == result)
             {
                 for (int i = 0; i < availableNSPs.Count; i++)
                 {
-                    WIMAX_API_NSP_INFO ntwk = availableNSPs[i];
+                    WIMAX_API_NSP_INFO_EX ntwk = availableNSPs[i];
                     WiMAXNetwork wmxNetwork = new WiMAXNetwork();
 
                     result = this.FillAvailableNetworkObject(ntwk, ref wmxNetwork);
@@ -1900,17 +2444,17 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// <param name="connectedNSP"></param>
         /// <param name="validNSP"></param>
         /// <returns>WIMAX_API_RET</returns>
-        private WIMAX_API_RET GetConnectedNSP(ref WIMAX_API_CONNECTED_NSP_INFO connectedNSP, ref bool validNSP)
+        private WIMAX_API_RET GetConnectedNSP(ref WIMAX_API_CONNECTED_NSP_INFO_EX connectedNSP, ref bool validNSP)
         {
             LogSDKEventToFile("Inside GetConnectedNSP");
             validNSP = false;
-            connectedNSP = new WIMAX_API_CONNECTED_NSP_INFO();
+            connectedNSP = new WIMAX_API_CONNECTED_NSP_INFO_EX();
 
-            WIMAX_API_RET status = wmxSDK_Functions.GetConnectedNSP(ref m_deviceId,
+            WIMAX_API_RET status = wmxSDK_Functions.GetConnectedNSPEx(ref m_deviceId,
                                                                     ref connectedNSP);
             // FAIL from the SDK means no connected NSP, not an error. It is turned into SUCCESS
             // with validNSP false, and only other codes propagate.
-            if (WIMAX_API_RET.WIMAX_API_RET_FAIL == status)
+            if (WIMAX_API_RET.WIMAX_API_RET_FAILED == status)
             {
                 validNSP = false;
             }
@@ -1937,8 +2481,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             connectedWmxNetwork = null;
 
             bool bConnectedNSPValid = false;
-            WIMAX_API_CONNECTED_NSP_INFO connectedNSP;
-            connectedNSP = new WIMAX_API_CONNECTED_NSP_INFO();
+            WIMAX_API_CONNECTED_NSP_INFO_EX connectedNSP;
+            connectedNSP = new WIMAX_API_CONNECTED_NSP_INFO_EX();
 
             WIMAX_API_RET status = GetConnectedNSP(ref connectedNSP, ref bConnectedNSPValid);
 
@@ -2014,7 +2558,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// </summary>
         /// <param name="wmxNetwork"></param>
         /// <returns>WIMAX_API_RET</returns>
-        private WIMAX_API_RET FillAvailableNetworkObject(WIMAX_API_NSP_INFO availableNSP,
+        private WIMAX_API_RET FillAvailableNetworkObject(WIMAX_API_NSP_INFO_EX availableNSP,
                                                          ref WiMAXNetwork wmxNetwork)
         {
             LogSDKEventToFile("Inside FillAvailableNetworkObject");
@@ -2038,6 +2582,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             wmxNetwork.CINR = (uint)availableNSP.CINR;
             wmxNetwork.RSSI = availableNSP.RSSI;
             wmxNetwork.SignalQuality = MapCINRToEnum(availableNSP.CINR);
+            wmxNetwork.SignalBars = (SIGNAL_BARS)wmxNetwork.SignalQuality;
+            FillProfileObject(availableNSP.Profile, ref wmxNetwork);
 
             return WIMAX_API_RET.WIMAX_API_RET_SUCCESS;
         }
@@ -2047,7 +2593,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         /// </summary>
         /// <param name="wmxNetwork"></param>
         /// <returns>WIMAX_API_RET</returns>
-        private WIMAX_API_RET FillConnectedNetworkObject(WIMAX_API_CONNECTED_NSP_INFO connectedNSP,
+        private WIMAX_API_RET FillConnectedNetworkObject(WIMAX_API_CONNECTED_NSP_INFO_EX connectedNSP,
                                                          ref WiMAXNetwork wmxNetwork)
         {
             LogSDKEventToFile("Inside FillConnectedNetworkObject");
@@ -2064,8 +2610,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             // This runs GetProfileList, which takes the instance lock. That works because callers
             // on this thread may already hold it, since Monitor is re-entrant.
             wmxNetwork.ProfileId = LookupProfileId(wmxNetwork);
-            WIMAX_API_LINK_STATUS_INFO linkInfo = new WIMAX_API_LINK_STATUS_INFO();
-            WIMAX_API_RET status = wmxSDK_Functions.GetLinkStatus(ref m_deviceId,
+            WIMAX_API_LINK_STATUS_INFO_EX linkInfo = new WIMAX_API_LINK_STATUS_INFO_EX();
+            WIMAX_API_RET status = wmxSDK_Functions.GetLinkStatusEx(ref m_deviceId,
                                                                   ref linkInfo);
             if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS != status)
             {
@@ -2079,6 +2625,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             wmxNetwork.CINR = (uint)linkInfo.CINR;
             wmxNetwork.Frequency = linkInfo.centerFrequency;
             wmxNetwork.SignalQuality = MapCINRToEnum(linkInfo.CINR);
+            wmxNetwork.SignalBars = (SIGNAL_BARS)wmxNetwork.SignalQuality;
+            WIMAX_API_PROFILE_INFO profileInfo = new WIMAX_API_PROFILE_INFO();
+            profileInfo.profileId = wmxNetwork.ProfileId;
+            FillProfileObject(profileInfo, ref wmxNetwork);
 
             // This assumes an adapter is cached. The IP address is looked up by that adapter's MAC
             // address.
@@ -2110,6 +2660,32 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             wmxNetwork.PacketsReceived = Convert.ToUInt64(connectionStat.totalRxPackets);
 
             return WIMAX_API_RET.WIMAX_API_RET_SUCCESS;
+        }
+
+        /// <summary>
+        /// FillProfileObject - the network's subscription profile, marked preferred when the
+        /// device lists it among the preferred profiles
+        /// </summary>
+        /// <param name="profileInfo"></param>
+        /// <param name="wmxNetwork"></param>
+        private void FillProfileObject(WIMAX_API_PROFILE_INFO profileInfo, ref WiMAXNetwork wmxNetwork)
+        {
+            WiMAXProfile profile = new WiMAXProfile();
+            profile.TheProfile = profileInfo;
+            profile.IsValidProfile = (0 != profileInfo.profileId);
+
+            // The result code is discarded. A failed query leaves the profile not preferred.
+            List<WIMAX_API_PROFILE_INFO> preferredProfiles = new List<WIMAX_API_PROFILE_INFO>();
+            wmxSDK_Functions.GetPreferredProfiles(ref m_deviceId, ref preferredProfiles);
+            foreach (WIMAX_API_PROFILE_INFO preferredProfile in preferredProfiles)
+            {
+                if (profile.IsValidProfile && preferredProfile.profileId == profileInfo.profileId)
+                {
+                    profile.IsPreferredProfile = true;
+                }
+            }
+
+            wmxNetwork.Profile = profile;
         }
 
         /// <summary>
@@ -2163,7 +2739,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_DMError;
                     break;
 
-                case WIMAX_API_RET.WIMAX_API_RET_INVAL:
+                case WIMAX_API_RET.WIMAX_API_RET_INVALID_PARAMETER:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_InvalidArgument;
                     break;
 
@@ -2175,7 +2751,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_OperationTimedOut;
                     break;
 
-                case WIMAX_API_RET.WIMAX_API_RET_FAIL:
+                case WIMAX_API_RET.WIMAX_API_RET_FAILED:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_OperationFailed;
                     break;
 
@@ -2191,7 +2767,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_InvalidState;
                     break;
 
-                case WIMAX_API_RET.WIMAX_API_RET_INVALID_SIZE:
+                case WIMAX_API_RET.WIMAX_API_RET_BUFFER_SIZE_TOO_SMALL:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_InvalidSize;
                     break;
 
@@ -2211,7 +2787,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_NoDeviceMemory;
                     break;
 
-                case WIMAX_API_RET.WIMAX_API_RET_NO_ROAMING:
+                case WIMAX_API_RET.WIMAX_API_RET_ROAMING_NOT_ALLOWED:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_NoRoaming;
                     break;
 
@@ -2241,11 +2817,11 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             switch (status)
             {
                 // None maps to Success, which OnDeviceStatusChangedCB treats as nothing to report.
-                case WIMAX_API_STATUS_REASON.WIMAX_API_REASON_None:
+                case WIMAX_API_STATUS_REASON.WIMAX_API_STATUS_REASON_Normal:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success;
                     break;
 
-                case WIMAX_API_STATUS_REASON.WIMAX_API_REASON_ConnectFail:
+                case WIMAX_API_STATUS_REASON.WIMAX_API_STATUS_REASON_Fail_to_connect_to_NW:
                     returnStatus = (int)ServicePublisherErrorCode.ServicePublisherErrorCode_WiMAXConnectFail;
                     break;
 

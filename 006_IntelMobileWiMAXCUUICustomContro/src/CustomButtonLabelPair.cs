@@ -35,7 +35,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// CustomInitializeComponents fills this list.
         /// </summary>
         private List<char> _validLineBreakChars = new List<char>();
-        private string _labelText;
+        private string _labelText = "";
         #endregion
 
         #region protected

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 
 using System.Drawing;
 using System.Collections.Generic;
-using Intel.Mobile.WiMAXCU.Common.Icons;
 
 namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 {

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Intel.Mobile.WiMAXCU.Common.Icons;
 
 namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 {

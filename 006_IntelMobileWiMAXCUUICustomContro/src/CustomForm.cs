@@ -377,7 +377,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             get
             {
                 // Only the two main-application types have a minimize button.
-                if (FormType != FormTypeEnum.MainApplication && FormType != FormTypeEnum.MainApplicationAutoResize)
+                if (FormType != FormTypeEnum.MainApplicationUserResize && FormType != FormTypeEnum.MainApplicationAutoResize)
                     return new Region(new Rectangle(0, 0, 0, 0));
                 else
                 {
@@ -457,7 +457,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 // and every other type keeps the base style. CreateParams is read when the handle
                 // is created, so changing FormType later only triggers a repaint and leaves the
                 // window style as it was.
-                if (FormType == FormTypeEnum.MainApplication || FormType == FormTypeEnum.MainApplicationAutoResize)
+                if (FormType == FormTypeEnum.MainApplicationUserResize || FormType == FormTypeEnum.MainApplicationAutoResize)
                     cp.Style = 0x020A0000; // WS_CLIPCHILDREN | WS_SYSMENU | WS_MINIMIZEBOX
                 else if (FormType == FormTypeEnum.Dialog)
                     cp.Style = 0x02080000; // WS_CLIPCHILDREN | WS_SYSMENU
@@ -518,7 +518,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //bottom right
             Bitmap bottomRight = null;
-            if (FormType == FormTypeEnum.MainApplication)
+            if (FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 // Before the handle exists, or when expanded, the expanded corner images are used.
                 // Press takes priority over rollover.
@@ -618,7 +618,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             while (remaining > 0);
 
             //fill in any holes left by drawing shadows
-            if (FormType == FormTypeEnum.MainApplication)
+            if (FormType == FormTypeEnum.MainApplicationUserResize)
                 e.Graphics.FillRectangle(new SolidBrush(Color.White),
                     FrameLeftPixel.Width,
                     this.Height - ImageHelper.BtnExpandedCorner.Height,
@@ -682,7 +682,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 }
             }
 
-            if (FormType == FormTypeEnum.MainApplication || FormType == FormTypeEnum.MainApplicationAutoResize)
+            if (FormType == FormTypeEnum.MainApplicationUserResize || FormType == FormTypeEnum.MainApplicationAutoResize)
             {
                 //minimize button
                 Bitmap btnMinimize = ImageHelper.BtnMinimize;
@@ -731,7 +731,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             // Double-clicking the title bar toggles the expanded state. Only MainApplication forms
             // take this path, and they must implement IExpandableForm or the cast throws
             // InvalidCastException.
-            if (FormType == FormTypeEnum.MainApplication &&
+            if (FormType == FormTypeEnum.MainApplicationUserResize &&
                 e.Button == MouseButtons.Left && e.Clicks > 1 && _formDrag)
             {
                 if (Expanded)
@@ -770,7 +770,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             }
             // The corner button is repainted only for MainApplication forms, the only type that
             // draws it as a button.
-            if (_expandCollapsePress && FormType == FormTypeEnum.MainApplication)
+            if (_expandCollapsePress && FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 this.Invalidate(ExpandCollapseButtonRegion);
             }
@@ -799,7 +799,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 tooltipValue = CustomControlStringHelper.GetString("Minimize");
             }
-            else if (_expandCollapseOver && !_expandCollapsePress && FormType == FormTypeEnum.MainApplication)
+            else if (_expandCollapseOver && !_expandCollapsePress && FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 if (Expanded)
                 {
@@ -822,7 +822,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                     TitlebarButtonsTooltip.SetToolTip(this, tooltipValue);
             }
 
-            if (FormType == FormTypeEnum.MainApplication)
+            if (FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 if (_expandCollapseOver)
                 {
@@ -861,7 +861,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 this.Invalidate(CloseButtonRegion);
             }
-            if (origExpandCollapseOver != _expandCollapseOver && FormType == FormTypeEnum.MainApplication)
+            if (origExpandCollapseOver != _expandCollapseOver && FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 this.Invalidate(ExpandCollapseButtonRegion);
             }
@@ -888,7 +888,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 base.WindowState = FormWindowState.Minimized;
             }
             if (expandCollapseOver && _expandCollapsePress && e.Button == MouseButtons.Left &&
-                FormType == FormTypeEnum.MainApplication)
+                FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 // The hand cursor is cleared before the form is expanded or collapsed.
                 this.Cursor = Cursors.Default;
@@ -939,7 +939,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 _minimizeOver = false;
                 this.Invalidate(MinimizeButtonRegion);
             }
-            if (_expandCollapsePress && FormType == FormTypeEnum.MainApplication)
+            if (_expandCollapsePress && FormType == FormTypeEnum.MainApplicationUserResize)
             {
                 _expandCollapsePress = false;
                 _expandCollapseOver = false;

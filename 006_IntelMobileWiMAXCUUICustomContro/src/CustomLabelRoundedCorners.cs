@@ -2,10 +2,8 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Intel.Mobile.WiMAXCU.Common.Icons;
 
 using System.Xml.Serialization;
-using Intel.Mobile.WiMAXCU.Common.Settings;
 
 namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 {

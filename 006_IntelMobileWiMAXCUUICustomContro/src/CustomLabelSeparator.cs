@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Intel.Mobile.WiMAXCU.Common.Icons;
 using System.Drawing;
 
 using System.Xml.Serialization;

@@ -4574,6 +4574,18 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         }
 
         /// <summary>
+        /// The frame edges at their embedded size, for layout done before DPI scaling. ImageHelper
+        /// loads every image unscaled, so these are the same shared bitmaps.
+        /// </summary>
+        public static class Unscaled
+        {
+            public static Bitmap FrameTopPixel { get { return ImageHelper.FrameTopPixel; } }
+            public static Bitmap FrameLeftPixel { get { return ImageHelper.FrameLeftPixel; } }
+            public static Bitmap FrameRightPixel { get { return ImageHelper.FrameRightPixel; } }
+            public static Bitmap FrameBottomPixel { get { return ImageHelper.FrameBottomPixel; } }
+        }
+
+        /// <summary>
         /// Icons for the animation when searching networks.
         /// </summary>
         public static List<Icon> SearchingIcons

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Intel.Mobile.WiMAXCU.Common.Icons;
 
 namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 {

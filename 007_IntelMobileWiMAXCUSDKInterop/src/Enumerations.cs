@@ -14,7 +14,14 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         WIMAX_API_STATUS_REASON_Fail_to_connect_EAP_AUTH_user,
         WIMAX_API_STATUS_REASON_Fail_to_connect_3_Way_Handshake,
         WIMAX_API_STATUS_REASON_Fail_to_connect_REG,
-        WIMAX_API_STATUS_REASON_Fail_to_connect_datapath
+        WIMAX_API_STATUS_REASON_Fail_to_connect_datapath,
+        WIMAX_API_REASON_DMError,
+        WIMAX_API_REASON_NetworkDisconnect,
+        WIMAX_API_REASON_RFTurnedOff,
+        WIMAX_API_REASON_Unknown,
+        WIMAX_API_REASON_UserDisconnect,
+        WIMAX_API_REASON_ConnectTimeout,
+        WIMAX_API_REASON_GeneralError
     };
 
     /// <summary>

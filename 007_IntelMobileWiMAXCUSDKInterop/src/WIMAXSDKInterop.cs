@@ -108,7 +108,47 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// <summary>
         /// WIMAX_API_RET_INTEL_NO_RF
         /// </summary>
-        WIMAX_API_RET_INTEL_NO_RF
+        WIMAX_API_RET_INTEL_NO_RF,
+        /// <summary>
+        /// WIMAX_API_RET_DM_ERROR
+        /// </summary>
+        WIMAX_API_RET_DM_ERROR,
+        /// <summary>
+        /// WIMAX_API_RET_USER_DISCONNECT
+        /// </summary>
+        WIMAX_API_RET_USER_DISCONNECT,
+        /// <summary>
+        /// WIMAX_API_RET_TIMEOUT
+        /// </summary>
+        WIMAX_API_RET_TIMEOUT,
+        /// <summary>
+        /// WIMAX_API_RET_DUPLICATE
+        /// </summary>
+        WIMAX_API_RET_DUPLICATE,
+        /// <summary>
+        /// WIMAX_API_RET_IO_ERROR
+        /// </summary>
+        WIMAX_API_RET_IO_ERROR,
+        /// <summary>
+        /// WIMAX_API_RET_INVALID_STATE
+        /// </summary>
+        WIMAX_API_RET_INVALID_STATE,
+        /// <summary>
+        /// WIMAX_API_RET_USER_CONNECT
+        /// </summary>
+        WIMAX_API_RET_USER_CONNECT,
+        /// <summary>
+        /// WIMAX_API_RET_NOT_OPEN
+        /// </summary>
+        WIMAX_API_RET_NOT_OPEN,
+        /// <summary>
+        /// WIMAX_API_RET_NO_SDK_MEMORY
+        /// </summary>
+        WIMAX_API_RET_NO_SDK_MEMORY,
+        /// <summary>
+        /// WIMAX_API_RET_NO_DEVICE_MEMORY
+        /// </summary>
+        WIMAX_API_RET_NO_DEVICE_MEMORY
     };
 
     /// <summary>
@@ -345,6 +385,10 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// WIMAX_API_DEVICE_CONNECTION_PROGRESS_Registered
         /// </summary>
         WIMAX_API_DEVICE_CONNECTION_PROGRESS_Registered,
+        /// <summary>
+        /// WIMAX_API_STATUS_Unknown
+        /// </summary>
+        WIMAX_API_STATUS_Unknown,
     }
 
     /// <summary>
@@ -528,7 +572,47 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// <summary>
         /// WIMAX_API_PACK_UPDATE_FAILED
         /// </summary>
-        WIMAX_API_PACK_UPDATE_FAILED
+        WIMAX_API_PACK_UPDATE_FAILED,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_FOTA_COMPLETE
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_FOTA_COMPLETE,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_SPL_COMPLETE
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_SPL_COMPLETE,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_TIMEZONE_CHANGE
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_TIMEZONE_CHANGE,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_DEFER_COMPLETE
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_DEFER_COMPLETE,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_IDLE
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_IDLE,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_OPERATOR_DATA_UPDATED
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_OPERATOR_DATA_UPDATED,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_FIRMWARE_UPDATED
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_FIRMWARE_UPDATED,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_DOWNLOADING
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_DOWNLOADING,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_READY
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_READY,
+        /// <summary>
+        /// WIMAX_API_PACK_UPDATE_OPERATOR_CMD_REJECTED
+        /// </summary>
+        WIMAX_API_PACK_UPDATE_OPERATOR_CMD_REJECTED
     }
 
     /// <summary>
@@ -576,6 +660,42 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// WIMAX_API_PROV_OPERATION_CFG_UPDATE_TRIGGER_CONTACT
         /// </summary>
         WIMAX_API_PROV_OPERATION_CFG_UPDATE_TRIGGER_CONTACT,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_NEW
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_NEW,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_NEW_RENEW
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_NEW_RENEW,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_RENEW_DM_SUBSC
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_RENEW_DM_SUBSC,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_RENEW_DM_PROV
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_RENEW_DM_PROV,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_RENEW
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_RENEW,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_DM_SUBSC
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_DM_SUBSC,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_DM_PROV
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_DM_PROV,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_UPDATE
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_UPDATE,
+        /// <summary>
+        /// WIMAX_API_PROV_OPERATION_NONE
+        /// </summary>
+        WIMAX_API_PROV_OPERATION_NONE,
     }
 
     /// <summary>
@@ -1673,14 +1793,14 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
     /// WiMax Network Search Extended Call Back Delegate Definition
     /// </summary>
     /// <param name="pDeviceId">Device ID Structure</param>
-    /// <param name="pNspList">NSP List</param>
+    /// <param name="pNspList">NSP List (WIMAX_API_NSP_INFO_EX_INTERNAL[listSize]); passed as a pointer,
+    /// since Mono cannot marshal an array of non-blittable structs to managed code</param>
     /// <param name="listSize">List Size</param>
     /// <param name="searchProgress">Search Progress</param>
     [UnmanagedFunctionPointerAttribute(CallingConvention.Cdecl)]
     public delegate void IndNetworkSearchEx(
         ref WIMAX_API_DEVICE_ID pDeviceId,
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)]
-        WIMAX_API_NSP_INFO_EX_INTERNAL[] pNspList,
+        IntPtr pNspList,
         uint listSize,
         uint searchProgress);
 
@@ -1688,13 +1808,13 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
     /// WiMax Net Work SearchWide Scan Ex Call Back Delegate Definition 
     /// </summary>
     /// <param name="pDeviceId">Device ID Structure</param>
-    /// <param name="pNspList">NSP List</param>
+    /// <param name="pNspList">NSP List (WIMAX_API_NSP_INFO_EX_INTERNAL[listSize]); passed as a pointer,
+    /// since Mono cannot marshal an array of non-blittable structs to managed code</param>
     /// <param name="listSize">List Size</param>
     [UnmanagedFunctionPointerAttribute(CallingConvention.Cdecl)]
     public delegate void IndNetworkSearchWideScanEx(
         ref WIMAX_API_DEVICE_ID pDeviceId,
-        [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)]
-        WIMAX_API_NSP_INFO_EX_INTERNAL[] pNspList,
+        IntPtr pNspList,
         uint listSize);
 
     /// <summary>

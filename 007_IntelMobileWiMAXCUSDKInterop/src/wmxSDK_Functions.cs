@@ -25,10 +25,12 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
 
         /// <summary>
         /// The array is an [Out] buffer sized by the third parameter, so the count must hold the
-        /// array capacity on entry.
+        /// array capacity on entry. The [Out] struct arrays carry no SizeParamIndex: Mono cannot
+        /// marshal an array of non-blittable structs with one, and the managed array's length
+        /// already sizes the buffer.
         /// </summary>
         [DllImport("iWmxSDK.dll", EntryPoint = "GetListDevice")]
-        private static extern WIMAX_API_RET _wmxsdk_GetListDevice(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] WIMAX_API_HW_DEVICE_ID_INTERNAL[] hwDeviceIdInternalArray, ref uint hwDeviceIdInternalCount);
+        private static extern WIMAX_API_RET _wmxsdk_GetListDevice(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray)] WIMAX_API_HW_DEVICE_ID_INTERNAL[] hwDeviceIdInternalArray, ref uint hwDeviceIdInternalCount);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "WiMaxDeviceOpen")]
         private static extern WIMAX_API_RET _wmxsdk_WiMaxDeviceOpen(ref WIMAX_API_DEVICE_ID deviceId);
@@ -62,7 +64,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// capacity and returns the number of filled entries.
         /// </summary>
         [DllImport("iWmxSDK.dll", EntryPoint = "GetNetworkListEx")]
-        private static extern WIMAX_API_RET _wmxsdk_GetNetworkListEx(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] WIMAX_API_NSP_INFO_EX_INTERNAL[] nspInfoInternalArray, ref uint nspInfoInternalCount);
+        private static extern WIMAX_API_RET _wmxsdk_GetNetworkListEx(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray)] WIMAX_API_NSP_INFO_EX_INTERNAL[] nspInfoInternalArray, ref uint nspInfoInternalCount);
 
         /// <summary>
         /// The strings are marshalled as null-terminated UTF-16 pointers.
@@ -80,7 +82,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         private static extern WIMAX_API_RET _wmxsdk_CmdNetworkSearch(ref WIMAX_API_DEVICE_ID deviceId);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "GetSelectProfileList")]
-        private static extern WIMAX_API_RET _wmxsdk_GetSelectProfileList(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] WIMAX_API_PROFILE_INFO_INTERNAL[] profileInfoInternalArray, ref uint profileInfoInternalCount);
+        private static extern WIMAX_API_RET _wmxsdk_GetSelectProfileList(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray)] WIMAX_API_PROFILE_INFO_INTERNAL[] profileInfoInternalArray, ref uint profileInfoInternalCount);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "CmdStopSearch")]
         private static extern WIMAX_API_RET _wmxsdk_CmdStopSearch(ref WIMAX_API_DEVICE_ID deviceId);
@@ -108,11 +110,10 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         private static extern WIMAX_API_RET _wmxsdk_GetStatistics(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_CONNECTION_STAT statistics);
 
         /// <summary>
-        /// SizeParamIndex 3 points at the count, which is the fourth parameter because nspName
-        /// comes before the array.
+        /// The count is the fourth parameter, because nspName comes before the array.
         /// </summary>
         [DllImport("iWmxSDK.dll", EntryPoint = "GetContactInformation")]
-        private static extern WIMAX_API_RET _wmxsdk_GetContactInformation(ref WIMAX_API_DEVICE_ID deviceId, [MarshalAs(UnmanagedType.LPWStr)] string nspName, [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 3)] WIMAX_API_CONTACT_INFO_INTERNAL[] contactInfoInternalArray, ref uint contactInfoInternalCount);
+        private static extern WIMAX_API_RET _wmxsdk_GetContactInformation(ref WIMAX_API_DEVICE_ID deviceId, [MarshalAs(UnmanagedType.LPWStr)] string nspName, [Out] [MarshalAs(UnmanagedType.LPArray)] WIMAX_API_CONTACT_INFO_INTERNAL[] contactInfoInternalArray, ref uint contactInfoInternalCount);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "GetPackageInformation")]
         private static extern WIMAX_API_RET _wmxsdk_GetPackageInformation(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_PACKAGE_INFO_INTERNAL packageInfoInternal);
@@ -124,7 +125,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         private static extern WIMAX_API_RET _wmxsdk_GetConnectionTime(ref WIMAX_API_DEVICE_ID deviceId, ref double connectionTime);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "GetCurrentPreferredProfiles")]
-        private static extern WIMAX_API_RET _wmxsdk_GetCurrentPreferredProfiles(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray, SizeParamIndex = 2)] WIMAX_API_PROFILE_INFO_INTERNAL[] profileInfoInternalArray, ref uint profileInfoInternalCount);
+        private static extern WIMAX_API_RET _wmxsdk_GetCurrentPreferredProfiles(ref WIMAX_API_DEVICE_ID deviceId, [Out] [MarshalAs(UnmanagedType.LPArray)] WIMAX_API_PROFILE_INFO_INTERNAL[] profileInfoInternalArray, ref uint profileInfoInternalCount);
 
         /// <summary>
         /// The IDs are passed in only, as an array whose length is given by the by-value count.
@@ -159,6 +160,24 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
 
         [DllImport("iWmxSDK.dll", EntryPoint = "SetSearchMode")]
         private static extern WIMAX_API_RET _wmxsdk_SetSearchMode(ref WIMAX_API_DEVICE_ID deviceId, WIMAX_API_SCAN_MODE scanMode);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "GetConnectionMode")]
+        private static extern WIMAX_API_RET _wmxsdk_GetConnectionMode(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_CONNECTION_MODE connectionMode);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "SetConnectionMode")]
+        private static extern WIMAX_API_RET _wmxsdk_SetConnectionMode(ref WIMAX_API_DEVICE_ID deviceId, WIMAX_API_CONNECTION_MODE connectionMode);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "GetRoamingMode")]
+        private static extern WIMAX_API_RET _wmxsdk_GetRoamingMode(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_ROAMING_MODE roamingMode);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "SetRoamingMode")]
+        private static extern WIMAX_API_RET _wmxsdk_SetRoamingMode(ref WIMAX_API_DEVICE_ID deviceId, WIMAX_API_ROAMING_MODE roamingMode);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "CmdRestoreBackupProvisioningDatabase")]
+        private static extern WIMAX_API_RET _wmxsdk_CmdRestoreBackupProvisioningDatabase(ref WIMAX_API_DEVICE_ID deviceId);
+
+        [DllImport("iWmxSDK.dll", EntryPoint = "CmdDeprovisionProfile")]
+        private static extern WIMAX_API_RET _wmxsdk_CmdDeprovisionProfile(ref WIMAX_API_DEVICE_ID deviceId, uint profileId);
 
         [DllImport("iWmxSDK.dll", EntryPoint = "IsAssociated")]
         private static extern WIMAX_API_RET _wmxsdk_IsAssociated(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_ASSOCIATION_STATUS associatedStatus);
@@ -441,8 +460,8 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
             WIMAX_API_NSP_INFO_EX_INTERNAL[] nspInfoInternalArray;
             nspInfoInternalArray = new WIMAX_API_NSP_INFO_EX_INTERNAL[nspInfoInternalCount];
 
-            // Per the SizeParamIndex marshalling, the count goes in as the array capacity and
-            // comes back as the number of valid entries. The array is marshalled out only as an
+            // The count goes in as the array capacity and comes back as the number of valid
+            // entries. The array is marshalled out only as an
             // [Out] buffer.
             ret = _wmxsdk_GetNetworkListEx(ref deviceId, nspInfoInternalArray, ref nspInfoInternalCount);
             if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
@@ -1235,6 +1254,108 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
             else
             {
                 Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "SetSearchMode returned WIMAX_API_RET_SUCCESS.");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET GetConnectionMode(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_CONNECTION_MODE connectionMode)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method GetConnectionMode.");
+
+            WIMAX_API_RET ret = _wmxsdk_GetConnectionMode(ref deviceId, ref connectionMode);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: GetConnectionMode returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "GetConnectionMode returned WIMAX_API_RET_SUCCESS.  connectionMode==" + connectionMode + ".");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET SetConnectionMode(ref WIMAX_API_DEVICE_ID deviceId, WIMAX_API_CONNECTION_MODE connectionMode)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method SetConnectionMode [" + connectionMode + "].");
+
+            WIMAX_API_RET ret = _wmxsdk_SetConnectionMode(ref deviceId, connectionMode);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: SetConnectionMode returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "SetConnectionMode returned WIMAX_API_RET_SUCCESS.");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET GetRoamingMode(ref WIMAX_API_DEVICE_ID deviceId, ref WIMAX_API_ROAMING_MODE roamingMode)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method GetRoamingMode.");
+
+            WIMAX_API_RET ret = _wmxsdk_GetRoamingMode(ref deviceId, ref roamingMode);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: GetRoamingMode returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "GetRoamingMode returned WIMAX_API_RET_SUCCESS.  roamingMode==" + roamingMode + ".");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET SetRoamingMode(ref WIMAX_API_DEVICE_ID deviceId, WIMAX_API_ROAMING_MODE roamingMode)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method SetRoamingMode [" + roamingMode + "].");
+
+            WIMAX_API_RET ret = _wmxsdk_SetRoamingMode(ref deviceId, roamingMode);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: SetRoamingMode returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "SetRoamingMode returned WIMAX_API_RET_SUCCESS.");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET CmdRestoreBackupProvisioningDatabase(ref WIMAX_API_DEVICE_ID deviceId)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method CmdRestoreBackupProvisioningDatabase.");
+
+            WIMAX_API_RET ret = _wmxsdk_CmdRestoreBackupProvisioningDatabase(ref deviceId);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: CmdRestoreBackupProvisioningDatabase returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "CmdRestoreBackupProvisioningDatabase returned WIMAX_API_RET_SUCCESS.");
+            }
+
+            return ret;
+        }
+
+        public static WIMAX_API_RET CmdDeprovisionProfile(ref WIMAX_API_DEVICE_ID deviceId, uint profileId)
+        {
+            Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "Calling SDK method CmdDeprovisionProfile [profileId: " + profileId.ToString() + "].");
+
+            WIMAX_API_RET ret = _wmxsdk_CmdDeprovisionProfile(ref deviceId, profileId);
+            if (ret != WIMAX_API_RET.WIMAX_API_RET_SUCCESS)
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Error, typeof(wmxSDK_Functions), "CU_ERROR: CmdDeprovisionProfile returned " + GetErrorString(ret) + ".");
+            }
+            else
+            {
+                Logging.LogEvent(TraceModule.SDK, TraceLevel.Info, typeof(wmxSDK_Functions), "CmdDeprovisionProfile returned WIMAX_API_RET_SUCCESS.");
             }
 
             return ret;

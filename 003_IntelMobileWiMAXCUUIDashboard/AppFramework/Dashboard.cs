@@ -1,0 +1,118 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Intel.Mobile.WiMAXCU.Common;
+using Intel.Mobile.WiMAXCU.UI.CustomControls;
+using Intel.Mobile.WiMAXCU.UI.Dashboard;
+
+namespace AppFramework
+{
+    /// <summary>
+    /// The main window: the connection panel, the network list below it, which the link or a
+    /// double click on the title bar shows and hides, and the tray icon. Each UI event that the
+    /// business tier raises for the window updates what it concerns.
+    /// </summary>
+    public class Dashboard : CustomForm, IExpandableForm
+    {
+        private static ConnectionPanel _connectionPanel;
+        private static NetworkListPanel _networkListPanel;
+        private static TaskTray _taskTray;
+        private LinkLabel _showHideNetworkListLinkLabel = new LinkLabel();
+
+        public static ConnectionPanel TheConnectionPanel
+        {
+            get { return _connectionPanel; }
+        }
+
+        public static NetworkListPanel TheNetworkListPanel
+        {
+            get { return _networkListPanel; }
+        }
+
+        public static TaskTray TheTaskTray
+        {
+            get { return _taskTray; }
+        }
+
+        public Dashboard()
+        {
+            FormType = FormTypeEnum.MainApplication;
+            Text = DashboardStringHelper.GetString("Dashboard_Title");
+            BackColor = CustomForm.FormBackColor;
+
+            _connectionPanel = new ConnectionPanel();
+            _connectionPanel.Location = new Point(ImageHelper.FrameLeftPixel.Width, ImageHelper.FrameTopPixel.Height);
+            _showHideNetworkListLinkLabel.Location = new Point(_connectionPanel.Left + 8, _connectionPanel.Bottom);
+            _showHideNetworkListLinkLabel.AutoSize = true;
+            _showHideNetworkListLinkLabel.LinkClicked += delegate
+            {
+                if (Expanded)
+                {
+                    Collapse();
+                }
+                else
+                {
+                    Expand();
+                }
+            };
+            _networkListPanel = new NetworkListPanel();
+            _networkListPanel.Location = new Point(_connectionPanel.Left, _showHideNetworkListLinkLabel.Bottom + 4);
+            Controls.Add(_connectionPanel);
+            Controls.Add(_showHideNetworkListLinkLabel);
+            Controls.Add(_networkListPanel);
+            _taskTray = new TaskTray(this);
+            Expand();
+
+            Eventing.EventDelegate updateAll = delegate { UpdateUI(); };
+            foreach (string eventName in new string[] { "WiMAXUI.OnUpdateDashboardMode", "WiMAXUI.OnStateChange",
+                "WiMAXUI.OnMediaStatusChanged", "WiMAXUI.OnIntelCUControlChanged", "WiMAXUI.OnAdapterListChanged",
+                "WiMAXUI.OnNetworkListChanged", "WiMAXUI.OnOngoingScanNetworkListChanged", "WiMAXUI.OnProfileListChanged" })
+            {
+                Eventing.RegisterForUIEvent(updateAll, this, eventName);
+            }
+            Eventing.RegisterForUIEvent(delegate(object sender, object[] args) { _connectionPanel.ShowScanProgress((uint)args[0]); }, this, "WiMAXUI.OnScanProgress");
+            Eventing.RegisterForUIEvent(OnError, this, "WiMAXUI.OnError");
+            UpdateUI();
+        }
+
+        public void Expand()
+        {
+            Expanded = true;
+            _networkListPanel.Visible = true;
+            _showHideNetworkListLinkLabel.Text = DashboardStringHelper.GetString("Window_HideNetworkList");
+            ClientSize = new Size(_connectionPanel.Right + ImageHelper.FrameRightPixel.Width, _networkListPanel.Bottom + ImageHelper.FrameBottomPixel.Height);
+        }
+
+        public void Collapse()
+        {
+            Expanded = false;
+            _networkListPanel.Visible = false;
+            _showHideNetworkListLinkLabel.Text = DashboardStringHelper.GetString("Window_ShowNetworkList");
+            ClientSize = new Size(_connectionPanel.Right + ImageHelper.FrameRightPixel.Width, _showHideNetworkListLinkLabel.Bottom + ImageHelper.FrameBottomPixel.Height);
+        }
+
+        /// <summary>
+        /// Brings every part of the window up to the business tier's state.
+        /// </summary>
+        public void UpdateUI()
+        {
+            _showHideNetworkListLinkLabel.Enabled = Intel.Mobile.WiMAXCU.BizTier.ApplicationState.Singleton.ShouldControlBeEnabled(
+                Intel.Mobile.WiMAXCU.BizTier.DashboardControlEnum.Window_ShowHideNetworkListLinkLabel);
+            _connectionPanel.UpdateUI();
+            _networkListPanel.UpdateUI(false);
+            _taskTray.UpdateUI();
+        }
+
+        private void OnError(object sender, object[] args)
+        {
+            ErrorHelper.ShowErrorDialog(this, ErrorHelper.TranslateErrorCodeToMessage((int)args[0]), args[1].ToString());
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            Eventing.DeRegisterAllUIEvents(this);
+            _taskTray.Dispose();
+            base.OnFormClosed(e);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Intel.Mobile.WiMAXCU.UI.Dashboard
+{
+    public static class PreferencesDlgStringHelper
+    {
+        private static System.Resources.ResourceManager m_rm = new System.Resources.ResourceManager(
+            "Intel.Mobile.WiMAXCU.UI.Dashboard.Resources.Strings.PreferencesDialogStrings",
+            System.Reflection.Assembly.GetExecutingAssembly());
+
+        /// <summary>
+        /// Looks up the current UI culture's string. Returns null when the key is missing.
+        /// </summary>
+        public static string GetString(string str)
+        {
+            return m_rm.GetString(str);
+        }
+    }
+}
