@@ -59,6 +59,7 @@ enum {
 };
 
 enum { RF_ON = 0, RF_OFF = 1 };                           /* WIMAX_API_RF_STATE */
+enum { BACKGROUND_SEARCH_ENABLED = 2 };                   /* WIMAX_API_SCAN_MODE */
 enum { CONNECTION_SUCCESS = 0, CONNECTION_FAILURE = 1 };  /* WIMAX_API_NETWORK_CONNECTION_RESP */
 
 #pragma pack(push, 4)
@@ -526,6 +527,18 @@ static void post(int slot, int value)
     }
 }
 
+/* With background search enabled the device searches by itself once it is
+   free: after the radio comes on and after a disconnect. Lock held. */
+static void background_scan(void)
+{
+    if (st.search_mode == BACKGROUND_SEARCH_ENABLED && st.radio_on && !st.connected && !st.connecting) {
+        st.scanning = 1;
+        post(CB_DEVICE_STATUS, STATUS_SCANNING);
+        post(CB_SCAN, 0);
+        post(CB_DEVICE_STATUS, STATUS_CURRENT);
+    }
+}
+
 static int set_callback(int slot, void *cb)
 {
     pthread_mutex_lock(&lock);
@@ -664,6 +677,7 @@ int32_t CmdControlPowerManagement(DEVICE_ID *id, int32_t state)
         st.radio_on = 1;
         post(CB_POWER, RF_ON);
         post(CB_DEVICE_STATUS, STATUS_CURRENT);
+        background_scan();
     } else {
         if (st.connected)
             post(CB_DISCONNECT, CONNECTION_SUCCESS);
@@ -821,6 +835,7 @@ int32_t CmdDisconnectFromNetwork(DEVICE_ID *id)
     st.connected = st.connecting = 0;
     post(CB_DISCONNECT, CONNECTION_SUCCESS);
     post(CB_DEVICE_STATUS, STATUS_CURRENT);
+    background_scan();
     pthread_mutex_unlock(&lock);
     return RET_SUCCESS;
 }

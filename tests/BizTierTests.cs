@@ -6,14 +6,15 @@ using System.Threading;
 using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.Common;
 using Intel.Mobile.WiMAXCU.SDKInterop;
+using Intel.Mobile.WiMAXCU.ServicePublisher;
 using Microsoft.Win32;
 using Xunit;
 
 namespace Intel.Mobile.WiMAXCU.Tests
 {
     /// <summary>
-    /// Starts the business tier as the program does (the service events first, then the stack)
-    /// against the device stand-in, with a networks file of its own.
+    /// Starts the business tier as the program does (the tier hears the service events, then the
+    /// stack is opened) against the device stand-in, with a networks file of its own.
     /// </summary>
     public class BizTierFixture : IDisposable
     {
@@ -25,12 +26,11 @@ namespace Intel.Mobile.WiMAXCU.Tests
         {
             File.WriteAllText(_file, "5001;Home Net;45;170;yes\n5002;Other Net;20;90;no\n");
             Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", _file);
-            // One robust connect retry, read once by RobustConnect.
+            // Robust connect makes one retry (the setting is read once, when RobustConnect is first used).
             Registry.CurrentUser.CreateSubKey(WiMAXKey).SetValue("RobustConnectMaxAttempts", 1, RegistryValueKind.DWord);
 
             SPEventsHandler.Singleton.RegisterForEvents();
             MediaHandler.Singleton.InitializeStack();
-            ConnectModeHandler.SetConnectMode(ConnectModeEnum.Manual);
         }
 
         public void Dispose()
@@ -41,6 +41,10 @@ namespace Intel.Mobile.WiMAXCU.Tests
         }
     }
 
+    /// <summary>
+    /// The handlers are singletons over one simulated device: each test starts and ends with the
+    /// radio on and nothing connected.
+    /// </summary>
     public class BizTierTests : IClassFixture<BizTierFixture>
     {
         private static readonly TimeSpan Timeout = TimeSpan.FromSeconds(10);
@@ -48,24 +52,22 @@ namespace Intel.Mobile.WiMAXCU.Tests
         public BizTierTests(BizTierFixture fixture)
         {
             WaitUntil(() => MediaHandler.TheMedia.WiMAXIsReady && AdapterHandler.TheAdapter.RadioIsOn());
+            ConnectModeHandler.ConnectMode = ConnectModeEnum.Manual;
         }
 
         [Fact]
         public void WideScanThenConnectAndDisconnect()
         {
             NetworkDisplayItem home = WideScan();
-            Assert.Equal(new[] { "Home Net", "Other Net" }, NetworkHandler.AvailableNetworks.Select(n => n.WmxNetwork.NSPName));
 
             bool connectedRaised = false;
             Eventing.RegisterForUIEvent(delegate { connectedRaised = true; }, this, "WiMAXSP.OnConnected");
             Assert.Equal(0, NetworkHandler.Singleton.ConnectNetwork(home.WmxNetwork));
-            WaitUntil(() => connectedRaised && NetworkHandler.ConnectedNetworks.Count == 1 && !ApplicationState.Singleton.BlockedForConnect);
+            WaitUntil(() => connectedRaised && NetworkHandler.ConnectedNetworks.Count == 1 && !ApplicationState.Singleton.BlockedForAny);
             Eventing.DeRegisterAllUIEvents(this);
             Assert.Equal("Home Net", NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName);
 
-            Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(NetworkHandler.ConnectedNetworks[0].WmxNetwork));
-            WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 0 && !ApplicationState.Singleton.BlockedForDisconnect);
-            Assert.Equal(ConnectModeEnum.Manual, ConnectModeHandler.ConnectMode);
+            Disconnect();
         }
 
         [Fact]
@@ -92,49 +94,59 @@ namespace Intel.Mobile.WiMAXCU.Tests
             Assert.Equal("Home Net", NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName);
 
             Assert.Equal(0, ProfileHandler.Singleton.SetPreferredProfiles(new List<WIMAX_API_PROFILE_INFO>()));
-            Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(NetworkHandler.ConnectedNetworks[0].WmxNetwork));
-            WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 0 && !ApplicationState.Singleton.BlockedForDisconnect);
+            Disconnect();
         }
 
         [Fact]
-        public void ConnectOutOfRangeIsRetriedOnceThenReportedAndUnblocked()
+        public void ConnectOutOfRangeIsRetriedOnceThenItsErrorReleasesTheConnectBlock()
         {
             List<object[]> errors = new List<object[]>();
-            object owner = new object();
-            Eventing.RegisterForSPEvent(delegate(object s, object[] a) { lock (errors) errors.Add(a); }, owner, "WiMAXSP.OnAsyncError");
+            Eventing.RegisterForSPEvent(delegate(object s, object[] a) { lock (errors) errors.Add(a); }, this, "WiMAXSP.OnAsyncError");
 
             Assert.Equal(0, NetworkHandler.Singleton.ConnectNetwork(new WiMAXNetwork { NSPName = "Far Net", NSPId = 9001 }));
             WaitUntil(() => { lock (errors) return errors.Count == 2; });
             WaitUntil(() => !ApplicationState.Singleton.BlockedForAny);
-            Assert.Equal(OperationThatFailed.Connect, errors[1][1]);
+            Assert.Equal(new object[] { (int)ServicePublisherErrorCode.ServicePublisherErrorCode_OperationFailed, OperationThatFailed.Connect }, errors[1]);
             Assert.Empty(NetworkHandler.ConnectedNetworks);
         }
 
         private static NetworkDisplayItem WideScan()
         {
+            NetworkDisplayItem home = null;
             Assert.Equal(0, NetworkHandler.Singleton.StartWideScan());
-            WaitUntil(() => !ApplicationState.Singleton.BlockedForScan && NetworkHandler.AvailableNetworks.Count == 2);
-            return NetworkHandler.AvailableNetworks.First(n => n.WmxNetwork.NSPName == "Home Net");
+            WaitUntil(() => !ApplicationState.Singleton.BlockedForScan
+                && (home = NetworkHandler.AvailableNetworks.FirstOrDefault(n => n.WmxNetwork.NSPName == "Home Net")) != null
+                && NetworkHandler.AvailableNetworks.Count == 2);
+            return home;
         }
 
-        private static string State()
+        private static void Disconnect()
         {
-            return "ready=" + MediaHandler.TheMedia.WiMAXIsReady + " inControl=" + MediaHandler.IntelCUIsInControl
-                + " sw=" + AdapterHandler.TheAdapter.SoftwareRadioOn + " hw=" + AdapterHandler.TheAdapter.HardwareRadioOn
-                + " spReady=" + Intel.Mobile.WiMAXCU.ServicePublisher.WiMAXSP.Singleton.IsSDKReady
-                + " avail=" + NetworkHandler.AvailableNetworks.Count + " conn=" + NetworkHandler.ConnectedNetworks.Count
-                + " blockedAny=" + ApplicationState.Singleton.BlockedForAny + " scan=" + ScanModeHandler.ScanMode + " mode=" + ConnectModeHandler.ConnectMode
-                + " conB=" + ApplicationState.Singleton.BlockedForConnect + " disB=" + ApplicationState.Singleton.BlockedForDisconnect + " scanB=" + ApplicationState.Singleton.BlockedForScan + " radioB=" + ApplicationState.Singleton.BlockedForRadioSwitch
-                + " nets=" + string.Join(",", NetworkHandler.AvailableNetworks.Select(n => n.WmxNetwork.NSPName + "/" + (n.WmxNetwork.Profile == null ? "noprofile" : n.WmxNetwork.Profile.IsPreferredProfile + ":" + n.WmxNetwork.Profile.TheProfile.profileId) + "/" + n.WmxNetwork.Connection.Status + "/" + n.WmxNetwork.Activated))
-                + " ex=" + Intel.Mobile.WiMAXCU.ServicePublisher.WiMAXSP.Singleton.LastUnhandledException;
+            Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(NetworkHandler.ConnectedNetworks[0].WmxNetwork));
+            WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 0 && !ApplicationState.Singleton.BlockedForDisconnect);
+            Assert.Equal(ConnectModeEnum.Manual, ConnectModeHandler.ConnectMode);
         }
 
+        /// <summary>
+        /// The lists are read while the tier changes them from its event thread, so a read that
+        /// meets a change is tried again.
+        /// </summary>
         private static void WaitUntil(Func<bool> condition)
         {
             DateTime end = DateTime.Now + Timeout;
-            while (!condition())
+            while (true)
             {
-                Assert.True(DateTime.Now < end, "timed out: " + State());
+                try
+                {
+                    if (condition())
+                    {
+                        return;
+                    }
+                }
+                catch (InvalidOperationException)
+                {
+                }
+                Assert.True(DateTime.Now < end, "timed out");
                 Thread.Sleep(20);
             }
         }

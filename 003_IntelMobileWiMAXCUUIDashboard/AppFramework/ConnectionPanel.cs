@@ -33,9 +33,12 @@ namespace AppFramework
             BackColor = CustomForm.FormBackColor;
             _signalPictureBox.SetBounds(8, 8, 48, 48);
             _signalPictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+            _networkLabel.Name = "ConnectionPanel_NetworkLbl";
             _networkLabel.SetBounds(64, 8, 200, 20);
             _networkLabel.Font = new Font(Font, FontStyle.Bold);
+            _statusLabel.Name = "ConnectionPanel_StatusLbl";
             _statusLabel.SetBounds(64, 30, 200, 40);
+            _radioOnOffRBG.Name = "ConnectionPanel_RadioOnOffRBG";
             _radioOnOffRBG.Location = new Point(272, 8);
             _radioOnOffRBG.SelectionChanged = OnRadioSelectionChanged;
 
@@ -44,6 +47,7 @@ namespace AppFramework
                 "ConnectionPanel_DetailsBtn", "ConnectionPanel_HelpBtn" };
             for (int i = 0; i < buttons.Length; i++)
             {
+                buttons[i].Name = texts[i];
                 buttons[i].BtnText = DashboardStringHelper.GetString(texts[i]);
                 buttons[i].Location = new Point(8 + (i % 3) * 88, 80 + (i / 3) * 32);
                 buttons[i].Width = 84;
@@ -55,6 +59,7 @@ namespace AppFramework
             _detailsBtn.Pressed += OnDetailsPressed;
             _helpBtn.Pressed += delegate { OnlineHelp.LaunchHelp(HelpTopics.GetHelpFilename()); };
 
+            _optionsBtn.Name = "ConnectionPanel_OptionsBtn";
             _optionsBtn.Text = DashboardStringHelper.GetString("ConnectionPanel_OptionsBtn");
             _optionsBtn.SetBounds(8 + 2 * 88, 112, 84, 28);
             _optionsBtn.TheContextMenu = new ContextMenu(new MenuItem[] {

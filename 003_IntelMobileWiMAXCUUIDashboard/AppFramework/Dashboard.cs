@@ -36,7 +36,7 @@ namespace AppFramework
 
         public Dashboard()
         {
-            FormType = FormTypeEnum.MainApplication;
+            FormType = FormTypeEnum.MainApplicationUserResize;
             Text = DashboardStringHelper.GetString("Dashboard_Title");
             BackColor = CustomForm.FormBackColor;
 

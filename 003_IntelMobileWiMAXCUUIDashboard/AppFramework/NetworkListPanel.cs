@@ -33,13 +33,16 @@ namespace AppFramework
                 _comparer = column.SortAscending ? column.AscendingSortComparer : column.DescendingSortComparer;
                 UpdateUI(false);
             };
+            _networkListBox.Name = "NetworkListPanel_NetworkListBox";
             _networkListBox.SetBounds(8, 20, 344, 160);
             _networkListBox.DrawMode = DrawMode.OwnerDrawFixed;
             _networkListBox.ItemHeight = 24;
             _networkListBox.DrawItem += OnDrawItem;
+            _searchForNetworksBtn.Name = "NetworkListPanel_SearchForNetworksBtn";
             _searchForNetworksBtn.BtnText = DashboardStringHelper.GetString("NetworkListPanel_SearchForNetworksBtn");
             _searchForNetworksBtn.SetBounds(8, 186, 160, 28);
             _searchForNetworksBtn.Pressed += delegate { NetworkHandler.Singleton.StartPreferredScan(); };
+            _connectBtn.Name = "NetworkListPanel_ConnectBtn";
             _connectBtn.BtnText = DashboardStringHelper.GetString("NetworkListPanel_ConnectBtn");
             _connectBtn.SetBounds(268, 186, 84, 28);
             _connectBtn.Pressed += delegate

@@ -2,12 +2,14 @@ using System;
 using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
+using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.Common;
 
 namespace AppFramework
 {
     /// <summary>
-    /// The program's start: the user's culture settings, then the rest of the start-up.
+    /// The program's start: the user's culture settings, the business tier registered for the
+    /// service events, the stack opened and refreshed, then the main window.
     /// </summary>
     public static class Program
     {
@@ -16,6 +18,18 @@ namespace AppFramework
         {
             ApplyCultureSettings();
             Application.EnableVisualStyles();
+            Application.Run(Start());
+        }
+
+        /// <summary>
+        /// The business tier hears the service events before the stack is opened and refreshed;
+        /// then the main window is made.
+        /// </summary>
+        public static Dashboard Start()
+        {
+            SPEventsHandler.Singleton.RegisterForEvents();
+            MediaHandler.Singleton.InitializeStack();
+            return new Dashboard();
         }
 
         /// <summary>

@@ -1,0 +1,78 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using AppFramework;
+using Xunit;
+
+namespace Intel.Mobile.WiMAXCU.Tests
+{
+    /// <summary>
+    /// The fixture keeps robust connect to one retry, as the business tier's tests need it
+    /// whichever class starts the tier first.
+    /// </summary>
+    public class DashboardTests : IClassFixture<BizTierFixture>
+    {
+        private static void Click(Control control)
+        {
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
+            typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
+        }
+
+        /// <summary>
+        /// Runs the window's message loop until the condition holds.
+        /// </summary>
+        private static void WaitUntil(Func<bool> condition)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(15), "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+        }
+
+        [Fact]
+        public void StartSearchConnectAndDisconnectFromTheMainWindow()
+        {
+            string file = Path.GetTempFileName();
+            string previousFile = Environment.GetEnvironmentVariable("WIMAX_NETWORKS_FILE");
+            File.WriteAllText(file, "7001;Harbour Net;40;160;yes\n7002;Hilltop;25;100;no\n");
+            Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", file);
+            Dashboard dashboard = Program.Start();
+            try
+            {
+                dashboard.Show();
+                Control Find(string name) { return dashboard.Controls.Find(name, true)[0]; }
+                ListBox networkList = (ListBox)Find("NetworkListPanel_NetworkListBox");
+                Control networkLabel = Find("ConnectionPanel_NetworkLbl");
+
+                WaitUntil(() => Find("ConnectionPanel_SearchBtn").Enabled);
+                Click(Find("ConnectionPanel_SearchBtn"));
+                WaitUntil(() => networkList.Items.Count == 2);
+
+                foreach (Common.NetworkDisplayItem item in networkList.Items)
+                {
+                    if (item.NetworkName == "Hilltop")
+                    {
+                        networkList.SelectedItem = item;
+                    }
+                }
+                Click(Find("NetworkListPanel_ConnectBtn"));
+                WaitUntil(() => networkLabel.Text == "Hilltop" && Dashboard.TheTaskTray.TaskTrayNotifyIcon.Text.Contains("Hilltop"));
+
+                Click(Find("ConnectionPanel_DisconnectBtn"));
+                WaitUntil(() => networkLabel.Text == "" && !Dashboard.TheTaskTray.TaskTrayNotifyIcon.Text.Contains("Hilltop"));
+            }
+            finally
+            {
+                dashboard.Close();
+                Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", previousFile);
+                File.Delete(file);
+            }
+        }
+    }
+}
