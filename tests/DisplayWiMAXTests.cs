@@ -72,6 +72,22 @@ namespace Intel.Mobile.WiMAXCU.Tests
         }
 
         [Fact]
+        public void DetailsRowsGiveTheNetworksNameSignalAndCustomerSupport()
+        {
+            NetworkDisplayItem ndi = new NetworkDisplayItem();
+            ndi.WmxNetwork = new WiMAXNetwork();
+            ndi.WmxNetwork.NSPName = "Alpha";
+            ndi.WmxNetwork.SignalBars = SIGNAL_BARS.SIG_BARS_4;
+            ndi.WmxNetwork.CustomerSupportURL = "support.example";
+            WiMAXDisplayService.Singleton.FillNetworkDisplayItem(ref ndi, IPAddressStateEnum.Valid);
+
+            List<string> values = ndi.Details.ConvertAll(delegate(NDIDetail d) { return d.Value; });
+            Assert.Equal("Alpha", values[0]);
+            Assert.Equal("Very Good", values[1]);
+            Assert.Equal("http://support.example", values[values.Count - 1]);
+        }
+
+        [Fact]
         public void ConnectedBalloonNamesTheNetworkAndRealmMismatchDisconnectHasItsOwnText()
         {
             WiMAXDisplayService ds = WiMAXDisplayService.Singleton;

@@ -479,6 +479,7 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
             // Sub-details and list columns are built after the address may have been cleared
             // above, so they show the same IP text as the tooltips.
             SetSubDetails(ref ndi, ipAddressState);
+            SetDetails(ref ndi);
             SetAvailNetworkListboxData(ref ndi);
 
            
@@ -540,6 +541,30 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
                 subDetail.BodyTextLine1 = _strTransmissionsAreEncrypted;
                 ndi.SubDetails.Add(subDetail);
             }
+        }
+
+        /// <summary>
+        /// Sets the NetworkDisplayItem's Details, the label and value rows of the Details dialog.
+        /// </summary>
+        /// <param name="ndi">A NetworkDisplayItem</param>
+        private void SetDetails(ref NetworkDisplayItem ndi)
+        {
+            ndi.Details.Clear();
+            WiMAXNetwork wmxNetwork = ndi.WmxNetwork;
+            AddDetail(ndi, _strNetworkNameColon, ndi.NetworkName, null);
+            AddDetail(ndi, _strSignalColon, String.Format(_strSignalValue, GetSignalDisplayText(wmxNetwork.SignalBars)), GetSmallSignalIcon(wmxNetwork.SignalBars));
+            AddDetail(ndi, _strSecurityColon, GetEncryptedText(wmxNetwork), GetEncryptedIcon(wmxNetwork));
+            AddDetail(ndi, _strNetworkStatusColon, GetNetworkAuthenticatedText(wmxNetwork), GetNetworkAuthenticatedIcon(wmxNetwork));
+            AddDetail(ndi, _strCustomerSupportColon, GetCustomerSupportURLText(wmxNetwork.CustomerSupportURL, _strNone), null);
+        }
+
+        private static void AddDetail(NetworkDisplayItem ndi, string label, string value, Bitmap icon)
+        {
+            NDIDetail detail = new NDIDetail();
+            detail.Label = label;
+            detail.Value = value;
+            detail.Icon = icon;
+            ndi.Details.Add(detail);
         }
 
         private void SetAvailNetworkListboxData(ref NetworkDisplayItem ndi)

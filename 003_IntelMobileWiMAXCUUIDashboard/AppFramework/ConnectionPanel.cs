@@ -57,7 +57,7 @@ namespace AppFramework
             _disconnectBtn.Pressed += delegate { NetworkHandler.Singleton.DisconnectNetwork(ConnectedNetwork()); };
             _searchBtn.Pressed += delegate { NetworkHandler.Singleton.StartWideScan(); };
             _detailsBtn.Pressed += OnDetailsPressed;
-            _helpBtn.Pressed += delegate { OnlineHelp.LaunchHelp(HelpTopics.GetHelpFilename()); };
+            _helpBtn.Pressed += delegate { OnlineHelp.LaunchHelp(null); };
 
             _optionsBtn.Name = "ConnectionPanel_OptionsBtn";
             _optionsBtn.Text = DashboardStringHelper.GetString("ConnectionPanel_OptionsBtn");
