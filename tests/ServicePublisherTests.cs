@@ -96,6 +96,7 @@ namespace Intel.Mobile.WiMAXCU.Tests
             Assert.Equal(0, _sp.GetConnectedNetwork(ref connected));
             Assert.Equal("Home Net", connected.NSPName);
             Assert.Equal(CONNECTION_STATUS.CONNECTION_STATUS_CONNECTED, connected.Connection.Status);
+            Assert.True(connected.Connection.SecurityEnabled && connected.Connection.ServiceFlowsEncrypted);
 
             // The signal poll, with a network cache that has not seen the connection yet.
             WIMAX_API_DEVICE_STATUS status = WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_UnInitialized;

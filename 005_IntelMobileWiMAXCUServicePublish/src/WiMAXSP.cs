@@ -2626,6 +2626,16 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             wmxNetwork.Frequency = linkInfo.centerFrequency;
             wmxNetwork.SignalQuality = MapCINRToEnum(linkInfo.CINR);
             wmxNetwork.SignalBars = (SIGNAL_BARS)wmxNetwork.SignalQuality;
+
+            // The connection's security as the device reports it; a failed query leaves it unset.
+            WIMAX_API_SECURITY_COMPOUND security = new WIMAX_API_SECURITY_COMPOUND();
+            if (WIMAX_API_RET.WIMAX_API_RET_SUCCESS == wmxSDK_Functions.GetSecurityStatus(ref m_deviceId, ref security))
+            {
+                wmxNetwork.Connection.SecurityEnabled = security.nwSecurityEnabled;
+                wmxNetwork.Connection.ServiceFlowsEncrypted = security.serviceFlowsEncrypted;
+                wmxNetwork.Connection.RealmMismatchDetected = (WIMAX_API_REALM_VERIFICATION_STATUS.REALM_MISMATCH == security.realmStatus);
+            }
+
             WIMAX_API_PROFILE_INFO profileInfo = new WIMAX_API_PROFILE_INFO();
             profileInfo.profileId = wmxNetwork.ProfileId;
             FillProfileObject(profileInfo, ref wmxNetwork);
