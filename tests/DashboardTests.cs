@@ -62,10 +62,13 @@ namespace Intel.Mobile.WiMAXCU.Tests
                     }
                 }
                 Click(Find("NetworkListPanel_ConnectBtn"));
-                WaitUntil(() => networkLabel.Text == "Hilltop" && Dashboard.TheTaskTray.TaskTrayNotifyIcon.Text.Contains("Hilltop"));
+                NotifyIcon tray = Dashboard.TheTaskTray.TaskTrayNotifyIcon;
+                WaitUntil(() => networkLabel.Text == "Hilltop" && tray.Text.Contains("Hilltop") && tray.BalloonTipText.Contains("Hilltop"));
+                string connectedBalloon = tray.BalloonTipText;
 
                 Click(Find("ConnectionPanel_DisconnectBtn"));
-                WaitUntil(() => networkLabel.Text == "" && !Dashboard.TheTaskTray.TaskTrayNotifyIcon.Text.Contains("Hilltop"));
+                WaitUntil(() => networkLabel.Text == "" && !tray.Text.Contains("Hilltop")
+                    && tray.BalloonTipText != connectedBalloon && tray.BalloonTipText.Contains("Hilltop"));
             }
             finally
             {

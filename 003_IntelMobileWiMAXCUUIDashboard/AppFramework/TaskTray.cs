@@ -57,35 +57,18 @@ namespace AppFramework
                     ShowBalloon(display.GetConnectedBalloonText(ndi.WmxNetwork, true));
                 }
             }, this, "WiMAXSP.OnConnected");
+            RegisterForBalloon("WiMAXSP.OnDisconnected", display.GetDisconnectedBalloonText);
+            RegisterForBalloon("WiMAXSP.OnDisconnectedBecauseOfNWRejection", display.GetDisconnectedBecauseOfNWRejectionBalloonText);
+            RegisterForBalloon("WiMAXSP.OnDisconnectedBecauseOfNWRejectionReauthentication", display.GetDisconnectedBecauseOfNWRejectionReauthenticationBalloonText);
             Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
             {
-                ShowBalloon(display.GetDisconnectedBalloonText((WiMAXNetwork)args[0]));
-            }, this, "WiMAXSP.OnDisconnected");
-            Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
-            {
-                ShowBalloon(display.GetDisconnectedBecauseOfNWRejectionBalloonText((WiMAXNetwork)args[0]));
-            }, this, "WiMAXSP.OnDisconnectedBecauseOfNWRejection");
-            Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
-            {
-                ShowBalloon(display.GetDisconnectedBecauseOfNWRejectionReauthenticationBalloonText((WiMAXNetwork)args[0]));
-            }, this, "WiMAXSP.OnDisconnectedBecauseOfNWRejectionReauthentication");
-            Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
-            {
-                ShowBalloon(display.GetDisconnectedBecauseOfRealmMismatchBalloonText((WiMAXNetwork)args[1], ((WIMAX_API_SECURITY_COMPOUND)args[0]).NSPRealm));
+                ShowBalloon(display.GetDisconnectedBecauseOfRealmMismatchBalloonText(NetworkOf(args[1]), ((WIMAX_API_SECURITY_COMPOUND)args[0]).NSPRealm));
             }, this, "WiMAXSP.OnDisconnectedBecauseOfRealmMismatch");
         }
 
         public NotifyIcon TaskTrayNotifyIcon
         {
             get { return _notifyIcon; }
-        }
-
-        /// <summary>
-        /// The text of the last balloon shown.
-        /// </summary>
-        public string LastBalloonText
-        {
-            get { return _notifyIcon.BalloonTipText; }
         }
 
         public void UpdateUI()
@@ -113,6 +96,27 @@ namespace AppFramework
             _connectMenuItem.Enabled = state.ShouldControlBeEnabled(DashboardControlEnum.TaskTrayMenu_Connect);
             _disconnectMenuItem.Enabled = state.ShouldControlBeEnabled(DashboardControlEnum.TaskTrayMenu_Disconnect);
             _radioOnOffMenuItem.Enabled = state.ShouldControlBeEnabled(DashboardControlEnum.TaskTrayMenu_RadioOnOff);
+        }
+
+        /// <summary>
+        /// A disconnect event names its network as the network or as its display item, or not
+        /// at all; a balloon is shown for a named network.
+        /// </summary>
+        private void RegisterForBalloon(string eventName, Func<WiMAXNetwork, string> balloonText)
+        {
+            Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
+            {
+                if (args.Length > 0)
+                {
+                    ShowBalloon(balloonText(NetworkOf(args[0])));
+                }
+            }, this, eventName);
+        }
+
+        private static WiMAXNetwork NetworkOf(object arg)
+        {
+            NetworkDisplayItem ndi = arg as NetworkDisplayItem;
+            return ndi != null ? ndi.WmxNetwork : (WiMAXNetwork)arg;
         }
 
         private void ShowBalloon(string text)
