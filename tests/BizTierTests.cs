@@ -28,6 +28,8 @@ namespace Intel.Mobile.WiMAXCU.Tests
             Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", _file);
             // Robust connect makes one retry (the setting is read once, when RobustConnect is first used).
             Registry.CurrentUser.CreateSubKey(WiMAXKey).SetValue("RobustConnectMaxAttempts", 1, RegistryValueKind.DWord);
+            // No tray balloons: Mono shows each in a window of its own that outlives the test.
+            Registry.CurrentUser.CreateSubKey(WiMAXKey).SetValue("ShowTaskTrayNotifications", 0, RegistryValueKind.DWord);
 
             SPEventsHandler.Singleton.RegisterForEvents();
             MediaHandler.Singleton.InitializeStack();
@@ -36,6 +38,7 @@ namespace Intel.Mobile.WiMAXCU.Tests
         public void Dispose()
         {
             Registry.CurrentUser.CreateSubKey(WiMAXKey).DeleteValue("RobustConnectMaxAttempts", false);
+            Registry.CurrentUser.CreateSubKey(WiMAXKey).DeleteValue("ShowTaskTrayNotifications", false);
             Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", _previousFile);
             File.Delete(_file);
         }
