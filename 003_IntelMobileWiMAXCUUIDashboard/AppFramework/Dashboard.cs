@@ -1,6 +1,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Microsoft.Win32;
+using Intel.Mobile.WiMAXCU.BizTier;
 using Intel.Mobile.WiMAXCU.Common;
 using Intel.Mobile.WiMAXCU.UI.CustomControls;
 using Intel.Mobile.WiMAXCU.UI.Dashboard;
@@ -72,6 +74,7 @@ namespace AppFramework
             }
             Eventing.RegisterForUIEvent(delegate(object sender, object[] args) { _connectionPanel.ShowScanProgress((uint)args[0]); }, this, "WiMAXUI.OnScanProgress");
             Eventing.RegisterForUIEvent(OnError, this, "WiMAXUI.OnError");
+            SystemEvents.SessionSwitch += OnSessionSwitch;
             UpdateUI();
         }
 
@@ -96,8 +99,7 @@ namespace AppFramework
         /// </summary>
         public void UpdateUI()
         {
-            _showHideNetworkListLinkLabel.Enabled = Intel.Mobile.WiMAXCU.BizTier.ApplicationState.Singleton.ShouldControlBeEnabled(
-                Intel.Mobile.WiMAXCU.BizTier.DashboardControlEnum.Window_ShowHideNetworkListLinkLabel);
+            _showHideNetworkListLinkLabel.Enabled = ApplicationState.Singleton.ShouldControlBeEnabled(DashboardControlEnum.Window_ShowHideNetworkListLinkLabel);
             _connectionPanel.UpdateUI();
             _networkListPanel.UpdateUI(false);
             _taskTray.UpdateUI();
@@ -108,8 +110,24 @@ namespace AppFramework
             ErrorHelper.ShowErrorDialog(this, ErrorHelper.TranslateErrorCodeToMessage((int)args[0]), args[1].ToString());
         }
 
+        /// <summary>
+        /// The business tier connects by itself only while the user's session is active.
+        /// </summary>
+        private void OnSessionSwitch(object sender, SessionSwitchEventArgs e)
+        {
+            if (e.Reason == SessionSwitchReason.SessionLock || e.Reason == SessionSwitchReason.ConsoleDisconnect || e.Reason == SessionSwitchReason.RemoteDisconnect)
+            {
+                ConnectModeHandler.UserSessionIsActive = false;
+            }
+            else if (e.Reason == SessionSwitchReason.SessionUnlock || e.Reason == SessionSwitchReason.ConsoleConnect || e.Reason == SessionSwitchReason.RemoteConnect)
+            {
+                ConnectModeHandler.UserSessionIsActive = true;
+            }
+        }
+
         protected override void OnFormClosed(FormClosedEventArgs e)
         {
+            SystemEvents.SessionSwitch -= OnSessionSwitch;
             Eventing.DeRegisterAllUIEvents(this);
             _taskTray.Dispose();
             base.OnFormClosed(e);
