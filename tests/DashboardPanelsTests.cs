@@ -168,6 +168,8 @@ namespace Intel.Mobile.WiMAXCU.Tests
             finally
             {
                 dialog.Close();
+                // The reset removed the fixture's settings, the balloons' among them.
+                CurrentUserSettings.SetShowTaskTrayNotifications(false);
                 AdapterHandler.Singleton.SetRadioState(true);
                 WaitUntil(() => AdapterHandler.TheAdapter.RadioIsOn() && !ApplicationState.Singleton.BlockedForAny);
             }
