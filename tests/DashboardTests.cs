@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using AppFramework;
+using Intel.Mobile.WiMAXCU.UI.Dashboard;
 using Xunit;
 
 namespace Intel.Mobile.WiMAXCU.Tests
@@ -65,6 +66,11 @@ namespace Intel.Mobile.WiMAXCU.Tests
                 NotifyIcon tray = Dashboard.TheTaskTray.TaskTrayNotifyIcon;
                 WaitUntil(() => networkLabel.Text == "Hilltop" && tray.Text.Contains("Hilltop") && tray.BalloonTipText.Contains("Hilltop"));
                 string connectedBalloon = tray.BalloonTipText;
+
+                Click(Find("ConnectionPanel_DetailsBtn"));
+                Assert.True(DetailsDialog.Singleton.Visible);
+                Assert.Equal("Hilltop", DetailsDialog.Singleton.NDIToDisplay.Details[0].Value);
+                DetailsDialog.Singleton.Dispose();
 
                 Click(Find("ConnectionPanel_DisconnectBtn"));
                 WaitUntil(() => networkLabel.Text == "" && !tray.Text.Contains("Hilltop")

@@ -156,9 +156,8 @@ namespace AppFramework
             NetworkDisplayItem ndi = NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0] : Dashboard.TheNetworkListPanel.ChosenItem();
             if (ndi != null)
             {
-                DetailsDialog dialog = new DetailsDialog();
-                dialog.NDIToDisplay = ndi;
-                dialog.ShowDialog(FindForm());
+                DetailsDialog.Singleton.NDIToDisplay = ndi;
+                DetailsDialog.Singleton.Show(FindForm());
             }
         }
     }

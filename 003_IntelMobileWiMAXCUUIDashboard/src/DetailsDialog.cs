@@ -12,7 +12,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         /// Only the first instance built gets the panel, because _detailsPanel is static.
         /// </summary>
         private static DetailsDialog _instance = new DetailsDialog();
-        private static DetailsPanel _detailsPanel = null;
+        private static DetailsPanel _detailsPanel;
         private static Common.NetworkDisplayItem _ndiToDisplay;
 
         public bool hasBeenScaled = false;
