@@ -70,11 +70,29 @@ namespace AppFramework
         }
 
         /// <summary>
+        /// The connected network's display item, or null.
+        /// </summary>
+        public static NetworkDisplayItem ConnectedItem()
+        {
+            return NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0] : null;
+        }
+
+        /// <summary>
         /// The connected network, or null.
         /// </summary>
         public static WiMAXNetwork ConnectedNetwork()
         {
-            return NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0].WmxNetwork : null;
+            NetworkDisplayItem ndi = ConnectedItem();
+            return ndi == null ? null : ndi.WmxNetwork;
+        }
+
+        /// <summary>
+        /// Switches the radio; the operation is noted first so that the state change carries it.
+        /// </summary>
+        public static void SetRadioState(bool on)
+        {
+            ApplicationState.Singleton.RadioOperation = on ? RadioOperationEnum.On : RadioOperationEnum.Off;
+            AdapterHandler.Singleton.SetRadioState(on);
         }
 
         public void UpdateUI()
@@ -93,9 +111,9 @@ namespace AppFramework
             _disconnectBtn.BtnEnabled = state.ShouldControlBeEnabled(DashboardControlEnum.ConnectionPanel_DisconnectBtn);
             _searchBtn.BtnEnabled = state.ShouldControlBeEnabled(DashboardControlEnum.ConnectionPanel_SearchBtn);
 
-            if (NetworkHandler.ConnectedNetworks.Count > 0)
+            NetworkDisplayItem ndi = ConnectedItem();
+            if (ndi != null)
             {
-                NetworkDisplayItem ndi = NetworkHandler.ConnectedNetworks[0];
                 _networkLabel.Text = ndi.NetworkName;
                 _signalPictureBox.Image = ndi.LargeSignalIcon;
                 _statusLabel.Text = String.Format(DashboardStringHelper.GetString("ConnectionPanel_Connected"),
@@ -127,9 +145,7 @@ namespace AppFramework
         {
             if (!_updating)
             {
-                bool on = _radioOnOffRBG.State == OnOffRadioButtonState.On;
-                ApplicationState.Singleton.RadioOperation = on ? RadioOperationEnum.On : RadioOperationEnum.Off;
-                AdapterHandler.Singleton.SetRadioState(on);
+                SetRadioState(_radioOnOffRBG.State == OnOffRadioButtonState.On);
             }
         }
 
@@ -144,16 +160,12 @@ namespace AppFramework
                 NetworkHandler.Singleton.StopConnect();
                 return;
             }
-            WiMAXNetwork network = Dashboard.TheNetworkListPanel.ChosenNetwork();
-            if (network != null)
-            {
-                NetworkHandler.Singleton.ConnectNetwork(network);
-            }
+            Dashboard.TheNetworkListPanel.ConnectChosenNetwork();
         }
 
         private void OnDetailsPressed(object sender, EventArgs e)
         {
-            NetworkDisplayItem ndi = NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0] : Dashboard.TheNetworkListPanel.ChosenItem();
+            NetworkDisplayItem ndi = ConnectedItem() ?? Dashboard.TheNetworkListPanel.ChosenItem();
             if (ndi != null)
             {
                 DetailsDialog.Singleton.NDIToDisplay = ndi;

@@ -45,14 +45,7 @@ namespace AppFramework
             _connectBtn.Name = "NetworkListPanel_ConnectBtn";
             _connectBtn.BtnText = DashboardStringHelper.GetString("NetworkListPanel_ConnectBtn");
             _connectBtn.SetBounds(268, 186, 84, 28);
-            _connectBtn.Pressed += delegate
-            {
-                WiMAXNetwork network = ChosenNetwork();
-                if (network != null)
-                {
-                    NetworkHandler.Singleton.ConnectNetwork(network);
-                }
-            };
+            _connectBtn.Pressed += delegate { ConnectChosenNetwork(); };
             Controls.AddRange(new Control[] { _header, _networkListBox, _searchForNetworksBtn, _connectBtn });
         }
 
@@ -68,10 +61,16 @@ namespace AppFramework
             return _networkListBox.Items.Count > 0 ? (NetworkDisplayItem)_networkListBox.Items[0] : null;
         }
 
-        public WiMAXNetwork ChosenNetwork()
+        /// <summary>
+        /// Connects to the network chosen in the list, or the first one listed.
+        /// </summary>
+        public void ConnectChosenNetwork()
         {
             NetworkDisplayItem ndi = ChosenItem();
-            return ndi == null ? null : ndi.WmxNetwork;
+            if (ndi != null)
+            {
+                NetworkHandler.Singleton.ConnectNetwork(ndi.WmxNetwork);
+            }
         }
 
         /// <summary>

@@ -25,11 +25,7 @@ namespace AppFramework
         {
             _connectMenuItem = new MenuItem(DashboardStringHelper.GetString("TaskTrayMenu_Connect"), delegate
             {
-                WiMAXNetwork network = Dashboard.TheNetworkListPanel.ChosenNetwork();
-                if (network != null)
-                {
-                    NetworkHandler.Singleton.ConnectNetwork(network);
-                }
+                Dashboard.TheNetworkListPanel.ConnectChosenNetwork();
             });
             _disconnectMenuItem = new MenuItem(DashboardStringHelper.GetString("TaskTrayMenu_Disconnect"), delegate
             {
@@ -37,9 +33,7 @@ namespace AppFramework
             });
             _radioOnOffMenuItem = new MenuItem(DashboardStringHelper.GetString("TaskTrayMenu_RadioOnOff"), delegate
             {
-                bool on = !AdapterHandler.TheAdapter.RadioIsOn();
-                ApplicationState.Singleton.RadioOperation = on ? RadioOperationEnum.On : RadioOperationEnum.Off;
-                AdapterHandler.Singleton.SetRadioState(on);
+                ConnectionPanel.SetRadioState(!AdapterHandler.TheAdapter.RadioIsOn());
             });
             _notifyIcon.ContextMenu = new ContextMenu(new MenuItem[] { _connectMenuItem, _disconnectMenuItem, _radioOnOffMenuItem });
             if (CurrentUserSettings.ShowExitMenuItem())
@@ -51,7 +45,7 @@ namespace AppFramework
             WiMAXDisplayService display = WiMAXDisplayService.Singleton;
             Eventing.RegisterForUIEvent(delegate(object sender, object[] args)
             {
-                NetworkDisplayItem ndi = NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0] : null;
+                NetworkDisplayItem ndi = ConnectionPanel.ConnectedItem();
                 if (ndi != null)
                 {
                     ShowBalloon(display.GetConnectedBalloonText(ndi.WmxNetwork, true));
@@ -75,7 +69,7 @@ namespace AppFramework
         {
             ApplicationState state = ApplicationState.Singleton;
             WiMAXDisplayService display = WiMAXDisplayService.Singleton;
-            NetworkDisplayItem ndi = NetworkHandler.ConnectedNetworks.Count > 0 ? NetworkHandler.ConnectedNetworks[0] : null;
+            NetworkDisplayItem ndi = ConnectionPanel.ConnectedItem();
             Bitmap icon;
             string tooltip;
             if (ndi != null)
