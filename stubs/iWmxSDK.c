@@ -10,8 +10,13 @@
  *
  *     nspid;name;cinr;rssi;profile      e.g.  1001;Clear;45;180;yes
  *
+ * The profile field is yes (a subscription profile exists), preferred (one that
+ * is also among the device's preferred profiles, until the program sets its
+ * own) or no.
+ *
  * Commands change the state and return at once; the subscribed callbacks are
- * then called, in order, from a thread of this library.
+ * then called, in order, from a thread of this library. A connect takes
+ * CONNECT_MS before its callbacks; a disconnect during that time stops it.
  *
  * Types, values and exported names follow the declarations of the SDK interop
  * part (007_IntelMobileWiMAXCUSDKInterop). Only the entry points that the
@@ -34,6 +39,7 @@
 
 #define MAX_NSP 32
 #define QUEUE_SIZE 64
+#define CONNECT_MS 2000
 
 /* WIMAX_API_RET */
 enum {
@@ -206,7 +212,7 @@ struct network {
     char name[128];
     int cinr;
     int rssi;
-    int profile;
+    int profile;                    /* 0 none, 1 subscribed, 2 subscribed and preferred */
 };
 
 struct event {
@@ -226,6 +232,7 @@ static struct {
     int scanning;
     int connecting;
     int connected;
+    unsigned attempt;               /* counts connects, so that a stopped one does not complete */
     struct network net;             /* the network connecting or connected */
     struct timespec since;          /* when the connection was made */
     int32_t search_mode;
@@ -240,6 +247,7 @@ static struct {
     int ndeprovisioned;
     uint32_t preferred[MAX_NSP];
     int npreferred;
+    int preferred_set;              /* the program set them: the file's marks no longer count */
     void *callbacks[CB_COUNT];
 } st = { .radio_on = 1, .search_mode = 1 };
 
@@ -333,23 +341,30 @@ static int read_networks(struct network *out)
         snprintf(out[n].name, sizeof out[n].name, "%s", trim(field[1]));
         out[n].cinr = atoi(field[2]);
         out[n].rssi = atoi(field[3]);
-        out[n].profile = strcasecmp(trim(field[4]), "yes") == 0;
+        field[4] = trim(field[4]);
+        out[n].profile = strcasecmp(field[4], "preferred") == 0 ? 2 : strcasecmp(field[4], "yes") == 0;
         n++;
     }
     fclose(f);
     return n;
 }
 
-static void load_known(void)
-{
-    st.nknown = read_networks(st.known);
-}
-
-/* Profiles: one per network marked "yes", with id 0x01000000 | NSP id */
+/* Profiles: one per network marked "yes" or "preferred", with id 0x01000000 | NSP id */
 
 static uint32_t profile_id(uint32_t nspid)
 {
     return 0x01000000u | nspid;
+}
+
+static void load_known(void)
+{
+    int i;
+
+    st.nknown = read_networks(st.known);
+    if (!st.preferred_set)
+        for (st.npreferred = i = 0; i < st.nknown; i++)
+            if (st.known[i].profile == 2)
+                st.preferred[st.npreferred++] = profile_id(st.known[i].nspid);
 }
 
 static int deprovisioned(uint32_t nspid)
@@ -528,7 +543,8 @@ static void post(int slot, int value)
 }
 
 /* With background search enabled the device searches by itself once it is
-   free: after the radio comes on and after a disconnect. Lock held. */
+   free: when the search is enabled, after the radio comes on and after a
+   disconnect. Lock held. */
 static void background_scan(void)
 {
     if (st.search_mode == BACKGROUND_SEARCH_ENABLED && st.radio_on && !st.connected && !st.connecting) {
@@ -754,7 +770,12 @@ int32_t GetSearchMode(DEVICE_ID *id, int32_t *mode)
 int32_t SetSearchMode(DEVICE_ID *id, int32_t mode)
 {
     (void)id;
-    st.search_mode = mode;
+    pthread_mutex_lock(&lock);
+    if (st.search_mode != mode) {
+        st.search_mode = mode;
+        background_scan();
+    }
+    pthread_mutex_unlock(&lock);
     return RET_SUCCESS;
 }
 
@@ -788,8 +809,24 @@ int32_t SetRoamingMode(DEVICE_ID *id, int32_t mode)
 
 /* Connection */
 
+/* Completes a connect after CONNECT_MS, unless it was stopped (or another began) meanwhile. */
+static void *complete_connect(void *arg)
+{
+    struct timespec delay = { CONNECT_MS / 1000, CONNECT_MS % 1000 * 1000000L };
+
+    nanosleep(&delay, NULL);
+    pthread_mutex_lock(&lock);
+    if (st.connecting && st.attempt == (unsigned)(uintptr_t)arg) {
+        post(CB_CONNECT, CONNECTION_SUCCESS);
+        post(CB_DEVICE_STATUS, STATUS_CURRENT);
+    }
+    pthread_mutex_unlock(&lock);
+    return NULL;
+}
+
 int32_t CmdConnectToNetwork(DEVICE_ID *id, const uint16_t *nspName, uint32_t profileId, const uint16_t *password)
 {
+    pthread_t thread;
     int i, found = -1;
 
     (void)id;
@@ -814,12 +851,14 @@ int32_t CmdConnectToNetwork(DEVICE_ID *id, const uint16_t *nspName, uint32_t pro
         st.net = st.known[found];
         st.connecting = 1;
         st.scanning = 0;
+        st.attempt++;
         post(CB_DEVICE_STATUS, STATUS_CONNECTING);
-        post(CB_CONNECT, CONNECTION_SUCCESS);
+        if (pthread_create(&thread, NULL, complete_connect, (void *)(uintptr_t)st.attempt) == 0)
+            pthread_detach(thread);
     } else {
         post(CB_CONNECT, CONNECTION_FAILURE);
+        post(CB_DEVICE_STATUS, STATUS_CURRENT);
     }
-    post(CB_DEVICE_STATUS, STATUS_CURRENT);
     pthread_mutex_unlock(&lock);
     return RET_SUCCESS;
 }
@@ -832,6 +871,9 @@ int32_t CmdDisconnectFromNetwork(DEVICE_ID *id)
         pthread_mutex_unlock(&lock);
         return RET_LINK_NOT_CONNECTED;
     }
+    /* A connect under way is stopped: the device leaves Connecting, then reports the disconnect. */
+    if (st.connecting)
+        post(CB_DEVICE_STATUS, STATUS_CURRENT);
     st.connected = st.connecting = 0;
     post(CB_DISCONNECT, CONNECTION_SUCCESS);
     post(CB_DEVICE_STATUS, STATUS_CURRENT);
@@ -1001,6 +1043,7 @@ int32_t SetCurrentPreferredProfiles(DEVICE_ID *id, const uint32_t *ids, uint32_t
 
     (void)id;
     pthread_mutex_lock(&lock);
+    st.preferred_set = 1;
     st.npreferred = 0;
     for (i = 0; i < count && i < MAX_NSP; i++)
         st.preferred[st.npreferred++] = ids[i];
@@ -1035,7 +1078,8 @@ int32_t CmdResetToFactorySettings(DEVICE_ID *id)
     (void)id;
     pthread_mutex_lock(&lock);
     st.ndeprovisioned = 0;
-    st.npreferred = 0;
+    st.preferred_set = 0;
+    load_known();
     pthread_mutex_unlock(&lock);
     return RET_SUCCESS;
 }

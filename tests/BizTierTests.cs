@@ -24,7 +24,7 @@ namespace Intel.Mobile.WiMAXCU.Tests
 
         public BizTierFixture()
         {
-            File.WriteAllText(_file, "5001;Home Net;45;170;yes\n5002;Other Net;20;90;no\n");
+            File.WriteAllText(_file, "5001;Home Net;45;170;preferred\n5002;Other Net;20;90;no\n");
             Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", _file);
             // Robust connect makes one retry (the setting is read once, when RobustConnect is first used).
             Registry.CurrentUser.CreateSubKey(WiMAXKey).SetValue("RobustConnectMaxAttempts", 1, RegistryValueKind.DWord);
@@ -87,16 +87,12 @@ namespace Intel.Mobile.WiMAXCU.Tests
         [Fact]
         public void AutomaticModeConnectsToThePreferredActivatedNetworkByItself()
         {
-            List<WIMAX_API_PROFILE_INFO> activated = null;
-            Assert.Equal(0, APDOHandler.Singleton.GetProfileList(ref activated));
-            Assert.Equal(0, ProfileHandler.Singleton.SetPreferredProfiles(activated));
             WideScan();
 
             ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
             WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 1 && !ApplicationState.Singleton.BlockedForConnect);
             Assert.Equal("Home Net", NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName);
 
-            Assert.Equal(0, ProfileHandler.Singleton.SetPreferredProfiles(new List<WIMAX_API_PROFILE_INFO>()));
             Disconnect();
         }
 

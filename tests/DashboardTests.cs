@@ -4,6 +4,8 @@ using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using AppFramework;
+using Intel.Mobile.WiMAXCU.BizTier;
+using Intel.Mobile.WiMAXCU.UI.CustomControls;
 using Intel.Mobile.WiMAXCU.UI.Dashboard;
 using Xunit;
 
@@ -36,8 +38,11 @@ namespace Intel.Mobile.WiMAXCU.Tests
             }
         }
 
-        [Fact]
-        public void StartSearchConnectAndDisconnectFromTheMainWindow()
+        /// <summary>
+        /// Starts the program's main window against its own networks file, searches from it and
+        /// hands the window and its controls to the test.
+        /// </summary>
+        private static void WithSearchedDashboard(Action<Dashboard, Func<string, Control>, ListBox> test)
         {
             string file = Path.GetTempFileName();
             string previousFile = Environment.GetEnvironmentVariable("WIMAX_NETWORKS_FILE");
@@ -49,12 +54,26 @@ namespace Intel.Mobile.WiMAXCU.Tests
                 dashboard.Show();
                 Control Find(string name) { return dashboard.Controls.Find(name, true)[0]; }
                 ListBox networkList = (ListBox)Find("NetworkListPanel_NetworkListBox");
-                Control networkLabel = Find("ConnectionPanel_NetworkLbl");
 
                 WaitUntil(() => Find("ConnectionPanel_SearchBtn").Enabled);
                 Click(Find("ConnectionPanel_SearchBtn"));
                 WaitUntil(() => networkList.Items.Count == 2);
+                test(dashboard, Find, networkList);
+            }
+            finally
+            {
+                dashboard.Close();
+                Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", previousFile);
+                File.Delete(file);
+            }
+        }
 
+        [Fact]
+        public void StartSearchConnectAndDisconnectFromTheMainWindow()
+        {
+            WithSearchedDashboard((dashboard, Find, networkList) =>
+            {
+                Control networkLabel = Find("ConnectionPanel_NetworkLbl");
                 foreach (Common.NetworkDisplayItem item in networkList.Items)
                 {
                     if (item.NetworkName == "Hilltop")
@@ -75,13 +94,26 @@ namespace Intel.Mobile.WiMAXCU.Tests
                 Click(Find("ConnectionPanel_DisconnectBtn"));
                 WaitUntil(() => networkLabel.Text == "" && !tray.Text.Contains("Hilltop")
                     && tray.BalloonTipText != connectedBalloon && tray.BalloonTipText.Contains("Hilltop"));
-            }
-            finally
+            });
+        }
+
+        [Fact]
+        public void ConnectThenCancelWhileConnectingFromTheMainWindow()
+        {
+            WithSearchedDashboard((dashboard, Find, networkList) =>
             {
-                dashboard.Close();
-                Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", previousFile);
-                File.Delete(file);
-            }
+                Control status = Find("ConnectionPanel_StatusLbl");
+                Click(Find("ConnectionPanel_ConnectBtn"));
+                WaitUntil(() => status.Text == DashboardStringHelper.GetString("ConnectionPanel_Connecting"));
+                Click(Find("ConnectionPanel_ConnectBtn"));
+
+                // Past the time the connect would have taken, it stays stopped.
+                Stopwatch watch = Stopwatch.StartNew();
+                WaitUntil(() => watch.Elapsed > TimeSpan.FromSeconds(4) && !ApplicationState.Singleton.BlockedForAny);
+                Assert.Empty(NetworkHandler.ConnectedNetworks);
+                Assert.Equal(DashboardStringHelper.GetString("ConnectionPanel_NotConnected"), status.Text);
+                Assert.True(((CustomButtonPush)Find("ConnectionPanel_ConnectBtn")).BtnEnabled);
+            });
         }
     }
 }

@@ -178,7 +178,8 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     }
 
                     // A robust connect retry keeps the connect block; its failure comes back here.
-                    if (RobustConnect.TryAnotherConnect())
+                    // A connect that the user stopped is not retried.
+                    if (!ApplicationState.Singleton.BlockedForStopConnect && RobustConnect.TryAnotherConnect())
                     {
                         return;
                     }
