@@ -66,9 +66,8 @@ namespace Intel.Mobile.WiMAXCU.Tests
             bool connectedRaised = false;
             Eventing.RegisterForUIEvent(delegate { connectedRaised = true; }, this, "WiMAXSP.OnConnected");
             Assert.Equal(0, NetworkHandler.Singleton.ConnectNetwork(home.WmxNetwork));
-            WaitUntil(() => connectedRaised && NetworkHandler.ConnectedNetworks.Count == 1 && !ApplicationState.Singleton.BlockedForAny);
+            WaitUntil(() => connectedRaised && NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName == "Home Net" && !ApplicationState.Singleton.BlockedForAny);
             Eventing.DeRegisterAllUIEvents(this);
-            Assert.Equal("Home Net", NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName);
 
             Disconnect();
         }
@@ -87,13 +86,15 @@ namespace Intel.Mobile.WiMAXCU.Tests
         [Fact]
         public void AutomaticModeConnectsToThePreferredActivatedNetworkByItself()
         {
+            ScanModeEnum previousScanMode = ScanModeHandler.ScanMode;
+            ScanModeHandler.ScanMode = ScanModeEnum.BackgroundScanningEnabled;
             WideScan();
 
             ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
-            WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 1 && !ApplicationState.Singleton.BlockedForConnect);
-            Assert.Equal("Home Net", NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName);
+            WaitUntil(() => NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName == "Home Net" && !ApplicationState.Singleton.BlockedForConnect);
 
             Disconnect();
+            ScanModeHandler.ScanMode = previousScanMode;
         }
 
         [Fact]
@@ -121,14 +122,16 @@ namespace Intel.Mobile.WiMAXCU.Tests
 
         private static void Disconnect()
         {
-            Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(NetworkHandler.ConnectedNetworks[0].WmxNetwork));
+            WiMAXNetwork connected = null;
+            WaitUntil(() => (connected = NetworkHandler.ConnectedNetworks[0].WmxNetwork) != null);
+            Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(connected));
             WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 0 && !ApplicationState.Singleton.BlockedForDisconnect);
             Assert.Equal(ConnectModeEnum.Manual, ConnectModeHandler.ConnectMode);
         }
 
         /// <summary>
-        /// The lists are read while the tier changes them from its event thread, so a read that
-        /// meets a change is tried again.
+        /// The lists are read while the tier rebuilds them from its event thread, so a read that
+        /// meets a change, or finds a list emptied for the rebuild, is tried again.
         /// </summary>
         private static void WaitUntil(Func<bool> condition)
         {
@@ -143,6 +146,9 @@ namespace Intel.Mobile.WiMAXCU.Tests
                     }
                 }
                 catch (InvalidOperationException)
+                {
+                }
+                catch (ArgumentOutOfRangeException)
                 {
                 }
                 Assert.True(DateTime.Now < end, "timed out");

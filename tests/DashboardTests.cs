@@ -85,6 +85,9 @@ namespace Intel.Mobile.WiMAXCU.Tests
                 NotifyIcon tray = Dashboard.TheTaskTray.TaskTrayNotifyIcon;
                 WaitUntil(() => networkLabel.Text == "Hilltop" && tray.Text.Contains("Hilltop") && tray.BalloonTipText.Contains("Hilltop"));
                 string connectedBalloon = tray.BalloonTipText;
+                // The service polls this machine's address for the connected adapter.
+                WaitUntil(() => ApplicationState.Singleton.IPAddressState == Common.IPAddressStateEnum.Valid
+                    && tray.Text == ConnectionPanel.ConnectedItem().ConnectedTaskTrayTooltip);
 
                 Click(Find("ConnectionPanel_DetailsBtn"));
                 Assert.True(DetailsDialog.Singleton.Visible);

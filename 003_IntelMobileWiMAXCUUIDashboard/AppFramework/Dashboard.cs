@@ -68,7 +68,8 @@ namespace AppFramework
             Eventing.EventDelegate updateAll = delegate { UpdateUI(); };
             foreach (string eventName in new string[] { "WiMAXUI.OnUpdateDashboardMode", "WiMAXUI.OnStateChange",
                 "WiMAXUI.OnMediaStatusChanged", "WiMAXUI.OnIntelCUControlChanged", "WiMAXUI.OnAdapterListChanged",
-                "WiMAXUI.OnNetworkListChanged", "WiMAXUI.OnOngoingScanNetworkListChanged", "WiMAXUI.OnProfileListChanged" })
+                "WiMAXUI.OnNetworkListChanged", "WiMAXUI.OnOngoingScanNetworkListChanged", "WiMAXUI.OnProfileListChanged",
+                "WiMAXSP.OnIPAddressStateChanged" })
             {
                 Eventing.RegisterForUIEvent(updateAll, this, eventName);
             }

@@ -21,6 +21,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
         private WIMAX_API_ERR_INDI_MINOR m_lastMinorErrorCode;
         private Exception m_lastException;
         private bool m_bDisposed;
+        private System.Threading.Timer m_pollForIPAddressTimer;
+        private DateTime m_ipAddressGiveUpTime;
 
         /// <summary>
         /// The SDK keeps only a function pointer to each of these callback delegates. Holding every
@@ -259,6 +261,58 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 // OnConnectComplete carries a null network.
                 GetConnectedNetworkHelper(ref wmxNetwork);
                 SendEvent("WiMAXSP.OnConnectComplete", wmxNetwork);
+                PollForIPAddress(true);
+            }
+        }
+
+        /// <summary>
+        /// From a completed connect until the disconnect or radio off, the connected adapter's IP
+        /// address is read every poll period and sent as valid or invalid. When no valid address
+        /// has come within the give-up time, that is sent once.
+        /// </summary>
+        private void PollForIPAddress(bool start)
+        {
+            lock (this)
+            {
+                if (m_pollForIPAddressTimer != null)
+                {
+                    m_pollForIPAddressTimer.Dispose();
+                    m_pollForIPAddressTimer = null;
+                }
+                if (start)
+                {
+                    m_ipAddressGiveUpTime = DateTime.Now.AddMilliseconds(TimerSettings.NetworksCache_IpAddressGiveUpTimer_DueTime);
+                    // This constructor hands the timer itself to each tick, so a tick of a stopped
+                    // timer can tell.
+                    m_pollForIPAddressTimer = new System.Threading.Timer(OnPollForIPAddress);
+                    m_pollForIPAddressTimer.Change(0, TimerSettings.Timers_PollForIPAddressTimer_Interval);
+                }
+            }
+        }
+
+        private void OnPollForIPAddress(object timer)
+        {
+            string ipAddress = AdapterInfo.GetIPv4Address(AdaptersCache.GetAdapter().MACAddress);
+            lock (this)
+            {
+                if (timer != m_pollForIPAddressTimer)
+                {
+                    return;
+                }
+                if (MiscUtilities.IsValidIPAddress(ipAddress))
+                {
+                    m_ipAddressGiveUpTime = DateTime.MaxValue;
+                    SendEvent("WiMAXSP.OnIPAddressIsValid");
+                }
+                else
+                {
+                    SendEvent("WiMAXSP.OnIPAddressIsInvalid");
+                }
+                if (DateTime.Now >= m_ipAddressGiveUpTime)
+                {
+                    m_ipAddressGiveUpTime = DateTime.MaxValue;
+                    SendEvent("WiMAXSP.OnIPAddressCouldNotBeAcquired");
+                }
             }
         }
 
@@ -271,6 +325,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                             WIMAX_API_NETWORK_CONNECTION_RESP networkDisconnectResponse)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkDisconnectedCB - The network was disconnected.");
+            PollForIPAddress(false);
             if (WIMAX_API_NETWORK_CONNECTION_RESP.WIMAX_API_CONNECTION_FAILURE == networkDisconnectResponse)
             {
                 int ErrorCode = LookupErrorCode(WIMAX_API_RET.WIMAX_API_RET_FAILED);
@@ -388,6 +443,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                      (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW == deviceStatus) ||
                      (WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_RF_OFF_HW_SW == deviceStatus))
             {
+                PollForIPAddress(false);
                 SendEvent("WiMAXSP.OnRadioOffComplete");
             }
 
