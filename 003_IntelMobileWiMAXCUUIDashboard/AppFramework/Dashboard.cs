@@ -84,6 +84,9 @@ namespace AppFramework
             Expanded = true;
             _networkListPanel.Visible = true;
             _showHideNetworkListLinkLabel.Text = DashboardStringHelper.GetString("Window_HideNetworkList");
+            // The window's rounded shape is made again when it paints; until then the shape of
+            // the smaller window would hide the frame around the list.
+            Region = null;
             ClientSize = new Size(_connectionPanel.Right + ImageHelper.FrameRightPixel.Width, _networkListPanel.Bottom + ImageHelper.FrameBottomPixel.Height);
         }
 
