@@ -24,7 +24,7 @@ namespace Intel.Mobile.WiMAXCU.Tests
 
         public BizTierFixture()
         {
-            File.WriteAllText(_file, "5001;Home Net;45;170;preferred\n5002;Other Net;20;90;no\n");
+            File.WriteAllText(_file, "5001;Home Net;45;170;yes\n5002;Other Net;20;90;no\n");
             Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", _file);
             // Robust connect makes one retry (the setting is read once, when RobustConnect is first used).
             Registry.CurrentUser.CreateSubKey(WiMAXKey).SetValue("RobustConnectMaxAttempts", 1, RegistryValueKind.DWord);
@@ -86,15 +86,29 @@ namespace Intel.Mobile.WiMAXCU.Tests
         [Fact]
         public void AutomaticModeConnectsToThePreferredActivatedNetworkByItself()
         {
+            // The device's preferred profile comes from this test's own networks file, so that no
+            // other test connects by itself.
+            string sharedFile = Environment.GetEnvironmentVariable("WIMAX_NETWORKS_FILE");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "5001;Home Net;45;170;preferred\n5002;Other Net;20;90;no\n");
+            Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", file);
             ScanModeEnum previousScanMode = ScanModeHandler.ScanMode;
             ScanModeHandler.ScanMode = ScanModeEnum.BackgroundScanningEnabled;
+            try
+            {
+                WideScan();
+                ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
+                WaitUntil(() => NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName == "Home Net" && !ApplicationState.Singleton.BlockedForConnect);
+                Disconnect();
+            }
+            finally
+            {
+                ConnectModeHandler.ConnectMode = ConnectModeEnum.Manual;
+                ScanModeHandler.ScanMode = previousScanMode;
+                Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", sharedFile);
+                File.Delete(file);
+            }
             WideScan();
-
-            ConnectModeHandler.ConnectMode = ConnectModeEnum.Automatic;
-            WaitUntil(() => NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName == "Home Net" && !ApplicationState.Singleton.BlockedForConnect);
-
-            Disconnect();
-            ScanModeHandler.ScanMode = previousScanMode;
         }
 
         [Fact]
