@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -52,16 +53,46 @@ namespace Intel.Mobile.WiMAXCU.Tests
         }
 
         [Fact]
-        public void ConnectionTabAutomaticIsSavedByOk()
+        public void ConnectionTabAutomaticWithBackgroundSearchIsSavedByOneOkAndConnects()
         {
-            PreferencesDialog dialog = Open(new PreferencesDialog());
-            Find<TabControl>(dialog, "PreferencesPanel_TabControl").SelectedIndex = 1;
-            Click(Find<CustomRadioButtonGroup>(dialog, "ConnectionTabPanel_ConnectionModeRadioBtnGrp").Controls[(int)RadioBtnEnum.Automatic]);
-            Click(Find<Control>(dialog, "PreferencesPanel_OkPushBtn"));
+            // The preferred network comes from this test's own networks file, so that no other
+            // test connects by itself.
+            string sharedFile = Environment.GetEnvironmentVariable("WIMAX_NETWORKS_FILE");
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "5001;Home Net;45;170;preferred\n5002;Other Net;20;90;no\n");
+            Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", file);
+            ScanModeEnum previousScanMode = ScanModeHandler.ScanMode;
+            ScanModeHandler.ScanMode = ScanModeEnum.BackgroundScanningDisabled;
+            try
+            {
+                Assert.Equal(0, NetworkHandler.Singleton.StartWideScan());
+                WaitUntil(() => !ApplicationState.Singleton.BlockedForScan && NetworkHandler.AvailableNetworks.Count == 2);
+                PreferencesDialog dialog = Open(new PreferencesDialog());
+                Find<TabControl>(dialog, "PreferencesPanel_TabControl").SelectedIndex = 1;
+                Click(Find<CustomRadioButtonGroup>(dialog, "ConnectionTabPanel_ConnectionModeRadioBtnGrp").Controls[(int)RadioBtnEnum.Automatic]);
+                Find<TabControl>(dialog, "PreferencesPanel_TabControl").SelectedIndex = 2;
+                Click(Find<CustomRadioButtonGroup>(dialog, "ScanTabPanel_ScanModeRadioBtnGrp").Controls[1]);
+                Click(Find<Control>(dialog, "PreferencesPanel_OkPushBtn"));
 
-            Assert.Equal(ConnectModeEnum.Automatic, ConnectModeHandler.ConnectMode);
-            Assert.Equal((int)ConnectModeEnum.Automatic, CurrentUserSettings.GetConnectMode());
-            Assert.True(dialog.IsDisposed);
+                Assert.True(dialog.IsDisposed);
+                Assert.Equal((int)ConnectModeEnum.Automatic, CurrentUserSettings.GetConnectMode());
+                Assert.Equal(ScanModeEnum.BackgroundScanningEnabled, ScanModeHandler.ScanMode);
+                // The tier rebuilds the list from its event thread (emptied, then filled), so it is
+                // read through a copy, and only once the address is valid, when no rebuild is due.
+                NetworkDisplayItem connected = null;
+                WaitUntil(() => ApplicationState.Singleton.IPAddressState == IPAddressStateEnum.Valid && !ApplicationState.Singleton.BlockedForConnect
+                    && (connected = NetworkHandler.ConnectedNetworks.ToArray().FirstOrDefault(n => n != null)) != null);
+                Assert.Equal("Home Net", connected.WmxNetwork.NSPName);
+                Assert.Equal(0, NetworkHandler.Singleton.DisconnectNetwork(connected.WmxNetwork));
+                WaitUntil(() => NetworkHandler.ConnectedNetworks.Count == 0 && !ApplicationState.Singleton.BlockedForAny);
+            }
+            finally
+            {
+                ConnectModeHandler.SetConnectMode(ConnectModeEnum.Manual);
+                ScanModeHandler.ScanMode = previousScanMode;
+                Environment.SetEnvironmentVariable("WIMAX_NETWORKS_FILE", sharedFile);
+                File.Delete(file);
+            }
         }
 
         [Fact]

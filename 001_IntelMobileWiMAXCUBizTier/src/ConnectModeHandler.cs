@@ -265,7 +265,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// order affects only which reason gets logged, except that the scan-list walk runs only
         /// after the cheaper checks pass.
         /// </summary>
-        private static void StopOrStartAutoConnectTimer()
+        internal static void StopOrStartAutoConnectTimer()
         {
 
             // The following conditions would prevent us from automatically connecting to the preferred network, and so in each case, we make sure the timer

@@ -123,6 +123,9 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     }
                 }
             }
+            // A scan mode change that leaves the connect mode as it is still decides whether the
+            // auto connect timer runs.
+            ConnectModeHandler.StopOrStartAutoConnectTimer();
         }
     }
 }
