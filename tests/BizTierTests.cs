@@ -69,6 +69,11 @@ namespace Intel.Mobile.WiMAXCU.Tests
             WaitUntil(() => connectedRaised && NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName == "Home Net" && !ApplicationState.Singleton.BlockedForAny);
             Eventing.DeRegisterAllUIEvents(this);
 
+            // Manual chosen while connected stands through a later refresh of the tier's data.
+            ConnectModeHandler.ConnectMode = ConnectModeEnum.Manual;
+            MediaHandler.Singleton.RefreshData();
+            Assert.Equal(ConnectModeEnum.Manual, ConnectModeHandler.ConnectMode);
+
             Disconnect();
         }
 

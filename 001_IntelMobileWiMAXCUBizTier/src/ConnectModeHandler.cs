@@ -47,6 +47,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// state.
         /// </summary>
         private static bool _userSessionIsActive = true;
+        private static bool _firstRefresh = true;
 
         #endregion
 
@@ -107,7 +108,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // the CU.
             //
             // The following code is written to handle the first time we are called (app startup) as a special case so that we can still set Connect Mode correctly.
-            if (NetworkHandler.ConnectedNetworks.Count > 0 && _connectMode == ConnectModeEnum.Manual)  // Special case - we are getting called first time by RefreshData and we need this code to cover the case when the app has auto-connected
+            if (_firstRefresh && NetworkHandler.ConnectedNetworks.Count > 0 && _connectMode == ConnectModeEnum.Manual)  // Special case - we are getting called first time by RefreshData and we need this code to cover the case when the app has auto-connected
             {                                                                                                                           // and we have just called BizTier.RefreshData; it is entirely possible that the CU is already connected 
                                                                                                                                         // because it could have auto-connected in the background before the CU's launch code executes 
                                                                                                                                         // (Connection Manager may be up and dragging it's feet - it is quite common).
@@ -159,6 +160,8 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             }
             
+            _firstRefresh = false;
+
             // Always returns 0, whichever branch ran.
             return 0;
         }
