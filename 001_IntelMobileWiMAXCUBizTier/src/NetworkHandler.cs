@@ -22,6 +22,8 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         private static WiMAXNetwork _connectedWMXNetwork = null;
         private static NetworkDisplayItem _connectedNDI = null;
         private static object[] _emptyEventArgs = null;
+        [ThreadStatic]
+        private static bool _refreshRetryInProgress;
 
         /// <summary>
         /// The static constructor fills every static before any member can run, so the lists and
@@ -212,10 +214,21 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             catch (Exception ex)
             {
                 Logging.LogEvent(TraceModule.SDK, TraceLevel.Warning, this, Logging.GetMessageForException(ex));
-                // On any exception this waits 250 ms and calls itself again with no retry limit,
-                // so a fault that keeps recurring keeps recursing.
-                System.Threading.Thread.Sleep(250);
-                RefreshData(forceRefresh);
+                // On any exception this waits 250 ms and calls itself again once; a failure in
+                // that nested call does not retry further.
+                if (_refreshRetryInProgress == false)
+                {
+                    _refreshRetryInProgress = true;
+                    try
+                    {
+                        System.Threading.Thread.Sleep(250);
+                        RefreshData(forceRefresh);
+                    }
+                    finally
+                    {
+                        _refreshRetryInProgress = false;
+                    }
+                }
             }
             return retVal;
         }
@@ -291,8 +304,10 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                             ndi.WmxNetwork.Profile.TheProfile.profileId == network.Profile.TheProfile.profileId &&
                             ndi.WmxNetwork.Profile.TheProfile.profileName == network.Profile.TheProfile.profileName &&
                             ndi.WmxNetwork.Profile.IsPreferredProfile == network.Profile.IsPreferredProfile &&
-                            ndi.WmxNetwork.Connection.IPv4Address == network.Connection.IPv4Address &&
-                            ndi.WmxNetwork.Connection.Status == network.Connection.Status &&
+                            ((ndi.WmxNetwork.Connection == null && network.Connection == null) ||
+                             (ndi.WmxNetwork.Connection != null && network.Connection != null &&
+                              ndi.WmxNetwork.Connection.IPv4Address == network.Connection.IPv4Address &&
+                              ndi.WmxNetwork.Connection.Status == network.Connection.Status)) &&
                             ndi.WmxNetwork.SignalBars == network.SignalBars)
                         {
                             found = true;
