@@ -141,9 +141,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                         string currMac = string.Empty;
                         // Builds a dash-separated uppercase hex address, e.g. bytes 00 1A 2B
                         // become "00-1A-2B".
-                        for (int i = 0; i < (long)(ipInfo.AddressLength - 1); i++)
+                        for (int i = 0; i < (long)ipInfo.AddressLength - 1; i++)
                             currMac += string.Format("{0:X2}-", ipInfo.Address[i]);
-                        currMac += string.Format("{0:X2}", ipInfo.Address[ipInfo.AddressLength - 1]);
+                        if (ipInfo.AddressLength > 0)
+                            currMac += string.Format("{0:X2}", ipInfo.Address[ipInfo.AddressLength - 1]);
 
                         // check the given mac address and return
                         if (string.Compare(macAddress, currMac, true) == 0)
