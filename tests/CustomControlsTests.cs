@@ -102,6 +102,35 @@ namespace Intel.Mobile.WiMAXCU.Tests
         }
 
         [Fact]
+        public void DisabledButtonWithoutADisabledImageIsDrawnAndAHiddenButtonStaysHiddenWhenMoved()
+        {
+            CustomForm form = ShowOwner();
+            try
+            {
+                CustomButton button = new CustomButton();
+                form.Controls.Add(button);
+                Application.DoEvents();
+
+                button.Enabled = false;
+                using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(40, 40))
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bitmap))
+                {
+                    PaintEventArgs e = new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, 40, 40));
+                    typeof(CustomButton).GetMethod("OnPaint", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { e });
+                }
+
+                button.Visible = false;
+                button.Location = new System.Drawing.Point(40, 40);
+                Assert.False(button.Visible);
+            }
+            finally
+            {
+                form.Close();
+                form.Dispose();
+            }
+        }
+
+        [Fact]
         public void MessageBoxAnswersWithThePressedButtonEachTimeItIsShown()
         {
             CustomForm owner = ShowOwner();

@@ -306,7 +306,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         {
             Bitmap bitmapToDraw;
             if (!Enabled)
-                bitmapToDraw = this.BitmapDisabled;
+                bitmapToDraw = this.BitmapDisabled ?? BitmapNormal;
             else if (_hasFocus && !DrawFocusRectangle && BitmapNormalFocus != null && BitmapPressedFocus != null && BitmapRolloverFocus != null)
             {
                 if (_pressed && _mouseOverButton)
@@ -343,8 +343,8 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             Point point2 = new Point(bitmapToDraw.Width, 0);
             Point point3 = new Point(0, bitmapToDraw.Height);
             Point[] destinationPoints = { point1, point2, point3 };
-            // Whatever image was chosen is drawn, so BitmapDisabled must be set before the button
-            // is disabled.
+            // Whatever image was chosen is drawn; a disabled button without BitmapDisabled uses
+            // the normal image.
             e.Graphics.DrawImage(bitmapToDraw, destinationPoints);
             if (_hasFocus && _drawFocusRectangle)
                 ControlPaint.DrawFocusRectangle(e.Graphics, new Rectangle(0, 0, this.Width, this.Height));
@@ -366,9 +366,12 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         {
             // Sometimes, after you change the location, the object gets de-transparencyified.  
             // Cycling the visibility property seems to fix the problem.
-            Visible = false;
-            // base.OnLocationChanged is not called, so LocationChanged handlers do not run.
-            Visible = true;
+            if (Visible)
+            {
+                Visible = false;
+                // base.OnLocationChanged is not called, so LocationChanged handlers do not run.
+                Visible = true;
+            }
         }
         protected override CreateParams CreateParams
         {
