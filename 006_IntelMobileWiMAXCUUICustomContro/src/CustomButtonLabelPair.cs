@@ -491,7 +491,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 return str;
 
 
-            int strWidth = SizeHelper.MeasureDisplayStringWidth(this.CreateGraphics(), str, f);
+            using (Graphics g = this.CreateGraphics())
+            {
+            int strWidth = SizeHelper.MeasureDisplayStringWidth(g, str, f);
             if (strWidth <= control_width)
                 return str;
 
@@ -506,7 +508,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 if (_validLineBreakChars.Contains(str[a]))
                 {
                     string b = str.Substring(0, a);
-                    int newWidth = SizeHelper.MeasureDisplayStringWidth(this.CreateGraphics(), b, f);
+                    int newWidth = SizeHelper.MeasureDisplayStringWidth(g, b, f);
                     if (rVal != null)
                     {
                     if (newWidth > control_width)
@@ -522,6 +524,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             return rVal;
 
         return str;
+            }
         }
 
         /// <summary>
@@ -543,7 +546,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 {
                     if (i > 0)
                         height += _vertPixelsBetweenLinesOfText;
-                    SizeF stringSize = CreateGraphics().MeasureString(linesToDraw[i], font);
+                    SizeF stringSize;
+                    using (Graphics g = CreateGraphics())
+                        stringSize = g.MeasureString(linesToDraw[i], font);
                     // Each line height is truncated and then gets 1 extra pixel. Three 13.8-pixel
                     // lines give 3 * 14 + 2 * 2 = 46.
                     height += (int)(float)stringSize.Height + 1;
@@ -561,7 +566,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 Font font = GetFont(true);
 
-                SizeF stringSize = CreateGraphics().MeasureString(_labelText, font);
+                SizeF stringSize;
+                using (Graphics g = CreateGraphics())
+                    stringSize = g.MeasureString(_labelText, font);
                 if (_bitmapNormal.Height > stringSize.Height)
                     base.Height = _bitmapNormal.Height;
                 else
