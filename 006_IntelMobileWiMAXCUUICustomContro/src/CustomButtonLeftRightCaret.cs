@@ -49,6 +49,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// </summary>
         private CaretButtonDirection _direction = CaretButtonDirection.Left;
 
+        /// <summary>
+        /// Single ToolTip shared by the ToolTip property getter and setter.
+        /// </summary>
+        private ToolTip _toolTip;
+
         #endregion Fields
 
         #region Constructors
@@ -102,8 +107,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                     components = new System.ComponentModel.Container();
                 }
 
-                ToolTip tt = new ToolTip(components);
-                return tt.GetToolTip(CaretButton);
+                if (_toolTip == null)
+                {
+                    _toolTip = new ToolTip(components);
+                }
+                return _toolTip.GetToolTip(CaretButton);
             }
 
             set
@@ -113,8 +121,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                     components = new System.ComponentModel.Container();
                 }
 
-                ToolTip tt = new ToolTip(components);
-                tt.SetToolTip(CaretButton, value);
+                if (_toolTip == null)
+                {
+                    _toolTip = new ToolTip(components);
+                }
+                _toolTip.SetToolTip(CaretButton, value);
             }
         }
 
