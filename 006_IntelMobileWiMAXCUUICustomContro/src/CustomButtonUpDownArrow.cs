@@ -163,6 +163,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// </summary>
         private void CustomInitializeComponents()
         {
+            this.ArrowButton.MouseUp += new System.Windows.Forms.MouseEventHandler(this.ArrowButton_MouseUp);
         }
         #endregion
 
