@@ -69,7 +69,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 // The line starts 3 px after the measured label text, counted from the label's own
                 // X.
-                int labelWidth = SizeHelper.MeasureDisplayStringWidth(CreateGraphics(), TheLabel.Text, TheLabel.Font);
+                int labelWidth;
+                using (Graphics g = CreateGraphics())
+                {
+                    labelWidth = SizeHelper.MeasureDisplayStringWidth(g, TheLabel.Text, TheLabel.Font);
+                }
 
                 Point p = TheLabel.Location;
                 lineLeft = p.X + labelWidth + 3;
