@@ -105,6 +105,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             e.Graphics.DrawImage(bm, destinationArray);
 
+            if (bm != TheBitmap)
+            {
+                bm.Dispose();
+            }
+
             base.OnPaint(e);
         }
 
@@ -136,8 +141,11 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         {
             // Hiding and showing again makes the area behind repaint, so the old position does not
             // keep a stale background.
-            Visible = false;
-            Visible = true;
+            if (Visible)
+            {
+                Visible = false;
+                Visible = true;
+            }
         }
 
         #endregion Private Methods
