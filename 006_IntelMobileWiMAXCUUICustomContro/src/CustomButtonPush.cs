@@ -95,7 +95,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             // set, with a minimum. With text 62 and a cap of 10, the width is 82. With doubled
             // caps it is 62 + 40 = 102. If MinWidth is 75, a computed 70 becomes 75. Both sizing
             // strings must parse as integers or Convert throws.
-            int width = SizeHelper.MeasureDisplayStringWidth(this.CreateGraphics(),
+            int width;
+            using (Graphics g = this.CreateGraphics())
+                width = SizeHelper.MeasureDisplayStringWidth(g,
                                                         BtnText,
                                                         this.Font);
 
