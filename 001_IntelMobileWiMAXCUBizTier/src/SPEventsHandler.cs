@@ -202,7 +202,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                         return;
                     }
 
-                    //DW810403 Since some drivers may generate an OnAsyncError for connect and an OnAsyncError for disconnect, only send the UI the OnError event for connect one time
+                    //Since some drivers may generate an OnAsyncError for connect and an OnAsyncError for disconnect, only send the UI the OnError event for connect one time
                     if (_connectErrorSentToUI)
                     {
                         return;
@@ -312,7 +312,6 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     //we have not obtained a customer support uri yet anywhere in the connect handler
                     //let us try getting it now from the provider-provided customer support info,
                     //and then we can add it to the profiles the user has connected to!
-                    //This addresses unit test issue 261414
 
                     string customerSupportUri = null;
                     List<WIMAX_API_CONTACT_INFO> contactInfo = new List<WIMAX_API_CONTACT_INFO>();
@@ -499,7 +498,6 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             APDOHandler.FUMODownloadState = FumoDownloadStateEnum.Idle;
             APDOHandler.ProvisioningInProgress = false;
 
-            //DW793774 WiMAX Radio Switch doesn't take or stops taking effect
             //the OnRadioOff event was causing background scanning to be disabled for mobile devices.  Background scanning should not be automatically disabled in eitehr CU, unless the scan operation actually fails
             WIMAX_API_SCAN_MODE scanMode = WIMAX_API_SCAN_MODE.SCAN_MODE_BACKGROUND_SEARCH_ENABLED;
             int ret = _wimaxSP.GetScanMode(ref scanMode);
@@ -797,7 +795,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // connecting), the connect block is held so that no new connect starts during the roam.
             if (deviceStatus == WIMAX_API_DEVICE_STATUS.WIMAX_API_DEVICE_STATUS_Connecting)
             {
-                //DW795412 WiMAX needs to handle roaming drops, no reconnect
+                //WiMAX needs to handle roaming drops, no reconnect
                 ApplicationState.Singleton.Block(ApplicationStateConsts.BlockForConnect);
             }
 
