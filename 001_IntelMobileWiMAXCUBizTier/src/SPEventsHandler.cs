@@ -639,8 +639,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         private void OnScanUpdate(object sender, object[] eventArgs)
         {
             //we DO want to add available networks to  the dashboard availables list if it is not blocked for
-            //preferred or wide scan, but is blocked for background scan.  This addresses
-            //REID-R1DCES rqmt. 4.4.1-39
+            //preferred or wide scan, but is blocked for background scan.
             if (ApplicationState.Singleton.BlockedForAny && !ApplicationState.Singleton.BlockedForScan)
             {
                 return;
