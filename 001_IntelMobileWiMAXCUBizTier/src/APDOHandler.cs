@@ -99,7 +99,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 string nspName = NetworkHandler.ConnectedNetworks[0].WmxNetwork.NSPName;
                 List<WIMAX_API_CONTACT_INFO> contactInfoList = new List<WIMAX_API_CONTACT_INFO>();
 
-                int result = (int)(_wimaxSP.GetSubscriptionPortalInfoForNetwork(nspName, contactType, ref contactInfoList));
+                int result = _wimaxSP.GetSubscriptionPortalInfoForNetwork(nspName, contactType, ref contactInfoList);
 
                 // A result is used only if exactly one contact entry comes back. An SDK failure, a
                 // null list, no entries or several entries all give null.
@@ -119,7 +119,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// </summary>
         public int GetPackageInformation(ref WIMAX_API_PACKAGE_INFO packageInfo)
         {
-            int result =  (int)_wimaxSP.GetPackageInformation(ref packageInfo);
+            int result =  _wimaxSP.GetPackageInformation(ref packageInfo);
 
             return result;
         }
@@ -133,11 +133,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // returned as an int.
             if (userApprovedAction == true)
             {
-                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_ACCEPTED);
+                return _wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_ACCEPTED);
             }
             else
             {
-                return (int)_wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_DENIED);
+                return _wimaxSP.SetPackageUpdateState(WIMAX_API_PACKAGE_UPDATE_STATE.WIMAX_API_PACKAGE_UPDATE_DENIED);
             }
         }
 
@@ -146,7 +146,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// </summary>
         public int StopPackageUpdate()
         {
-            int result = (int)_wimaxSP.StopPackageUpdate();
+            int result = _wimaxSP.StopPackageUpdate();
 
             if (result == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
             {

@@ -602,7 +602,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 // A null argument array is passed here, while Block passes an empty array.
                 // Handlers of this event must accept both.
-                Common.Eventing.GenerateUIEvent("WiMAXUI.OnStateChange", this, (object[])null);
+                Common.Eventing.GenerateUIEvent("WiMAXUI.OnStateChange", this, null);
             }
         }
 

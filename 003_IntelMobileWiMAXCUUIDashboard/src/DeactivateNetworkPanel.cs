@@ -177,7 +177,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             DeactivateNetworkPanel_ActivatedNetworksListBox.Items.Clear();
 
             List<WIMAX_API_PROFILE_INFO> activeProfileList = null;
-            int iResult = (int) APDOHandler.Singleton.GetProfileList(ref activeProfileList);
+            int iResult = APDOHandler.Singleton.GetProfileList(ref activeProfileList);
             if (iResult != (int) ServicePublisher.ServicePublisherErrorCode.ServicePublisherErrorCode_Success)
             {
                 ErrorHelper.ShowErrorDialog(this, 

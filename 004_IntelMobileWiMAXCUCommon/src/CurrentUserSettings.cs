@@ -99,7 +99,7 @@ namespace Intel.Mobile.WiMAXCU.Common
             // Stored as DWord 1 or 0, which the getter reads back through Convert.ToBoolean.
             if (showTrayIcon)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWTRAYICON_VALUE, 1, RegistryValueKind.DWord);
-            else hkWiMAXKey.SetValue(REGISTRY_SHOWTRAYICON_VALUE, (int)0, RegistryValueKind.DWord);
+            else hkWiMAXKey.SetValue(REGISTRY_SHOWTRAYICON_VALUE, 0, RegistryValueKind.DWord);
         }
 
         // TaskTrayNotifications
@@ -123,7 +123,7 @@ namespace Intel.Mobile.WiMAXCU.Common
 
             if (showTaskTrayNotifications)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWTASKTRAYNOTIFICATIONS_VALUE, 1, RegistryValueKind.DWord);
-            else hkWiMAXKey.SetValue(REGISTRY_SHOWTASKTRAYNOTIFICATIONS_VALUE, (int)0, RegistryValueKind.DWord);
+            else hkWiMAXKey.SetValue(REGISTRY_SHOWTASKTRAYNOTIFICATIONS_VALUE, 0, RegistryValueKind.DWord);
         }
 
         // ShowSubscribeForServiceAndFirewallPopup
@@ -219,7 +219,7 @@ namespace Intel.Mobile.WiMAXCU.Common
 
             if (showComputerIsEnabledForWiMAXPopup)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWCOMPUTERISENABLEDFORWIMAXPOPUP_VALUE, 1, RegistryValueKind.DWord);
-            else hkWiMAXKey.SetValue(REGISTRY_SHOWCOMPUTERISENABLEDFORWIMAXPOPUP_VALUE, (int)0, RegistryValueKind.DWord);
+            else hkWiMAXKey.SetValue(REGISTRY_SHOWCOMPUTERISENABLEDFORWIMAXPOPUP_VALUE, 0, RegistryValueKind.DWord);
         }
 
         // ShowDualModeWarningPopup

@@ -864,7 +864,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 theSDKVersion += Convert.ToString(buffer[1]);
             }
 
-            return Convert.ToString(theSDKVersion);
+            return theSDKVersion;
         }
 
         /// <summary>
@@ -2720,10 +2720,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 return status;
             }
 
-            wmxNetwork.BytesSent = Convert.ToUInt64(connectionStat.totalTxByte);
-            wmxNetwork.BytesReceived = Convert.ToUInt64(connectionStat.totalRxByte);
-            wmxNetwork.PacketsSent = Convert.ToUInt64(connectionStat.totalTxPackets);
-            wmxNetwork.PacketsReceived = Convert.ToUInt64(connectionStat.totalRxPackets);
+            wmxNetwork.BytesSent = connectionStat.totalTxByte;
+            wmxNetwork.BytesReceived = connectionStat.totalRxByte;
+            wmxNetwork.PacketsSent = connectionStat.totalTxPackets;
+            wmxNetwork.PacketsReceived = connectionStat.totalRxPackets;
 
             return WIMAX_API_RET.WIMAX_API_RET_SUCCESS;
         }

@@ -491,7 +491,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             // The key colour is made transparent before drawing so the rounded corners show what
             // lies beneath. Each piece is drawn through three points (upper-left, upper-right,
             // lower-left), which stretches the bitmap to fill that box.
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, 0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(0, 0);
             urCorner = new Point(bm.Width, 0);
             blCorner = new Point(0, bm.Height);
@@ -500,7 +500,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw top right corner
             bm = FrameTopRightCorner;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(this.Width - bm.Width, 0);
             urCorner = new Point(this.Width, 0);
             blCorner = new Point(this.Width - bm.Width, bm.Height);
@@ -509,7 +509,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw bottom left corner
             bm = FrameBottomLeftCorner;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(0, this.Height - bm.Height);
             urCorner = new Point(bm.Width, this.Height - bm.Height);
             blCorner = new Point(0, this.Height);
@@ -544,7 +544,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             else
                 bottomRight = FrameBottomRightCorner;
 
-            bottomRight.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bottomRight.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(this.Width - bottomRight.Width, this.Height - bottomRight.Height);
             urCorner = new Point(this.Width, this.Height - bottomRight.Height);
             blCorner = new Point(this.Width - bottomRight.Width, this.Height);
@@ -553,7 +553,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw top line
             bm = FrameTopPixel;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             int remaining = this.Width - FrameTopLeftCorner.Width - FrameTopRightCorner.Width;
             int current = FrameTopLeftCorner.Width;
             // Tiles the top edge in strips at most 50 pixels wide. With a 200-pixel form and
@@ -577,7 +577,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw left line
             bm = FrameLeftPixel;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(0, FrameTopLeftCorner.Height);
             urCorner = new Point(bm.Width, FrameTopLeftCorner.Height);
             blCorner = new Point(0, this.Height - FrameBottomLeftCorner.Height);
@@ -586,7 +586,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw right line
             bm = FrameRightPixel;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             ulCorner = new Point(this.Width - bm.Width, FrameTopRightCorner.Height);
             urCorner = new Point(this.Width, FrameTopRightCorner.Height);
             // Ends at the height of the chosen bottom-right image, so the right edge meets the
@@ -597,7 +597,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             //draw bottom line
             bm = FrameBottomPixel;
-            bm.MakeTransparent(Color.FromArgb((int)0xFF, (int)0x00, (int)0x99));
+            bm.MakeTransparent(Color.FromArgb(0xFF, 0x00, 0x99));
             // The bottom edge stops at bottomRight's width, which may be the expand/collapse
             // corner button rather than the plain frame corner.
             remaining = this.Width - FrameBottomLeftCorner.Width - bottomRight.Width;
