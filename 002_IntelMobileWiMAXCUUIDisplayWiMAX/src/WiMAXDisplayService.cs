@@ -865,9 +865,9 @@ namespace Intel.Mobile.WiMAXCU.UI.DisplayWiMAX
         public string GetTransmitPowerDisplayText(double power)
         {
             //This is per the original WiMAX UI, not sure why it's done this way
-            double powerInWatts = power - 84.0f - ((double)power/2.0f);
+            double powerInDbm = power - 84.0f - (power/2.0f);
             // The net effect is power/2 - 84: a value of 100 shows as -34, and 168 shows as 0.
-            return string.Format(_strTxPowerFormat, powerInWatts.ToString("F0"));
+            return string.Format(_strTxPowerFormat, powerInDbm.ToString("F0"));
         }
 
         public string GetCINRDisplayText(uint cinr)
