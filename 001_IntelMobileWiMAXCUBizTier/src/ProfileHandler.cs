@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using Intel.Mobile.WiMAXCU.Common;
 using Intel.Mobile.WiMAXCU.SDKInterop;
+using Intel.Mobile.WiMAXCU.ServicePublisher;
 
 namespace Intel.Mobile.WiMAXCU.BizTier
 {
@@ -71,7 +72,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                     // This one nonzero code is still treated as a usable preferred list; the
                     // method then returns that code rather than 0.
                     if ((error == 0) ||
-                        (error == 40965))
+                        (error == (int)ServicePublisherErrorCode.ServicePublisherErrorCode_OperationFailed))
                     {
                         foreach (WIMAX_API_PROFILE_INFO wpi in myProfileList)
                         {

@@ -370,7 +370,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 _updateTimeTimer = new System.Windows.Forms.Timer();
                 // The connection time has its own one second timer so its display advances every
                 // second, independently of the statistics poll.
-                _updateTimeTimer.Interval = 1000;
+                _updateTimeTimer.Interval = TimerSettings.ConnectionSubDetailUptime_UpdateTimeConnectedTimer_Interval;
                 _updateTimeTimer.Tick += new EventHandler(OnUpdateTimeTick);
             }
             if (_updateNetworkStatsTimer == null)

@@ -420,7 +420,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 _updateTimeTimer = new System.Windows.Forms.Timer();
                 // At 500 ms, the displayed connection time lags the real value by at most half a
                 // second.
-                _updateTimeTimer.Interval = 500;
+                _updateTimeTimer.Interval = TimerSettings.NetworkDetailsPanel_UpdateTimeTimer_Interval;
                 _updateTimeTimer.Tick += new EventHandler(OnUpdateTimeTick);
                 _updateTimeTimer.Start();
             }

@@ -413,7 +413,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 				// The first check comes 1500 ms after the radio-off request, then one check every
 				// 1000 ms until OnWaitForRadioOffTimerTick or OnError stops it. This runs on a
 				// pool thread, so the rest of the reset also finishes off the UI thread.
-				_waitForRadioOffTimer = new System.Threading.Timer(this.OnWaitForRadioOffTimerTick, null, 1500, 1000);
+				_waitForRadioOffTimer = new System.Threading.Timer(this.OnWaitForRadioOffTimerTick, null, TimerSettings.WiMAXSPPublicMethods_WaitForRadioOffTimer_DueTime, TimerSettings.WiMAXSPPublicMethods_WaitForRadioOffTimer_Period);
 			}
 			else
 			{

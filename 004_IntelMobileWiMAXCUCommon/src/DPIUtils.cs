@@ -38,8 +38,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 		/// <summary>
 		/// Defaults to 96, so if no screen DC can be obtained everything acts as standard DPI.
 		/// </summary>
-		private static int dpiX = 96;
-		private static int dpiY = 96;
+		private static int dpiX = baselineDPIX;
+		private static int dpiY = baselineDPIY;
 		#endregion
 
 		#region DPI Getter Properties
@@ -140,11 +140,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 		/// </summary>
 		public static int ScaleX(int x)
 		{
-			return Decimal.ToInt32(Decimal.Multiply(x, Decimal.Divide(dpiX, 96M)));
+			return Decimal.ToInt32(Decimal.Multiply(x, Decimal.Divide(dpiX, baselineDPIX)));
 		}
 		public static int ScaleY(int y)
 		{
-			return Decimal.ToInt32(Decimal.Multiply(y, Decimal.Divide(dpiY, 96M)));
+			return Decimal.ToInt32(Decimal.Multiply(y, Decimal.Divide(dpiY, baselineDPIY)));
 		}
 		/// <summary>
 		/// The float overloads keep the fraction, but the (Decimal) cast throws OverflowException
@@ -152,11 +152,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 		/// </summary>
 		public static float ScaleX(float x)
 		{
-			return ((float)Decimal.ToDouble(Decimal.Multiply((Decimal)x, Decimal.Divide(dpiX, 96M))));
+			return ((float)Decimal.ToDouble(Decimal.Multiply((Decimal)x, Decimal.Divide(dpiX, baselineDPIX))));
 		}
 		public static float ScaleY(float y)
 		{
-			return ((float)Decimal.ToDouble(Decimal.Multiply((Decimal)y, Decimal.Divide(dpiY, (decimal)96M))));
+			return ((float)Decimal.ToDouble(Decimal.Multiply((Decimal)y, Decimal.Divide(dpiY, baselineDPIY))));
 		}
         #endregion
 
@@ -167,11 +167,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 		/// </summary>
 		public static int UnscaleX(int x)
 		{
-            return Decimal.ToInt32(Decimal.Divide(x, Decimal.Divide(dpiX, 96M)));
+            return Decimal.ToInt32(Decimal.Divide(x, Decimal.Divide(dpiX, baselineDPIX)));
 	}
 		public static int UnscaleY(int y)
 		{
-			return Decimal.ToInt32(Decimal.Divide(y, Decimal.Divide(dpiY, 96M)));
+			return Decimal.ToInt32(Decimal.Divide(y, Decimal.Divide(dpiY, baselineDPIY)));
 		}
 		/// <summary>
 		/// The double is first rounded to an int with banker's rounding (2.5 becomes 2), and the
@@ -179,11 +179,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 		/// </summary>
 		public static int UnscaleX(double x)
 		{
-			return Decimal.ToInt32(Decimal.Divide(Convert.ToInt32(x), Decimal.Divide(dpiX, 96M)));
+			return Decimal.ToInt32(Decimal.Divide(Convert.ToInt32(x), Decimal.Divide(dpiX, baselineDPIX)));
 		}
         public static int UnscaleY(double y)
 		{
-			return Decimal.ToInt32(Decimal.Divide(Convert.ToInt32(y), Decimal.Divide(dpiY, 96M)));
+			return Decimal.ToInt32(Decimal.Divide(Convert.ToInt32(y), Decimal.Divide(dpiY, baselineDPIY)));
 		}
         #endregion
 

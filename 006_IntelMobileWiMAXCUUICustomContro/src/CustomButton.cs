@@ -288,7 +288,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         {
             // The release sent for the space key is at (0,0), so it raises Pressed without the
             // pointer being over the button.
-            if (e.KeyValue == 32)
+            if (e.KeyValue == (int)Keys.Space)
             {
                 // KeyEventArg values are supposed to be unique to each key but that is not
                 // the case, so the straight number of the spacebar had to be used.

@@ -288,7 +288,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         {
             // The space key sends a left-button release through the virtual OnMouseUp, so
             // subclasses toggle on space. No key press sets _pressed.
-            if (e.KeyValue == 32)
+            if (e.KeyValue == (int)Keys.Space)
             {
                 // KeyEventArg values are supposed to be unique to each key but that is not
                 // the case, so the straight number of the spacebar had to be used.
@@ -325,7 +325,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             SizeF stringSize = e.Graphics.MeasureString(_labelText, font);
             // Centres the text block against the normal bitmap using the unwrapped text height.
             // For example, a 16-pixel bitmap and 13-pixel text give y = (16 - 13) / 2 = 1.
-            int y = (int)(((float)_bitmapNormal.Height - (float)stringSize.Height) / 2);
+            int y = (int)(((float)_bitmapNormal.Height - stringSize.Height) / 2);
             int originalTopOfText = y;
             string[] linesToDraw = this.GetLinesToDraw();
             int longestRow = 0;
@@ -335,7 +335,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                     y += _vertPixelsBetweenLinesOfText;
                 e.Graphics.DrawString(linesToDraw[i], font, new SolidBrush(labelForeColor), this.GetLabelXOffset(), y);
                 stringSize = e.Graphics.MeasureString(linesToDraw[i], font);
-                y += (int)(float)stringSize.Height;
+                y += (int)stringSize.Height;
                 if (stringSize.Width > longestRow)
                     longestRow = (int)stringSize.Width;
             }
@@ -551,7 +551,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                         stringSize = g.MeasureString(linesToDraw[i], font);
                     // Each line height is truncated and then gets 1 extra pixel. Three 13.8-pixel
                     // lines give 3 * 14 + 2 * 2 = 46.
-                    height += (int)(float)stringSize.Height + 1;
+                    height += (int)stringSize.Height + 1;
                 }
 
                 if (height > 0)
@@ -572,9 +572,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 if (_bitmapNormal.Height > stringSize.Height)
                     base.Height = _bitmapNormal.Height;
                 else
-                    base.Height = (int)(float)stringSize.Height;
+                    base.Height = (int)stringSize.Height;
                 // Width is icon + gap + text + gap, for example 16 + 3 + 80 + 3 = 102.
-                Width = GetLabelXOffset() + (int)(float)stringSize.Width + _horizPixelsBetweenIconAndText;
+                Width = GetLabelXOffset() + (int)stringSize.Width + _horizPixelsBetweenIconAndText;
             }
         }
 

@@ -255,7 +255,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
             // The native call can fill at most 5 entries, because the array size and the initial
             // count are both 5. If there are more devices, the native call decides what is
             // returned, and that result is passed through as ret.
-            uint hwDeviceIdInternalCount = 5; //Let's just assume that the user doesn't have more than 5 total devices
+            uint hwDeviceIdInternalCount = wmxSDK_Types.MAX_NUM_OF_DEVICES; //Let's just assume that the user doesn't have more than 5 total devices
             WIMAX_API_HW_DEVICE_ID_INTERNAL[] hwDeviceIdInternalArray;
             hwDeviceIdInternalArray = new WIMAX_API_HW_DEVICE_ID_INTERNAL[hwDeviceIdInternalCount];
 
@@ -456,7 +456,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
             // The buffer holds 32 entries, which is the size and the capacity passed in
             // nspInfoInternalCount. On return the native call overwrites the count with the number
             // of entries it filled.
-            uint nspInfoInternalCount = 32; //WIMAX_API_NSP_MAX
+            uint nspInfoInternalCount = wmxSDK_Types.MAX_NUM_OF_NSP; //WIMAX_API_NSP_MAX
             WIMAX_API_NSP_INFO_EX_INTERNAL[] nspInfoInternalArray;
             nspInfoInternalArray = new WIMAX_API_NSP_INFO_EX_INTERNAL[nspInfoInternalCount];
 
@@ -1578,10 +1578,10 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
                 // Only the low 24 bits of a profile ID are compared with the NSP ID, and the top
                 // byte is ignored. For example, profile ID 0x01000123 masks to 0x000123 and
                 // matches an NSP whose NSPId is 0x123 (291).
-                uint blah = profile.profileId & 0x00ffffff;
+                uint maskedProfileId = profile.profileId & 0x00ffffff;
                 // The first profile whose masked ID equals NSPId wins. If two profiles share the
                 // same low 24 bits, any later ones are never attached.
-                if (blah == nsp.NSPId)
+                if (maskedProfileId == nsp.NSPId)
                 {
                     nsp.Profile = profile;
                     break;
@@ -1595,7 +1595,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// </summary>
         private static string GetMACAddressFromByteArray(byte[] macAddress)
         {
-            if (macAddress == null || macAddress.Length != 6)
+            if (macAddress == null || macAddress.Length != wmxSDK_Types.MAC_ADRESS_SIZE)
             {
                 return "";
             }
@@ -1608,7 +1608,7 @@ namespace Intel.Mobile.WiMAXCU.SDKInterop
         /// </summary>
         private static string GetBSIDFromByteArray(byte[] bsIdList)
         {
-            if (bsIdList == null || bsIdList.Length != 6)
+            if (bsIdList == null || bsIdList.Length != wmxSDK_Types.BS_ID_SIZE)
             {
                 return "";
             }
