@@ -258,12 +258,12 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
             // Labels are placed by RadioBtnEnum value, not by assignment order, so the two enum
             // values must be 0 and 1 to fit this array.
-            string[] temp = new string[2];
+            string[] modeLabels = new string[2];
 
-            temp[(int)RadioBtnEnum.Manual] = PreferencesDlgStringHelper.GetString("ConnectionTabPanel_ConnectionModeRadioBtnGrp_Manual");
-            temp[(int)RadioBtnEnum.Automatic] = PreferencesDlgStringHelper.GetString("ConnectionTabPanel_ConnectionModeRadioBtnGrp_Automatic");
+            modeLabels[(int)RadioBtnEnum.Manual] = PreferencesDlgStringHelper.GetString("ConnectionTabPanel_ConnectionModeRadioBtnGrp_Manual");
+            modeLabels[(int)RadioBtnEnum.Automatic] = PreferencesDlgStringHelper.GetString("ConnectionTabPanel_ConnectionModeRadioBtnGrp_Automatic");
 
-            ConnectionTabPanel_ConnectionModeRadioBtnGrp.Labels = temp;
+            ConnectionTabPanel_ConnectionModeRadioBtnGrp.Labels = modeLabels;
             // InitPanel removes and re-adds this same handler, so there is still exactly one
             // subscription however often InitPanel runs.
             ConnectionTabPanel_ConnectionModeRadioBtnGrp.SelectionChanged += 

@@ -419,8 +419,8 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
         private void RegisterForEvents()
         {
-            Eventing.EventDelegate eventDelegateNetworkListCount = new Eventing.EventDelegate(OnNetworkListChanged);
-            Eventing.RegisterForUIEvent(eventDelegateNetworkListCount, this, "WiMAXUI.OnNetworkListChanged");
+            Eventing.EventDelegate networkListChangedHandler = new Eventing.EventDelegate(OnNetworkListChanged);
+            Eventing.RegisterForUIEvent(networkListChangedHandler, this, "WiMAXUI.OnNetworkListChanged");
         }
 
         private void UnregisterForEvents()

@@ -348,10 +348,10 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             for (int i = 0; i < _parentDialog.NDIToDisplay.Details.Count; i++)
             {
                 int width = 0;
-                int tmpHeight = 0;
-                int tmpWidth = 0;
+                int valueHeight = 0;
+                int valueWidth = 0;
 
-                NDIDetail ndiddt = _parentDialog.NDIToDisplay.Details[i];
+                NDIDetail detail = _parentDialog.NDIToDisplay.Details[i];
 
                 // user wants this control to state that the value is missing and intead of peeling
                 // out the individual detail value, has the "InformationNotAvailable" string
@@ -366,14 +366,14 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                     {
                         CustomLabelRoundedCorners.GetSizes(
                             g,
-                            ndiddt.Label,
+                            detail.Label,
                             DetailsDlgStringHelper.GetString("InformationNotAvailable"),
                             null,     // no icon
                             _displayFontBold,
                             _displayFont,
                             ref width,
-                            ref tmpWidth,
-                            ref tmpHeight);
+                            ref valueWidth,
+                            ref valueHeight);
                     }
 
                     // Stored widths include 10 pixels of padding, and later items are compared
@@ -384,14 +384,14 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                         longestLabelWidth = width + 10;
                     }							
 
-                    if (tmpWidth > longestValueWidth)
+                    if (valueWidth > longestValueWidth)
                     {
-                        longestValueWidth = tmpWidth + 10;
+                        longestValueWidth = valueWidth + 10;
                     }
 
-                    if (tmpHeight > tallestValueHeight)
+                    if (valueHeight > tallestValueHeight)
                     {
-                        tallestValueHeight = tmpHeight;
+                        tallestValueHeight = valueHeight;
                     }
                 }
                 else
@@ -400,14 +400,14 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                     {
                         // get the longest length for these controls so that u can reallocate them all the same size
                         CustomLabelRoundedCorners.GetSizes(g,
-                                                           ndiddt.Label,
-                                                           ndiddt.Value,
-                                                           ndiddt.Icon,
+                                                           detail.Label,
+                                                           detail.Value,
+                                                           detail.Icon,
                                                            _displayFontBold,
                                                            _displayFont,
                                                            ref width,
-                                                           ref tmpWidth,
-                                                           ref tmpHeight);
+                                                           ref valueWidth,
+                                                           ref valueHeight);
                     }
 
                     if (width > longestLabelWidth)
@@ -415,14 +415,14 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                         longestLabelWidth = width + 10;
                     }
 
-                    if (tmpWidth > longestValueWidth)
+                    if (valueWidth > longestValueWidth)
                     {
-                        longestValueWidth = tmpWidth + 10;
+                        longestValueWidth = valueWidth + 10;
                     }
 
-                    if (tmpHeight > tallestValueHeight)
+                    if (valueHeight > tallestValueHeight)
                     {
-                        tallestValueHeight = tmpHeight;
+                        tallestValueHeight = valueHeight;
                     }
 
                     // for reasons beyond the scope of your senses, the longest signal string isn't
@@ -446,12 +446,12 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                                                                _displayFontBold,
                                                                _displayFont,
                                                                ref width,
-                                                               ref tmpWidth,
-                                                               ref tmpHeight);
+                                                               ref valueWidth,
+                                                               ref valueHeight);
                         }
-                        if (tmpWidth > longestValueWidth)
+                        if (valueWidth > longestValueWidth)
                         {
-                            longestValueWidth = tmpWidth + 10;
+                            longestValueWidth = valueWidth + 10;
                         }
                     }
                 }
@@ -473,10 +473,10 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // info to find the right controls to recycle.
             for (int i = 0; i < _parentDialog.NDIToDisplay.Details.Count; i++)
             {
-                NDIDetail ndiddt = _parentDialog.NDIToDisplay.Details[i];
+                NDIDetail detail = _parentDialog.NDIToDisplay.Details[i];
 
                 Label l = (Label)DetailsPanel_LabelValuePanel.Controls[GetLabelId(i)];
-                l.Text = ndiddt.Label;
+                l.Text = detail.Label;
                 l.Width = longestLabelWidth;
 
                 CustomLabelRoundedCorners clrc = (CustomLabelRoundedCorners)DetailsPanel_LabelValuePanel.Controls[GetTextBoxId(i)];
@@ -488,9 +488,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 }
                 else
                 {
-                    clrc.Text = ndiddt.Value;
-                    clrc.ForeColor = ndiddt.ValueForeColor;
-                    clrc.Icon = ndiddt.Icon;
+                    clrc.Text = detail.Value;
+                    clrc.ForeColor = detail.ValueForeColor;
+                    clrc.Icon = detail.Icon;
                 }
                 clrc.Width = longestValueWidth;
                 // The value column starts 5 pixels right of the label column; for example a label
@@ -516,10 +516,10 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
             for (int i = 0; i < _parentDialog.NDIToDisplay.Details.Count; i++)
             {
-                NDIDetail ndiddt = _parentDialog.NDIToDisplay.Details[i];
+                NDIDetail detail = _parentDialog.NDIToDisplay.Details[i];
 
                 Label l = new Label();
-                l.Text = ndiddt.Label;
+                l.Text = detail.Label;
                 l.Name = GetLabelId(i);
                 l.AccessibleName = "DetailsPanel_" + GetLabelId(i);
                 l.Width = longestLabelWidth;
@@ -532,7 +532,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
                 CustomLabelRoundedCorners clrc = new CustomLabelRoundedCorners();
                 clrc.BackgroundColor = Color.FromArgb(210, 234, 251);
-                clrc.ForeColor = ndiddt.ValueForeColor;
+                clrc.ForeColor = detail.ValueForeColor;
 
                 if (showNotAvailable)
                 {
@@ -541,8 +541,8 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
                 }
                 else
                 {
-                    clrc.Text = ndiddt.Value;
-                    clrc.Icon = ndiddt.Icon;
+                    clrc.Text = detail.Value;
+                    clrc.Icon = detail.Icon;
                 }
                 clrc.Name = GetTextBoxId(i);
                 clrc.AccessibleName = "DetailsPanel_" + GetTextBoxId(i);

@@ -155,9 +155,9 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             }
             else
             {
-                CustomMessageBox system = new CustomMessageBox(AdvancedDlgStringHelper.GetString("DeviceResetTabPanel_ResetWiMAXDeviceSucceded"),
+                CustomMessageBox successBox = new CustomMessageBox(AdvancedDlgStringHelper.GetString("DeviceResetTabPanel_ResetWiMAXDeviceSucceded"),
                                                                 CustomMessageBoxStyle.Ok);
-                system.ShowDialog(this);
+                successBox.ShowDialog(this);
             }
         }
 

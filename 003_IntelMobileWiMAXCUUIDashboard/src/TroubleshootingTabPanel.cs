@@ -74,13 +74,13 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             {
                 // Open confirmation boxes are closed when control or media readiness is lost, so a
                 // reset cannot be confirmed on an adapter that is not ready.
-                if (null != cmb1 && cmb1.Visible == true)
+                if (null != confirmResetBox && confirmResetBox.Visible == true)
                 {
-                    cmb1.Close();
+                    confirmResetBox.Close();
                 }
-                if (null != cmb2 && cmb2.Visible == true)
+                if (null != confirmResetWhileConnectedBox && confirmResetWhileConnectedBox.Visible == true)
                 {
-                    cmb2.Close();
+                    confirmResetWhileConnectedBox.Close();
                 }
                 // Lock Reset button
                 TroubleshootingTabPanel_ResetToFactoryDefaultsPushBtn.BtnEnabled = false;
@@ -133,17 +133,17 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         private void OnResetToFactoryDefaultsPushBtnPressed(object sender, EventArgs e)
         {
             // Pose a question, cancel or continue next
-            if (null == cmb1)
+            if (null == confirmResetBox)
             {
-                cmb1 = new CustomMessageBox(AdvancedDlgStringHelper.GetString("TroubleshootingTabPanel_ConfirmOperation"), CustomMessageBoxStyle.YesNo);
-                cmb1.AccessibleName = "ConfirmRestoreFactoryDefaultSettingsMB";
+                confirmResetBox = new CustomMessageBox(AdvancedDlgStringHelper.GetString("TroubleshootingTabPanel_ConfirmOperation"), CustomMessageBoxStyle.YesNo);
+                confirmResetBox.AccessibleName = "ConfirmRestoreFactoryDefaultSettingsMB";
             }
 
             // If the box is already on screen, no second copy is shown and the check falls through
             // without waiting for an answer.
-            if (false == cmb1.Visible)
+            if (false == confirmResetBox.Visible)
             {
-                DialogResult drResult = cmb1.CustomShowDialog(this.ParentPanel, false); // default to No
+                DialogResult drResult = confirmResetBox.CustomShowDialog(this.ParentPanel, false); // default to No
                 // Anything other than an explicit Yes, including closing the box, cancels the
                 // reset.
                 if (drResult != DialogResult.Yes) return;
@@ -152,15 +152,15 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
             // Pose a question if already connected, cancel or continue next
             if (NetworkHandler.ConnectedNetworks.Count > 0)
             {
-                if (null == cmb2)
+                if (null == confirmResetWhileConnectedBox)
                 {
-                    cmb2 = new CustomMessageBox(AdvancedDlgStringHelper.GetString("TroubleshootingTabPanel_ConfirmOperationBecauseConnected"), CustomMessageBoxStyle.YesNo);
-                    cmb2.AccessibleName = "ConfirmRestoreFactoryDefaultSettingsConnectedMB";
+                    confirmResetWhileConnectedBox = new CustomMessageBox(AdvancedDlgStringHelper.GetString("TroubleshootingTabPanel_ConfirmOperationBecauseConnected"), CustomMessageBoxStyle.YesNo);
+                    confirmResetWhileConnectedBox.AccessibleName = "ConfirmRestoreFactoryDefaultSettingsConnectedMB";
                 }
 
-                if (false == cmb2.Visible)
+                if (false == confirmResetWhileConnectedBox.Visible)
                 {
-                    DialogResult drResult = cmb2.CustomShowDialog(this.ParentPanel, false); // default to No
+                    DialogResult drResult = confirmResetWhileConnectedBox.CustomShowDialog(this.ParentPanel, false); // default to No
                     if (drResult != DialogResult.Yes) return;
                 }
             }
@@ -266,8 +266,8 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         private static int _iResult;
         private bool _waitingForRadioOffFlag;
         private System.Threading.Timer _waitForRadioOffTimer;
-		private CustomMessageBox cmb1;
-		private CustomMessageBox cmb2;
+		private CustomMessageBox confirmResetBox;
+		private CustomMessageBox confirmResetWhileConnectedBox;
 
 		/// <summary>
 		/// Callback timer for the advanced tab
