@@ -223,7 +223,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
         // users the list of networks in the scan list to see if the preferred network for the current profile is in range. If so, return a 
         // reference to that object so we can autoconnect to it by passing it to _wimaxSP object's Connect method. If not, return null.
-        private static WiMAXNetwork GetPreferredNetworksFromScanList()
+        private static WiMAXNetwork GetPreferredNetworkFromScanList()
         {
             // Returns the first preferred network found, or null when there is none. An exception
             // while scanning is logged and also gives null, so callers treat it as "not in range".
@@ -358,7 +358,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
             // The timer runs only while the preferred network is already visible. Each tick still
             // checks again before connecting.
-            if (GetPreferredNetworksFromScanList() == null) // We will just keep checking to see if the network we want to connect to comes in range.
+            if (GetPreferredNetworkFromScanList() == null) // We will just keep checking to see if the network we want to connect to comes in range.
             {
                 if (_autoConnectTimerStarted)
                 {
@@ -515,7 +515,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             // OK, everything is still in place for an auto-connect; let's see if there is a preferred network for the current user profile
             // is available right now for auto-connect.
 
-            WiMAXNetwork nwRef = GetPreferredNetworksFromScanList(); // will be null if there is no preferred network yet for the current profile. We will keep trying to connect until there is one.
+            WiMAXNetwork nwRef = GetPreferredNetworkFromScanList(); // will be null if there is no preferred network yet for the current profile. We will keep trying to connect until there is one.
 
             if (nwRef != null)
             {

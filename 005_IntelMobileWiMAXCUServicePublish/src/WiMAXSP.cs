@@ -464,11 +464,11 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                                                     uint nspInfoInternalCount)
         {
             LogSDKEventToFile(">>>>> Inside OnNetworkSearchWideScanCB - " + nspInfoInternalCount + " NSPs found.");
-            int m_scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE");
+            int scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE");
             // 0xffff is HWND_BROADCAST, so every top-level window receives this registered
             // message. RegisterWindowMessage returns the same id for the same string system-wide,
             // which lets other processes match it.
-            PostMessage((IntPtr)0xffff, m_scanCompleteMessage, 0, 0);
+            PostMessage((IntPtr)0xffff, scanCompleteMessage, 0, 0);
             SendEvent("WiMAXSP.OnScanComplete");
         }
 
@@ -488,8 +488,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
             // once progress reaches 100 or more.
             if (searchProgress >= 100)
             {
-                int m_scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE");
-                PostMessage((IntPtr)0xffff, m_scanCompleteMessage, 0, 0);
+                int scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE");
+                PostMessage((IntPtr)0xffff, scanCompleteMessage, 0, 0);
                 SendEvent("WiMAXSP.OnScanComplete");
             }
         }
@@ -881,8 +881,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 {
                     // The start message and event are sent before the scan is queued, so listeners
                     // always see the start before any result or error from the worker thread.
-                    int m_scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
-                    PostMessage((IntPtr)0xffff, m_scanStartMessage, 0, 0);
+                    int scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
+                    PostMessage((IntPtr)0xffff, scanStartMessage, 0, 0);
                     SendEvent("WiMAXSP.OnWideScanStart");
                     // The SDK command runs on a pool thread, so this method returns at once. Its
                     // Success result means only that the work item was queued.
@@ -913,8 +913,8 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 lock (this)
                 {
                     //Post a message informing that a scan is starting
-                    int m_scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
-                    PostMessage((IntPtr)0xffff, m_scanStartMessage, 0, 0);
+                    int scanStartMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANSTART");
+                    PostMessage((IntPtr)0xffff, scanStartMessage, 0, 0);
                     SendEvent("WiMAXSP.OnPreferredScanStart");
                     System.Threading.ThreadPool.QueueUserWorkItem(
                         new System.Threading.WaitCallback(this.DoAsyncStartScan), false);
@@ -940,10 +940,10 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
 
             // True means a wide scan and false means a preferred scan. StartWideScan and
             // StartPreferredScan box these values, so the cast needs a bool to be queued.
-            bool bWideOrPreferredScan = (bool)obj;
+            bool bWideScan = (bool)obj;
 
             WIMAX_API_RET status = WIMAX_API_RET.WIMAX_API_RET_SUCCESS;
-            if (bWideOrPreferredScan)
+            if (bWideScan)
             {
                 status = wmxSDK_Functions.CmdNetworkSearchWideScan(ref m_deviceId);
             }
@@ -959,7 +959,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 int ErrorCode = LookupErrorCode(status);
                 if (0 != ErrorCode)
                 {
-                    int m_scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE"); PostMessage((IntPtr)0xffff, m_scanCompleteMessage, 0, 0);
+                    int scanCompleteMessage = RegisterWindowMessage("INTEL_WIMAXCU_SCANCOMPLETE"); PostMessage((IntPtr)0xffff, scanCompleteMessage, 0, 0);
                     SendEvent("WiMAXSP.OnAsyncError", ErrorCode, OperationThatFailed.Scan);
                 }
             }
@@ -1477,7 +1477,7 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                         return LookupErrorCode(result);
                     }
                     // let the connection manager know that the connection mode has changed
-                    int m_connectMessage = RegisterWindowMessage("INTEL_WIMAXCU_SETCONNECTIONMODE"); PostMessage((IntPtr)0xffff, m_connectMessage, 0, 0);
+                    int connectionModeMessage = RegisterWindowMessage("INTEL_WIMAXCU_SETCONNECTIONMODE"); PostMessage((IntPtr)0xffff, connectionModeMessage, 0, 0);
                 }
             }
 
