@@ -41,8 +41,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         {
             // The key is opened read-only only to test that it exists. DeleteSubKeyTree without
             // the throw flag raises an exception when the subkey is missing.
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null)
                 return; // nothing to remove
@@ -51,7 +51,7 @@ namespace Intel.Mobile.WiMAXCU.Common
 
             // This also removes the ProfilesThatUserHasConnectedTo and UserSpecifiedNetworkNames
             // subkeys, because both live under this same path.
-            hklm.DeleteSubKeyTree(REGISTRY_WIMAX_SUBKEY);
+            hkcu.DeleteSubKeyTree(REGISTRY_WIMAX_SUBKEY);
         }
 
         /// <summary>
@@ -76,8 +76,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // accessors
         public static bool GetShowTrayIconSetting()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             // A missing key or value means true. Convert.ToBoolean treats any nonzero DWord as
             // true. A string value other than "True" or "False" would throw FormatException.
@@ -88,13 +88,13 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowTrayIconSetting(bool showTrayIcon)
         {
-            RegistryKey hklm = Registry.CurrentUser;
+            RegistryKey hkcu = Registry.CurrentUser;
             // Opened writable. If the key is absent, CreateSubKey builds it along with any missing
             // parent keys.
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             // Stored as DWord 1 or 0, which the getter reads back through Convert.ToBoolean.
             if (showTrayIcon)
@@ -105,8 +105,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // TaskTrayNotifications
         public static bool GetShowTaskTrayNotifications()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWTASKTRAYNOTIFICATIONS_VALUE) == null)
                 return true; // default
@@ -115,11 +115,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowTaskTrayNotifications(bool showTaskTrayNotifications)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showTaskTrayNotifications)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWTASKTRAYNOTIFICATIONS_VALUE, 1, RegistryValueKind.DWord);
@@ -129,8 +129,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // ShowSubscribeForServiceAndFirewallPopup
         public static bool GetShowSubscribeForServiceAndFirewallPopup()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWSUBSCRIBEFORSERVICEANDFIREWALLPOPUP_VALUE) == null)
                 return true; // default
@@ -139,11 +139,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowSubscribeForServiceAndFirewallPopup(bool showSubscribeForServiceAndFirewallPopup)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showSubscribeForServiceAndFirewallPopup)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWSUBSCRIBEFORSERVICEANDFIREWALLPOPUP_VALUE, 1, RegistryValueKind.DWord);
@@ -153,8 +153,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // ShowActiveRoutesPopup
         public static bool GetShowActiveRoutesPopup()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWACTIVEROUTESPOPUP_VALUE) == null)
                 return true; // default
@@ -163,11 +163,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowActiveRoutesPopup(bool showActiveRoutesPopup)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showActiveRoutesPopup)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWACTIVEROUTESPOPUP_VALUE, 1, RegistryValueKind.DWord);
@@ -177,8 +177,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // ShowCoExPopups
         public static bool GetShowCoExPopups()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWCOEXPOPUPS_VALUE) == null)
                 return true; // default
@@ -187,11 +187,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowCoExPopups(bool showCoExPopups)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showCoExPopups)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWCOEXPOPUPS_VALUE, 1, RegistryValueKind.DWord);
@@ -201,8 +201,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // ShowComputerIsEnabledForWiMAXPopup
         public static bool GetShowComputerIsEnabledForWiMAXPopup()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWCOMPUTERISENABLEDFORWIMAXPOPUP_VALUE) == null)
                 return true; // default
@@ -211,11 +211,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowComputerIsEnabledForWiMAXPopup(bool showComputerIsEnabledForWiMAXPopup)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showComputerIsEnabledForWiMAXPopup)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWCOMPUTERISENABLEDFORWIMAXPOPUP_VALUE, 1, RegistryValueKind.DWord);
@@ -225,8 +225,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // ShowDualModeWarningPopup
         public static bool GetShowDualModeWarningPopup()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWDUALMODEWARNINGPOPUP_VALUE) == null)
                 return true; // default
@@ -235,11 +235,11 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void SetShowDualModeWarningPopup(bool showDualModeWarningPopup)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             if (showDualModeWarningPopup)
                 hkWiMAXKey.SetValue(REGISTRY_SHOWDUALMODEWARNINGPOPUP_VALUE, 1, RegistryValueKind.DWord);
@@ -249,11 +249,11 @@ namespace Intel.Mobile.WiMAXCU.Common
         // WimaxConnectMode
         public static void SetConnectMode(int connectMode)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             // Written as-is with no range check. RemoveWiMAXSettingsForNetwork writes 0 here to
             // turn auto connect off.
@@ -262,8 +262,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static int GetConnectMode()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             // With no per-user value, the machine-wide value is used. That returns -1 when it is
             // also unset, so -1 means neither level holds a setting.
@@ -276,11 +276,11 @@ namespace Intel.Mobile.WiMAXCU.Common
         // WiMAX Radio Is On flag
         public static void SetWiMAXRadioIsOn(bool wimaxRadioIsOn)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY, RegistryKeyPermissionCheck.Default);
 
             // The bool is stored as a DWord, true as 1 and false as 0.
             hkWiMAXKey.SetValue(REGISTRY_WIMAXRADIOISON_VALUE, wimaxRadioIsOn, RegistryValueKind.DWord);
@@ -288,8 +288,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static bool ShowExitMenuItem()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             // Unlike the popup settings, these display flags default to false when unset.
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWEXITMENUITEM_VALUE) == null)
@@ -300,8 +300,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static bool ShowErrorDetails()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWERRORDETAILS_VALUE) == null)
                 return false; // default
@@ -311,8 +311,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static bool ShowMajorErrorCode()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWMAJORERRORCODE_VALUE) == null)
                 return false; // default
@@ -322,8 +322,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static bool ShowApdoFumoSimulator()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_SHOWAPDOFUMOSIMULATOR_VALUE) == null)
                 return false; // default
@@ -334,8 +334,8 @@ namespace Intel.Mobile.WiMAXCU.Common
         // culture overrides
         public static string CurrentCulture()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             // Null signals that no override is stored. A stored empty string comes back as ""
             // rather than null.
@@ -347,8 +347,8 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static string CurrentUICulture()
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, false);
 
             if (hkWiMAXKey == null || hkWiMAXKey.GetValue(REGISTRY_CURRENTUICULTURE_VALUE) == null)
                 return null; // default

@@ -30,11 +30,11 @@ namespace Intel.Mobile.WiMAXCU.Common
             if (profileId == 0)
                 return;
 
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY);
 
             // The ProfilesThatUserHasConnectedTo subkey is opened relative to the WiMAX key. The
             // per-profile key below is then addressed by full path from the root. Both paths must
@@ -45,10 +45,10 @@ namespace Intel.Mobile.WiMAXCU.Common
                 hkConnectedToSubKey = hkWiMAXKey.CreateSubKey(REGISTRY_CONNECTEDTOPROFILES_VALUE);
 
             string sProfileIdKeyName = REGISTRY_CONNECTEDTOPROFILES_SUBKEY + "\\" + profileId;
-            RegistryKey hkProfileIdKey = hklm.OpenSubKey(sProfileIdKeyName, true);
+            RegistryKey hkProfileIdKey = hkcu.OpenSubKey(sProfileIdKeyName, true);
 
             if (hkProfileIdKey == null)
-                hkProfileIdKey = hklm.CreateSubKey(sProfileIdKeyName);
+                hkProfileIdKey = hkcu.CreateSubKey(sProfileIdKeyName);
 
             // write values
             if (nspName == null)
@@ -62,10 +62,10 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void RemoveProfile(uint profileId)
         {
-            RegistryKey hklm = Registry.CurrentUser;
+            RegistryKey hkcu = Registry.CurrentUser;
 
             string profileIdKeyName = REGISTRY_CONNECTEDTOPROFILES_SUBKEY + "\\" + profileId;
-            RegistryKey hkProfileIdKey = hklm.OpenSubKey(profileIdKeyName, false);
+            RegistryKey hkProfileIdKey = hkcu.OpenSubKey(profileIdKeyName, false);
 
             if (hkProfileIdKey == null)
                 return; // there is nothing to remove
@@ -73,7 +73,7 @@ namespace Intel.Mobile.WiMAXCU.Common
             // The handle is closed before the tree is deleted. An existence check precedes the
             // delete, because DeleteSubKeyTree throws when the key is absent.
             hkProfileIdKey.Close();
-            hklm.DeleteSubKeyTree(profileIdKeyName);
+            hkcu.DeleteSubKeyTree(profileIdKeyName);
         }
 
         public static void GetProfiles(ref List<ProfilesConnectedTo> profileIdList)
@@ -83,8 +83,8 @@ namespace Intel.Mobile.WiMAXCU.Common
             if (profileIdList == null)
                 profileIdList = new List<ProfilesConnectedTo>();
 
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_CONNECTEDTOPROFILES_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_CONNECTEDTOPROFILES_SUBKEY, true);
 
             if (hkWiMAXKey == null || hkWiMAXKey.SubKeyCount == 0)
                 return;
@@ -101,7 +101,7 @@ namespace Intel.Mobile.WiMAXCU.Common
                 // This path is the same as REGISTRY_CONNECTEDTOPROFILES_SUBKEY plus the subkey
                 // name.
                 string subKeyName = "SOFTWARE\\Intel\\Wireless\\WiMAX\\ProfilesThatUserHasConnectedTo\\" + keyName;
-                RegistryKey hkSubKey = hklm.OpenSubKey(subKeyName, true);
+                RegistryKey hkSubKey = hkcu.OpenSubKey(subKeyName, true);
 
                 // override values for additional information
                 if (hkSubKey != null)

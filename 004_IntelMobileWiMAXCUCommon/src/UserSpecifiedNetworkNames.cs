@@ -19,11 +19,11 @@ namespace Intel.Mobile.WiMAXCU.Common
         public static void AddNetworkName(WiMAXNetwork network,
             string userSpecifiedNetworkName)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkWiMAXKey = hklm.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkWiMAXKey = hkcu.OpenSubKey(REGISTRY_WIMAX_SUBKEY, true);
 
             if (hkWiMAXKey == null)
-                hkWiMAXKey = hklm.CreateSubKey(REGISTRY_WIMAX_SUBKEY);
+                hkWiMAXKey = hkcu.CreateSubKey(REGISTRY_WIMAX_SUBKEY);
 
             // Same layout as ProfilesThatUserHasConnectedTo: the parent subkey is created relative
             // to the WiMAX key, then the entry is addressed by full path.
@@ -35,10 +35,10 @@ namespace Intel.Mobile.WiMAXCU.Common
             // The subkey name is the decimal profile id, e.g. profile 10001 gives
             // "...\\UserSpecifiedNetworkNames\\10001".
             string sHashKeyName = REGISTRY_USERSPECIFIEDNETWORKNAMES_SUBKEY + "\\" + GetHashKey(network);
-            RegistryKey hkHashKey = hklm.OpenSubKey(sHashKeyName, true);
+            RegistryKey hkHashKey = hkcu.OpenSubKey(sHashKeyName, true);
 
             if (hkHashKey == null)
-                hkHashKey = hklm.CreateSubKey(sHashKeyName);
+                hkHashKey = hkcu.CreateSubKey(sHashKeyName);
 
             // SetValue rejects null, so a cleared name is stored as "".
             if (userSpecifiedNetworkName == null)
@@ -48,23 +48,23 @@ namespace Intel.Mobile.WiMAXCU.Common
 
         public static void RemoveNetwork(uint profileId)
         {
-            RegistryKey hklm = Registry.CurrentUser;
+            RegistryKey hkcu = Registry.CurrentUser;
             // This must match the GetHashKey format, the decimal profile id, or the delete would
             // miss the entry.
             string hashKeyName = REGISTRY_USERSPECIFIEDNETWORKNAMES_SUBKEY + "\\" + profileId;
-            RegistryKey hkHashKey = hklm.OpenSubKey(hashKeyName, false);
+            RegistryKey hkHashKey = hkcu.OpenSubKey(hashKeyName, false);
 
             if (hkHashKey == null)
                 return; // there is nothing to remove
 
             hkHashKey.Close();
-            hklm.DeleteSubKeyTree(hashKeyName);
+            hkcu.DeleteSubKeyTree(hashKeyName);
         }
 
         public static string GetNetworkName(WiMAXNetwork network)
         {
-            RegistryKey hklm = Registry.CurrentUser;
-            RegistryKey hkKnownNetworkSubKey = hklm.OpenSubKey(REGISTRY_USERSPECIFIEDNETWORKNAMES_SUBKEY, true);
+            RegistryKey hkcu = Registry.CurrentUser;
+            RegistryKey hkKnownNetworkSubKey = hkcu.OpenSubKey(REGISTRY_USERSPECIFIEDNETWORKNAMES_SUBKEY, true);
 
             if (hkKnownNetworkSubKey == null || hkKnownNetworkSubKey.SubKeyCount == 0)
                 return null;
@@ -77,7 +77,7 @@ namespace Intel.Mobile.WiMAXCU.Common
                 if (hash == GetHashKey(network))
                 {
                     string sHashKeyName = REGISTRY_USERSPECIFIEDNETWORKNAMES_SUBKEY + "\\" + hash;
-                    RegistryKey hkHashKey = hklm.OpenSubKey(sHashKeyName, true);
+                    RegistryKey hkHashKey = hkcu.OpenSubKey(sHashKeyName, true);
 
                     // Returns null if the subkey exists but has no NetworkName value.
                     return (string)hkHashKey.GetValue(REGISTRY_NETWORKNAME_VALUE);
