@@ -497,31 +497,31 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             if (strWidth <= control_width)
                 return str;
 
-            int a = 1;
-            string rVal = null;
+            int breakIndex = 1;
+            string line = null;
             // Scans break positions left to right and keeps the last prefix that fit. The first
             // candidate is taken even when too wide, so a line is never empty. With no break
             // character after index 0 the whole string comes back unbroken. For "ab cd-ef" the
             // result is "ab cd" if that fits, otherwise "ab".
-            while(a < str.Length)
+            while(breakIndex < str.Length)
             {
-                if (_validLineBreakChars.Contains(str[a]))
+                if (_validLineBreakChars.Contains(str[breakIndex]))
                 {
-                    string b = str.Substring(0, a);
-                    int newWidth = SizeHelper.MeasureDisplayStringWidth(g, b, f);
-                    if (rVal != null)
+                    string candidate = str.Substring(0, breakIndex);
+                    int newWidth = SizeHelper.MeasureDisplayStringWidth(g, candidate, f);
+                    if (line != null)
                     {
                     if (newWidth > control_width)
-                        return rVal;
+                        return line;
                     }
-                    rVal = b;
+                    line = candidate;
                 }
-                a++;
+                breakIndex++;
             }
 
         
-            if (rVal != null)
-            return rVal;
+            if (line != null)
+            return line;
 
         return str;
             }

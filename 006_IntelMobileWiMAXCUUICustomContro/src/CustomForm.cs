@@ -448,10 +448,10 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 CreateParams cp = base.CreateParams;
 
-                int t = 0x8;
-                int os = (Environment.OSVersion.Version.Major * 10) +  Environment.OSVersion.Version.Minor;
-                if (os >= 0x33)
-                    t = 0x8;
+                int classStyle = 0x8;
+                int osVersion = (Environment.OSVersion.Version.Major * 10) +  Environment.OSVersion.Version.Minor;
+                if (osVersion >= 0x33)
+                    classStyle = 0x8;
 
                 // For main and dialog types the style is replaced outright rather than combined,
                 // and every other type keeps the base style. CreateParams is read when the handle
@@ -462,7 +462,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 else if (FormType == FormTypeEnum.Dialog)
                     cp.Style = 0x02080000; // WS_CLIPCHILDREN | WS_SYSMENU
                 
-                cp.ClassStyle = t;
+                cp.ClassStyle = classStyle;
 
                 return cp;
             }

@@ -18,7 +18,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// <summary>
         /// Receives the column that was released over, carrying its updated SortAscending.
         /// </summary>
-        public delegate void SortOrderChangedDelegate(ListBoxHeaderData CustomListBoxHeader);
+        public delegate void SortOrderChangedDelegate(ListBoxHeaderData column);
         public event SortOrderChangedDelegate SortOrderChangedEvent;
         #region private member variables
         private System.ComponentModel.Container components = null;

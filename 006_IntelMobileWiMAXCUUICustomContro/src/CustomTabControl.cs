@@ -180,12 +180,12 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// <summary>
         /// Draws a tab page
         /// </summary>
-        /// <param name="TabIndex"></param>
+        /// <param name="tabPageIndex"></param>
         /// <param name="TabRect"></param>
         /// <param name="TabText"></param>
         /// <param name="Selected"></param>
         /// <param name="e">Specifies the paint event arguments.</param>
-        private void DrawTabPage(int TabIndex, Rectangle TabRect, string TabText, bool Selected, PaintEventArgs e)
+        private void DrawTabPage(int tabPageIndex, Rectangle TabRect, string TabText, bool Selected, PaintEventArgs e)
         {
             // Tab images are drawn at y = 0 whatever TabRect.Y is, while the text below is centred
             // on TabRect.Y.
@@ -194,9 +194,9 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
 
             Point left, right, bottom;
 
-            Bitmap leftImage = GetLeftImage(Selected, TabIndex);
-            Bitmap repeatingImage = GetRepeatingImage(Selected, TabIndex);
-            Bitmap rightImage = GetRightImage(Selected, TabIndex);
+            Bitmap leftImage = GetLeftImage(Selected, tabPageIndex);
+            Bitmap repeatingImage = GetRepeatingImage(Selected, tabPageIndex);
+            Bitmap rightImage = GetRightImage(Selected, tabPageIndex);
 
             // Width left for the tiled middle, e.g. a 90 px tab with 6 px caps gives 78 px. At
             // zero or less the middle is skipped and the caps overrun the tab.
@@ -256,16 +256,16 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 // Adds 2 px below true centre.
                 float tabControlTop = (float)TabRect.Y + (TabRect.Height - tabStringHeight)/2+2;
 
-                Brush gr = new SolidBrush(Color.FromArgb(0, 0, 0));
+                Brush textBrush = new SolidBrush(Color.FromArgb(0, 0, 0));
 
                 // A disabled control draws grey text on every tab.
                 if (!Enabled)
                 {
-                    gr = new SolidBrush(Color.FromArgb(183, 183, 183));
+                    textBrush = new SolidBrush(Color.FromArgb(183, 183, 183));
                 }
 
                 // Draw the text in the center of the tab
-                e.Graphics.DrawString(TabText, this.Font, gr, tabControlLeft, tabControlTop);
+                e.Graphics.DrawString(TabText, this.Font, textBrush, tabControlLeft, tabControlTop);
                 
                 if (_hasFocus)
                 {
@@ -283,7 +283,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// <summary>
         /// Gets the appropriate left-side image to work with
         /// </summary>
-        private Bitmap GetLeftImage(bool Selected, int TabIndex)
+        private Bitmap GetLeftImage(bool Selected, int tabPageIndex)
         {
             Bitmap leftImage;
 
@@ -298,7 +298,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 leftImage = ImageHelper.TabLeftRoundSelected;
             }
-            else if (_rollover && _rolloverTabIndex == TabIndex)
+            else if (_rollover && _rolloverTabIndex == tabPageIndex)
             {
                 // Needs both the cursor inside the control and this tab's index. The index alone
                 // can stay set after the cursor leaves.
@@ -315,7 +315,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// <summary>
         /// Gets the appropriate repeating image to work with
         /// </summary>
-        private Bitmap GetRepeatingImage(bool Selected, int TabIndex)
+        private Bitmap GetRepeatingImage(bool Selected, int tabPageIndex)
         {
             // Same precedence as GetLeftImage, so the three pieces of one tab always come from the
             // same state.
@@ -329,7 +329,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 repeatingImage = ImageHelper.TabPixelSelected;
             }
-            else if (_rollover && _rolloverTabIndex == TabIndex)
+            else if (_rollover && _rolloverTabIndex == tabPageIndex)
             {
                 repeatingImage = ImageHelper.TabPixelRollDN;
             }
@@ -344,7 +344,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
         /// <summary>
         /// Gets the appropriate right-side image to work with
         /// </summary>
-        private Bitmap GetRightImage(bool Selected, int TabIndex)
+        private Bitmap GetRightImage(bool Selected, int tabPageIndex)
         {
             // Same precedence as GetLeftImage.
             Bitmap rightImage;
@@ -357,7 +357,7 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             {
                 rightImage = ImageHelper.TabRightRoundSelected;
             }
-            else if (_rollover && _rolloverTabIndex == TabIndex)
+            else if (_rollover && _rolloverTabIndex == tabPageIndex)
             {
                 rightImage = ImageHelper.TabRightRoundRollDN;
             }
