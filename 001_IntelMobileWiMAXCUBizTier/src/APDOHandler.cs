@@ -119,9 +119,7 @@ namespace Intel.Mobile.WiMAXCU.BizTier
         /// </summary>
         public int GetPackageInformation(ref WIMAX_API_PACKAGE_INFO packageInfo)
         {
-            int result =  _wimaxSP.GetPackageInformation(ref packageInfo);
-
-            return result;
+            return _wimaxSP.GetPackageInformation(ref packageInfo);
         }
 
         /// <summary>

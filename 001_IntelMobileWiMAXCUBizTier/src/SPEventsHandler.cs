@@ -384,13 +384,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 // exists, the rejection event goes out with an empty args array.
                 if (NetworkHandler.ConnectedNetworks.Count >= 1)
                 {
-                    object[] args1 = { NetworkHandler.ConnectedNetworks[0] };
-                    eventArgs2 = args1;
+                    eventArgs2 = new object[] { NetworkHandler.ConnectedNetworks[0] };
                 }
                 else if (ApplicationState.Singleton.WmxNetworkBeingConnected != null)
                 {
-                    object[] args1 = { ApplicationState.Singleton.WmxNetworkBeingConnected };
-                    eventArgs2 = args1;
+                    eventArgs2 = new object[] { ApplicationState.Singleton.WmxNetworkBeingConnected };
                 }
 
                 Eventing.GenerateUIEvent("WiMAXSP.OnDisconnectedBecauseOfNWRejectionReauthentication", this, eventArgs2);
@@ -415,14 +413,12 @@ namespace Intel.Mobile.WiMAXCU.BizTier
                 {
                     if (NetworkHandler.ConnectedNetworks.Count >= 1)
                     {
-                        object[] args1 = { NetworkHandler.ConnectedNetworks[0] };
-                        eventArgs2 = args1;
+                        eventArgs2 = new object[] { NetworkHandler.ConnectedNetworks[0] };
                         ownHandling = true;
                     }
                     else if (ApplicationState.Singleton.WmxNetworkBeingConnected != null)
                     {
-                        object[] args1 = { ApplicationState.Singleton.WmxNetworkBeingConnected };
-                        eventArgs2 = args1;
+                        eventArgs2 = new object[] { ApplicationState.Singleton.WmxNetworkBeingConnected };
                         ownHandling = true;
                     }
                 }
@@ -484,13 +480,11 @@ namespace Intel.Mobile.WiMAXCU.BizTier
             {
                 if (ApplicationState.Singleton.BlockedForRadioSwitch)
                 {
-                    object[] args1 = { NetworkHandler.ConnectedNetworks[0] };
-                    eventArgs2 = args1;
+                    eventArgs2 = new object[] { NetworkHandler.ConnectedNetworks[0] };
                 }
                 else
                 {
-                    object[] args1 = { NetworkHandler.ConnectedNetworks[0] };
-                    eventArgs2 = args1;
+                    eventArgs2 = new object[] { NetworkHandler.ConnectedNetworks[0] };
                 }
                 ownHandling = true;
             }

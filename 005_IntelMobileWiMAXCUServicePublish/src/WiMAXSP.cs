@@ -2963,13 +2963,11 @@ namespace Intel.Mobile.WiMAXCU.ServicePublisher
                 }
                 else if (obj2 == null)
                 {
-                    object[] eventParams1 = { obj };
-                    eventParams = eventParams1;
+                    eventParams = new object[] { obj };
                 }
                 else
                 {
-                    object[] eventParams2 = { obj, obj2 };
-                    eventParams = eventParams2;
+                    eventParams = new object[] { obj, obj2 };
                 }
                 Eventing.GenerateSPEvent(eventType, this, eventParams);
             }

@@ -438,12 +438,10 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
             if (String.IsNullOrEmpty(_labelText))
                 return new string[0];
 
-            string[] returnVal;
             // Single line labels don't need to be split into arrays.
             if (!_multiLine)
             {
-                returnVal = new string[] { _labelText };
-                return returnVal;
+                return new string[] { _labelText };
             }
 
             // Multiline labels must be.
