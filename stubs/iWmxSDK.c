@@ -19,7 +19,7 @@
  * CONNECT_MS before its callbacks; a disconnect during that time stops it.
  *
  * Types, values and exported names follow the declarations of the SDK interop
- * part (007_IntelMobileWiMAXCUSDKInterop). Only the entry points that the
+ * part (Intel.Mobile.WiMAXCU.SDKInterop). Only the entry points that the
  * program reaches are exported, and the Subscribe/Unsubscribe pairs (those
  * the device has no use for are accepted and never called).
  */

@@ -2,7 +2,7 @@
  * Stand-in for the Windows library iphlpapi.dll, for running the program on
  * Linux under Mono. Built as libiphlpapi.so. GetAdaptersInfo lists this
  * machine's interfaces (name, MAC address, first IPv4 address), in the layout
- * that AdapterInfo.cs (005_IntelMobileWiMAXCUServicePublish) declares.
+ * that AdapterInfo.cs (Intel.Mobile.WiMAXCU.ServicePublisher) declares.
  */
 #include <arpa/inet.h>
 #include <ifaddrs.h>

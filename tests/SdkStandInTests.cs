@@ -11,8 +11,8 @@ using Xunit;
 namespace Intel.Mobile.WiMAXCU.Tests
 {
     /// <summary>
-    /// Drives the device SDK stand-in (stubs/iWmxSDK.c, libiWmxSDK.so) through part 007's own
-    /// wrappers, with a networks file written by the test.
+    /// Drives the device SDK stand-in (stubs/iWmxSDK.c, libiWmxSDK.so) through the SDK interop
+    /// part's own wrappers, with a networks file written by the test.
     /// </summary>
     public class SdkStandInTests : IDisposable
     {
