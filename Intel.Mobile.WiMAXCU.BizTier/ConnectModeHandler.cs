@@ -172,24 +172,19 @@ namespace Intel.Mobile.WiMAXCU.BizTier
 
         private static void RegisterForEvents()
         {
-            Eventing.EventDelegate wmxNetworkListChangedHandler = new Eventing.EventDelegate(OnSomethingChanged);
             // Network list changes can bring the preferred network into or out of range, or show a
             // connection.
-            Eventing.RegisterForUIEvent(wmxNetworkListChangedHandler, ConnectModeHandler.Singleton, "WiMAXUI.OnNetworkListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), ConnectModeHandler.Singleton, "WiMAXUI.OnNetworkListChanged");
 
-            Eventing.EventDelegate wmxMediaStatusChangedHandler = new Eventing.EventDelegate(OnSomethingChanged);
             // Media status decides WiMAXIsReady, one of the conditions for running the timer.
-            Eventing.RegisterForUIEvent(wmxMediaStatusChangedHandler, ConnectModeHandler.Singleton, "WiMAXUI.OnMediaStatusChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), ConnectModeHandler.Singleton, "WiMAXUI.OnMediaStatusChanged");
 
-            Eventing.EventDelegate wmxAdapterListChangedHandler = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(wmxAdapterListChangedHandler, ConnectModeHandler.Singleton, "WiMAXUI.OnAdapterListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), ConnectModeHandler.Singleton, "WiMAXUI.OnAdapterListChanged");
 
-            Eventing.EventDelegate wmxIntelCUControlChangedHandler = new Eventing.EventDelegate(OnSomethingChanged);
             // The timer must stop whenever the Intel CU is not in control of the media.
-            Eventing.RegisterForUIEvent(wmxIntelCUControlChangedHandler, ConnectModeHandler.Singleton, "WiMAXUI.OnIntelCUControlChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), ConnectModeHandler.Singleton, "WiMAXUI.OnIntelCUControlChanged");
 
-            Eventing.EventDelegate wmxStateChangeHandler = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(wmxStateChangeHandler, ConnectModeHandler.Singleton, "WiMAXUI.OnStateChange");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), ConnectModeHandler.Singleton, "WiMAXUI.OnStateChange");
         }
 
         /// <summary>

@@ -28,8 +28,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
         public void InitPanel()
         {
-            Eventing.EventDelegate adapterListChanged = new Eventing.EventDelegate(OnAdapterListChanged);
-            Eventing.RegisterForUIEvent(adapterListChanged, this, "WiMAXUI.OnAdapterListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnAdapterListChanged), this, "WiMAXUI.OnAdapterListChanged");
 
             UpdateUI();
         }

@@ -419,8 +419,7 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
 
         private void RegisterForEvents()
         {
-            Eventing.EventDelegate networkListChangedHandler = new Eventing.EventDelegate(OnNetworkListChanged);
-            Eventing.RegisterForUIEvent(networkListChangedHandler, this, "WiMAXUI.OnNetworkListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnNetworkListChanged), this, "WiMAXUI.OnNetworkListChanged");
         }
 
         private void UnregisterForEvents()

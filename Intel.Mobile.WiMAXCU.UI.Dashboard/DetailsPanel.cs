@@ -257,14 +257,10 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         {
             // All four events share one handler. CleanUp removes them together through
             // DeRegisterAllUIEvents.
-            Eventing.EventDelegate d = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(d, this, "WiMAXUI.OnNetworkListChanged");
-            Eventing.EventDelegate h = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(h, this, "WiMAXUI.OnMediaStatusChanged");
-            Eventing.EventDelegate l = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(l, this, "WiMAXUI.OnIntelCUControlChanged");
-            Eventing.EventDelegate r = new Eventing.EventDelegate(OnSomethingChanged);
-            Eventing.RegisterForUIEvent(r, this, "WiMAXUI.OnAdapterListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), this, "WiMAXUI.OnNetworkListChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), this, "WiMAXUI.OnMediaStatusChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), this, "WiMAXUI.OnIntelCUControlChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnSomethingChanged), this, "WiMAXUI.OnAdapterListChanged");
         }
 
         private void UnregisterForEvents()

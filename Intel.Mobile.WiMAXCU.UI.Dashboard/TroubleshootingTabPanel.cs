@@ -215,22 +215,17 @@ namespace Intel.Mobile.WiMAXCU.UI.Dashboard
         /// </summary>
         private void RegisterForEvents()
         {
-            Eventing.EventDelegate resetDel = new Eventing.EventDelegate(OnResetToFactorySettingsComplete);
             // This event is raised by DoRestoreFactoryDefaultSettings on this same control when
             // the reset finishes.
-            Eventing.RegisterForUIEvent(resetDel, this, "WiMAXSP.OnResetToFactorySettingsComplete");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnResetToFactorySettingsComplete), this, "WiMAXSP.OnResetToFactorySettingsComplete");
 
-            Eventing.EventDelegate onErrorDelegate = new Eventing.EventDelegate(OnError);
-            Eventing.RegisterForUIEvent(onErrorDelegate, this, "WiMAXUI.OnError");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnError), this, "WiMAXUI.OnError");
 
-            Eventing.EventDelegate onStateChangeDelegate = new Eventing.EventDelegate(OnStateChange);
-            Eventing.RegisterForUIEvent(onStateChangeDelegate, this, "WiMAXUI.OnStateChange");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnStateChange), this, "WiMAXUI.OnStateChange");
 
-            Eventing.EventDelegate onMediaStatusChangedDelegate = new Eventing.EventDelegate(OnMediaStatusChanged);
-            Eventing.RegisterForUIEvent(onMediaStatusChangedDelegate, this, "WiMAXUI.OnMediaStatusChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnMediaStatusChanged), this, "WiMAXUI.OnMediaStatusChanged");
 
-            Eventing.EventDelegate onIntelCUControlChangedDelegate = new Eventing.EventDelegate(OnIntelCUControlChanged);
-            Eventing.RegisterForUIEvent(onIntelCUControlChangedDelegate, this, "WiMAXUI.OnIntelCUControlChanged");
+            Eventing.RegisterForUIEvent(new Eventing.EventDelegate(OnIntelCUControlChanged), this, "WiMAXUI.OnIntelCUControlChanged");
         }
 
         /// <summary>
