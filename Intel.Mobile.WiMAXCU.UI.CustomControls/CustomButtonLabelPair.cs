@@ -540,16 +540,17 @@ namespace Intel.Mobile.WiMAXCU.UI.CustomControls
                 int height = 0;
                 Font font = GetFont(true);
 
-                for (int i = 0; i < linesToDraw.Length; i++)
+                using (Graphics g = CreateGraphics())
                 {
-                    if (i > 0)
-                        height += _vertPixelsBetweenLinesOfText;
-                    SizeF stringSize;
-                    using (Graphics g = CreateGraphics())
-                        stringSize = g.MeasureString(linesToDraw[i], font);
-                    // Each line height is truncated and then gets 1 extra pixel. Three 13.8-pixel
-                    // lines give 3 * 14 + 2 * 2 = 46.
-                    height += (int)stringSize.Height + 1;
+                    for (int i = 0; i < linesToDraw.Length; i++)
+                    {
+                        if (i > 0)
+                            height += _vertPixelsBetweenLinesOfText;
+                        SizeF stringSize = g.MeasureString(linesToDraw[i], font);
+                        // Each line height is truncated and then gets 1 extra pixel. Three
+                        // 13.8-pixel lines give 3 * 14 + 2 * 2 = 46.
+                        height += (int)stringSize.Height + 1;
+                    }
                 }
 
                 if (height > 0)
